@@ -24,14 +24,12 @@ internal class PreciseClock
         long cached = frequency;
         if (cached == 0)
         {
-            if (QueryPerformanceFrequency(ref cached))
-            {
-                frequency = cached;
-            }
-            else
-            {
-                frequency = -1;
-            }
+            bool supported;
+            try { supported = QueryPerformanceFrequency(ref cached); }
+            catch (EntryPointNotFoundException) { supported = false; }
+            catch (DllNotFoundException) { supported = false; }
+            frequency = supported ? cached : -1;
+            cached = frequency;
         }
 
         //If system do not support QPC, use another API
