@@ -1,0 +1,52 @@
+using System;
+using System.Xml;
+
+/// <summary>Small shared helpers: separated item lists, number and date checks, XML attributes.</summary>
+internal static class Pubfunc
+{
+    internal static bool f_itemExists(string item, string list, string separator)
+    {
+        return Array.IndexOf((list ?? "").Split(new[] { separator }, StringSplitOptions.None), item) >= 0;
+    }
+
+    /// <summary>Appends item to the separated list; with unique set, an item already there is not added again.</summary>
+    internal static void f_appItemToList(string item, ref string list, string separator, bool unique)
+    {
+        if (unique && f_itemExists(item, list, separator)) return;
+        list = string.IsNullOrEmpty(list) ? item : list + separator + item;
+    }
+
+    internal static void f_removeItemFromList(string item, ref string list, string separator)
+    {
+        string[] items = (list ?? "").Split(new[] { separator }, StringSplitOptions.None);
+        list = string.Join(separator, Array.FindAll(items, x => x != item));
+    }
+
+    /// <summary>The whole number in the text, 0 where there is none.</summary>
+    internal static int ToInt(string text)
+    {
+        int value;
+        return int.TryParse((text ?? "").Trim(), out value) ? value : 0;
+    }
+
+    internal static bool IsNumeric(string text)
+    {
+        double value;
+        return double.TryParse((text ?? "").Trim(), out value);
+    }
+
+    internal static bool IsDate(string text)
+    {
+        DateTime value;
+        return DateTime.TryParse(text, out value);
+    }
+
+    /// <summary>The node's attribute as the type of the default, the default where it is missing or not of that type.</summary>
+    internal static T getNodeAttr<T>(XmlNode node, string name, T defaultValue)
+    {
+        XmlAttribute attr = node == null || node.Attributes == null ? null : node.Attributes[name];
+        if (attr == null) return defaultValue;
+        try { return (T)Convert.ChangeType(attr.Value, typeof(T)); }
+        catch (FormatException) { return defaultValue; }
+    }
+}
