@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ESCore3;
 using MetroFramework.Controls;
-using MetroFramework.Components;
 using MetroFramework.Forms;
 
 internal class FilterForm : BaseForm

@@ -1,0 +1,15 @@
+// Stand-in for the MetroFramework control library.
+using System.Windows.Forms;
+
+namespace MetroFramework.Controls
+{
+    public class MetroPanel : Panel
+    {
+        public bool HorizontalScrollbarBarColor { get; set; }
+        public bool HorizontalScrollbarHighlightOnWheel { get; set; }
+        public int HorizontalScrollbarSize { get; set; }
+        public bool VerticalScrollbarBarColor { get; set; }
+        public bool VerticalScrollbarHighlightOnWheel { get; set; }
+        public int VerticalScrollbarSize { get; set; }
+    }
+}
