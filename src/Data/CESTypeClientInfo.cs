@@ -1,0 +1,5 @@
+/// <summary>Client data held in CESTypeConnState.clientInfo.</summary>
+public class CESTypeClientInfo
+{
+    public string version = "";
+}

@@ -1,0 +1,28 @@
+using System.IO;
+using System.Windows.Forms;
+using CLDBCommon;
+
+public static class ConnectionSetup
+{
+    /// <summary>The ini file read at start: beside the exe (the dialogs' own file names are hidden strings).</summary>
+    public static string IniPath = Path.Combine(Application.StartupPath, "SysAdmin.ini");
+
+    /// <summary>Reads the ini (the file last written, else IniPath) into AppState.ServerIniSettings and copies the connection settings into AppState.ConnectionState, which becomes the local connection.</summary>
+    public static void InitializeLoginInfo()
+    {
+        ServerIni ini = AppState.ServerIniSettings;
+        ini.Read(ini.FileName ?? IniPath);
+        CESTypeConnState s = AppState.ConnectionState;
+        s.server = ini.server;
+        s.port = ini.port;
+        s.dbmsType = ini.dbmsType;
+        s.dbDriverType = ini.driverType;
+        s.dbServer = ini.dbServer;
+        s.dbPort = ini.dbPort;
+        s.dbUid = ini.dbUid;
+        s.dbPwd = ini.dbPwd;
+        s.sysDb = ini.db;
+        s.db = ini.db;
+        cDBAccessorCreator.LocalConn = s;
+    }
+}
