@@ -5,4 +5,54 @@ public static partial class AppState
     public static ServerIni ServerIniSettings = new ServerIni();
     /// <summary>The console's version, shown in the about and error windows.</summary>
     public static string ClientVersion = typeof(AppState).Assembly.GetName().Version.ToString();
+
+    /// <summary>The same connection state under the names other forms use.</summary>
+    public static CESTypeConnState CurrentSession { get { return ConnectionState; } }
+    public static CESTypeConnState Primary { get { return ConnectionState; } }
+    /// <summary>The system options, read again by the main window on every refresh.</summary>
+    public static cESSysSetting SystemSetting;
+    /// <summary>The language the console runs in (the main window sets it from the culture).</summary>
+    public static AppMode ConnectionMode;
+    /// <summary>Whether the server's own service is installed on this computer.</summary>
+    public static bool ServerServiceExists;
+    /// <summary>Whether the database server is this computer (set when the connection is saved).</summary>
+    public static bool IsLocalDatabase;
+
+    private static readonly System.Random random = new System.Random();
+
+    /// <summary>A random text of letters and digits of the given length.</summary>
+    public static string GenerateRandomToken(int length)
+    {
+        const string chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789";
+        char[] token = new char[length];
+        for (int i = 0; i < length; i++) token[i] = chars[random.Next(chars.Length)];
+        return new string(token);
+    }
+
+    public static string SanitizeInput(string text)
+    {
+        return (text ?? "").Trim();
+    }
+
+    public static string NormalizeText(string text)
+    {
+        return (text ?? "").Trim();
+    }
+
+    public static bool IsInteger(string text)
+    {
+        int value;
+        return int.TryParse(text, out value);
+    }
+
+    public static bool IsNumeric(string text)
+    {
+        double value;
+        return double.TryParse(text, out value);
+    }
+
+    public static bool IsDigits(string text)
+    {
+        return !string.IsNullOrEmpty(text) && System.Linq.Enumerable.All(text, char.IsDigit);
+    }
 }
