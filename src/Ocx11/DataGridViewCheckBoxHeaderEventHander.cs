@@ -1,0 +1,4 @@
+namespace Ocx11
+{
+    public delegate void DataGridViewCheckBoxHeaderEventHander(object sender, DataGridViewCheckBoxHeaderEventArgs e);
+}

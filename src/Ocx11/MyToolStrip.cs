@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Ocx11
+{
+    public class MyToolStrip : ToolStrip
+    {
+    }
+}
