@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Ocx11
 {
     /// <summary>A drop-down list (no typing) whose items are CboItem: text shown, value in ItemData.</summary>
-    public class MyNoEditCbo : ComboBox
+    public class MyNoEditCbo : MetroFramework.Controls.MetroComboBox
     {
         public MyNoEditCbo()
         {
