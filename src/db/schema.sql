@@ -24,3 +24,53 @@ CREATE TABLE UDicValue (
   DicValue VARCHAR(500) NOT NULL,
   DicID VARCHAR(100) NOT NULL PRIMARY KEY
 ) DEFAULT CHARSET = utf8mb4;
+
+-- Users and departments (ESDeptRepo, ESUserRepo). The root department has the number '0'.
+CREATE TABLE es_dept (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  dept_no VARCHAR(100) NOT NULL,
+  name VARCHAR(200) NOT NULL,
+  super_id INT NOT NULL DEFAULT 0,
+  ord_num INT NOT NULL DEFAULT 0,
+  is_org TINYINT(1) NOT NULL DEFAULT 0,
+  is_outer TINYINT(1) NOT NULL DEFAULT 0,
+  UNIQUE KEY ux_es_dept_no (dept_no)
+) DEFAULT CHARSET = utf8mb4;
+INSERT INTO es_dept (id, dept_no, name, super_id, ord_num) VALUES (1, '0', '', 0, 1);
+
+CREATE TABLE es_user (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  dept_id INT NOT NULL DEFAULT 0,
+  login VARCHAR(100) NOT NULL,
+  name VARCHAR(100) NOT NULL,
+  disp_name VARCHAR(100) NOT NULL DEFAULT '',
+  first_name VARCHAR(100) NOT NULL DEFAULT '',
+  last_name VARCHAR(100) NOT NULL DEFAULT '',
+  email VARCHAR(200) NOT NULL DEFAULT '',
+  mobile_phone VARCHAR(50) NOT NULL DEFAULT '',
+  wx_account VARCHAR(100) NOT NULL DEFAULT '',
+  wx_user_id VARCHAR(100) NOT NULL DEFAULT '',
+  ding_user_id VARCHAR(100) NOT NULL DEFAULT '',
+  fs_user_id VARCHAR(100) NOT NULL DEFAULT '',
+  ip_list TEXT NOT NULL,
+  mac_list TEXT NOT NULL,
+  acc_state INT NOT NULL DEFAULT 0,
+  pwd_no_change TINYINT(1) NOT NULL DEFAULT 0,
+  syn_login TINYINT(1) NOT NULL DEFAULT 0,
+  exit_on_new_login TINYINT(1) NOT NULL DEFAULT 0,
+  no_agent TINYINT(1) NOT NULL DEFAULT 0,
+  sms_verify TINYINT(1) NOT NULL DEFAULT 0,
+  email_verify TINYINT(1) NOT NULL DEFAULT 0,
+  link_id INT NOT NULL DEFAULT 0,
+  role_names VARCHAR(500) NOT NULL DEFAULT '',
+  u_type INT NOT NULL DEFAULT 0,
+  pass_word VARCHAR(100) NOT NULL DEFAULT '',
+  UNIQUE KEY ux_es_user_login (login)
+) DEFAULT CHARSET = utf8mb4;
+
+-- Departments linked to applications.
+CREATE TABLE es_dept_app (
+  dept_id INT NOT NULL,
+  app_id INT NOT NULL,
+  PRIMARY KEY (dept_id, app_id)
+) DEFAULT CHARSET = utf8mb4;

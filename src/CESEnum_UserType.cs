@@ -1,0 +1,4 @@
+public enum CESEnum_UserType
+{
+    Normal = 0
+}
