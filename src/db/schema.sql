@@ -24,3 +24,36 @@ CREATE TABLE UDicValue (
   DicValue VARCHAR(500) NOT NULL,
   DicID VARCHAR(100) NOT NULL PRIMARY KEY
 ) DEFAULT CHARSET = utf8mb4;
+
+-- Applications area (issue 5): the applications (ESApplicationRepo) and the company information (ESHomeRepo, one row id 1).
+CREATE TABLE es_application (
+  app_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  app_name VARCHAR(100) NOT NULL,
+  alias VARCHAR(100) NOT NULL,
+  db VARCHAR(100) NOT NULL,
+  db_path VARCHAR(500) NOT NULL,
+  icon LONGBLOB NULL,
+  max_un INT NOT NULL,
+  multi_pwd TINYINT NOT NULL,
+  cre_time DATETIME NOT NULL
+) DEFAULT CHARSET = utf8mb4;
+
+CREATE TABLE es_home (
+  id INT NOT NULL PRIMARY KEY,
+  company_name VARCHAR(200) NOT NULL,
+  address VARCHAR(500) NOT NULL,
+  zip VARCHAR(20) NOT NULL,
+  tel VARCHAR(50) NOT NULL,
+  fax VARCHAR(50) NOT NULL,
+  email VARCHAR(200) NOT NULL,
+  web_url VARCHAR(500) NOT NULL,
+  bank_name VARCHAR(200) NOT NULL,
+  bank_account VARCHAR(100) NOT NULL,
+  tax_no VARCHAR(100) NOT NULL,
+  j_person VARCHAR(100) NOT NULL,
+  acct_month INT NOT NULL,
+  acct_day INT NOT NULL,
+  acct_time INT NOT NULL,
+  use_sms TINYINT NOT NULL,
+  use_smtp TINYINT NOT NULL
+) DEFAULT CHARSET = utf8mb4;
