@@ -66,7 +66,7 @@ internal partial class AppCreateForm : BaseForm, System.Windows.Forms.IMessageFi
 
 	private void brdPath_Click(object sender, System.EventArgs e)
 	{
-		string path = InputDialog2.GetInput("");
+		string path = FolderPicker.SelectFolder("");
 		if (!string.IsNullOrEmpty(path))
 		{
 			this.txtPath.Text = path;
@@ -274,10 +274,10 @@ internal partial class AppCreateForm : BaseForm, System.Windows.Forms.IMessageFi
 		{
 			string text = "";
 			string text2 = "";
-			DeptPicker deptPicker = new DeptPicker(true);
+			DeptPickerDialog deptPicker = new DeptPickerDialog(true);
 			// The picker fills m_DeptList and ckcUseGlobal through ref, even before its result is
 			// checked.
-			System.Windows.Forms.DialogResult dialogResult = deptPicker.cmd(ref this.m_DeptList, ref text2, ref this.ckcUseGlobal, true, text, false, false, false);
+			System.Windows.Forms.DialogResult dialogResult = deptPicker.ShowPicker(ref this.m_DeptList, ref text2, ref this.ckcUseGlobal, true, text, false, false, false);
 			if (dialogResult == System.Windows.Forms.DialogResult.OK)
 			{
 				if (!string.IsNullOrWhiteSpace(text2))

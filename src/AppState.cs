@@ -55,4 +55,12 @@ public static partial class AppState
     {
         return !string.IsNullOrEmpty(text) && System.Linq.Enumerable.All(text, char.IsDigit);
     }
+
+    /// <summary>Whether the database server is this computer (other versions' names of IsLocalDatabase): server paths can then be browsed here.</summary>
+    public static bool IsSpecialDatabase()
+    {
+        return IsLocalDatabase;
+    }
+
+    public static bool IsMobileVersion { get { return IsLocalDatabase; } }
 }

@@ -76,14 +76,14 @@ internal class BackupForm : BaseForm
     private void BackupForm_Load(object sender, EventArgs e)
     {
         // The accelerator edition cannot run this wizard, so the form closes before connecting.
-        if (AppContext.LoginInfo.dbmsType == CLDBCommon.DBMSTypes.DBMS_ACCELERATOR)
+        if (AppState.ConnectionState.dbmsType == CLDBCommon.DBMSTypes.DBMS_ACCELERATOR)
         {
             // 当前正在使用加速器版
             ErrorReporter.ShowMessage(ResourceText.Get("AccelUnSupportSeWorkRun", "The accelerator edition does not support this operation."), false, "");
             Close();    // 关闭窗体
             return;
         }
-        repo.Connect(AppContext.ConnState, "", "");
+        repo.Connect(AppState.ConnectionState, "", "");
         _isConvAccun = CheckConv(_appId);
         ShowPasswordPage();
         lblBackupTitle.Text = ResourceText.Format(ResourceText.Get("BackThe", "Back up {0} before restoring"), new string[] { AppNameConv });
@@ -103,7 +103,7 @@ internal class BackupForm : BaseForm
     private void PasswordNext()
     {
         string pwd = string.IsNullOrEmpty(txtPassword.Text.Trim()) ? "<none>" : txtPassword.Text.Trim();
-        if (!AppContext.VerifyPassword(this, pwd) && txtPassword.Enabled)
+        if (!AppState.VerifyPassword(this, pwd) && txtPassword.Enabled)
         {
             txtPassword.Text = "";
             txtPassword.Focus();
@@ -122,7 +122,7 @@ internal class BackupForm : BaseForm
         // On the server host the path boxes are locked. Backing up the file-server files is
         // possible only when a file server exists for the application (_isConvAccun); otherwise
         // that option is unchecked and disabled.
-        if (AppContext.IsServerHost())
+        if (AppState.IsLocalDatabase)
         {
             lblBackupTip.Visible = false;
             btnBackupPath.Enabled = false;
@@ -201,8 +201,8 @@ internal class BackupForm : BaseForm
     {
         ShowPage(2);
         btnBack.Visible = true;
-        btnBackupFile.Enabled = AppContext.IsServerHost();
-        lblRestoreTip.Visible = !AppContext.IsServerHost();
+        btnBackupFile.Enabled = AppState.IsLocalDatabase;
+        lblRestoreTip.Visible = !AppState.IsLocalDatabase;
     }
 
     //开线程执行恢复
@@ -330,7 +330,7 @@ internal class BackupForm : BaseForm
         // Runs on the worker thread. Every exit path reports through FinishRestore, which switches
         // to the UI thread itself.
         cESRestore restore = new cESRestore();
-        restore.Connect(AppContext.ConnState, "", "");
+        restore.Connect(AppState.ConnectionState, "", "");
         if (!restore.RestoreDB(_appId, txtBackupFile.Text.Trim()))
         {
             FinishRestore(restore.ErrNumber, restore.ErrDescription);
@@ -356,7 +356,7 @@ internal class BackupForm : BaseForm
         try
         {
             ESSysSettingRepo settingRepo = new ESSysSettingRepo();
-            settingRepo.Connect(AppContext.ConnState, "", "");
+            settingRepo.Connect(AppState.ConnectionState, "", "");
             cESSysSetting setting = settingRepo.GetOption(false);
             if (setting == null)
             {
@@ -367,7 +367,7 @@ internal class BackupForm : BaseForm
                 return;
             }
             ESUserRepo userRepo = new ESUserRepo();
-            userRepo.Connect(AppContext.ConnState, "", "");
+            userRepo.Connect(AppState.ConnectionState, "", "");
             if (!userRepo.SynchronousUserToOtherdb(""))
             {
                 throw new Exception(userRepo.ErrDescription);
@@ -459,7 +459,7 @@ internal class BackupForm : BaseForm
     private bool CompareWithXml()
     {
         cESRestore restore = new cESRestore();
-        restore.Connect(AppContext.ConnState, "", "");
+        restore.Connect(AppState.ConnectionState, "", "");
         string message = "";
         // A non-empty message lists differences between the restored database and the folder's
         // XML. Either that or an error description keeps the user on this page.
@@ -507,10 +507,10 @@ internal class BackupForm : BaseForm
         cNFSFolder folder;
         NFSFolderRepo nfsFolderRepo = new NFSFolderRepo();
         ESApplicationRepo appRepo = new ESApplicationRepo();
-        appRepo.Connect(AppContext.ConnState, "", "");
+        appRepo.Connect(AppState.ConnectionState, "", "");
         // Switches the connection to the database of _appId before reading folders, so the list
         // reflects the restored data.
-        CESTypeConnState connState = AppContext.ConnState;
+        CESTypeConnState connState = AppState.ConnectionState;
         connState.db = appRepo.GetDBNameByAppId(_appId);
         nfsFolderRepo.Connect(connState, "", "");
         CESType_FolderFilter filter = new CESType_FolderFilter();
@@ -622,7 +622,7 @@ internal class BackupForm : BaseForm
         string pwd = "";
         string port, toPath, folderName, error;
         cESRestore restore = new cESRestore();
-        restore.Connect(AppContext.ConnState, "", "");
+        restore.Connect(AppState.ConnectionState, "", "");
         int failed = 0;
         for (int row = 0; row < gridFolders.RowCount; row++)
         {
@@ -672,13 +672,13 @@ internal class BackupForm : BaseForm
         string[] subFolders;
         int row, i;
         int count = 0;
-        NFSCmd.GetNFSCmd(AppContext.ConnState);
+        NFSCmd.GetNFSCmd(AppState.ConnectionState);
         if (NFSCmd.g_oNFSCmd == null)
         {
             return false;
         }
         cESRestore restore = new cESRestore();
-        restore.Connect(AppContext.ConnState, "", "");
+        restore.Connect(AppState.ConnectionState, "", "");
         for (row = 0; row < gridFolders.RowCount; row++)
         {
             ip = gridFolders.get_Text(row, (int)GridColumn.Ip);
@@ -736,7 +736,7 @@ internal class BackupForm : BaseForm
             ErrorReporter.ShowError(this, 6607, ResourceText.Get(44481, ""), "");
             return false;
         }
-        NFSCmd.GetNFSCmd(AppContext.ConnState);
+        NFSCmd.GetNFSCmd(AppState.ConnectionState);
         if (NFSCmd.g_oNFSCmd == null)
         {
             return false;
@@ -756,7 +756,7 @@ internal class BackupForm : BaseForm
         XmlElement root = summaryDoc.CreateElement("Servers");
         summaryDoc.AppendChild(root);
         cESRestore restore = new cESRestore();
-        restore.Connect(AppContext.ConnState, "", "");
+        restore.Connect(AppState.ConnectionState, "", "");
         for (row = 0; row < gridFolders.RowCount; row++)
         {
             ip = gridFolders.get_Text(row, (int)GridColumn.Ip);
@@ -901,7 +901,7 @@ internal class BackupForm : BaseForm
         txtBackupPath.Text = "";
         if (chkBackupDb.Checked)
         {
-            if (AppContext.IsServerHost())
+            if (AppState.IsLocalDatabase)
             {
                 btnBackupPath.Enabled = true;
             }
@@ -922,7 +922,7 @@ internal class BackupForm : BaseForm
         }
         // On the server host the files backup path follows the database backup path;
         // txtBackupPath_TextChanged keeps it in step afterwards.
-        if (AppContext.IsServerHost())
+        if (AppState.IsLocalDatabase)
         {
             txtFilesBackupPath.Text = txtBackupPath.Text;
             return;
@@ -969,7 +969,7 @@ internal class BackupForm : BaseForm
     private void btnBackupFile_Click(object sender, EventArgs e)
     {
         OpenFileDialog dialog = new OpenFileDialog();
-        if (AppContext.LoginInfo.dbmsType == CLDBCommon.DBMSTypes.DBMS_SQLSERVER)
+        if (AppState.ConnectionState.dbmsType == CLDBCommon.DBMSTypes.DBMS_SQLSERVER)
         {
             dialog.Filter = "Backup files (*.bak)|*.bak";
         }
@@ -985,18 +985,18 @@ internal class BackupForm : BaseForm
 
     private void btnBackupPath_Click(object sender, EventArgs e)
     {
-        txtBackupPath.Text = PathFormatter.Format(txtBackupPath.Text.Trim());
+        txtBackupPath.Text = FolderPicker.SelectFolder(txtBackupPath.Text.Trim());
     }
 
     private void btnFilesBackupPath_Click(object sender, EventArgs e)
     {
-        txtFilesBackupPath.Text = PathFormatter.Format(txtFilesBackupPath.Text.Trim());
+        txtFilesBackupPath.Text = FolderPicker.SelectFolder(txtFilesBackupPath.Text.Trim());
     }
 
     private void btnFolderPath_Click(object sender, EventArgs e)
     {
         OpenFileDialog dialog = new OpenFileDialog();
-        if (AppContext.LoginInfo.dbmsType == CLDBCommon.DBMSTypes.DBMS_SQLSERVER)
+        if (AppState.ConnectionState.dbmsType == CLDBCommon.DBMSTypes.DBMS_SQLSERVER)
         {
             dialog.Filter = "Folder list (*.xml)|*.xml";
         }
@@ -1037,7 +1037,7 @@ internal class BackupForm : BaseForm
 
     private void txtBackupPath_TextChanged(object sender, EventArgs e)
     {
-        if (AppContext.IsServerHost() && _isConvAccun && chkBackupFiles.Checked)
+        if (AppState.IsLocalDatabase && _isConvAccun && chkBackupFiles.Checked)
         {
             txtFilesBackupPath.Text = txtBackupPath.Text;
         }
@@ -1056,8 +1056,8 @@ internal class BackupForm : BaseForm
         string pwd = "";
         GetCredentials(e.RowIndex, ref user, ref pwd);
         string path = "";
-        FolderEditor editor = new FolderEditor();
-        editor.SelectPath(this, gridFolders.get_Text(e.RowIndex, (int)GridColumn.Ip), int.Parse(gridFolders.get_Text(e.RowIndex, (int)GridColumn.eGhPort)), user, pwd, ref path);
+        RemoteFolderBrowser editor = new RemoteFolderBrowser();
+        editor.SelectRemotePath(this, gridFolders.get_Text(e.RowIndex, (int)GridColumn.Ip), int.Parse(gridFolders.get_Text(e.RowIndex, (int)GridColumn.eGhPort)), user, pwd, ref path);
         if (!string.IsNullOrEmpty(path))
         {
             gridFolders.set_Text(e.RowIndex, e.ColumnIndex, path);

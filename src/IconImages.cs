@@ -32,7 +32,7 @@ internal class IconImages {
             IconImages.resourceCulture = value;
         }
     }
-    internal static System.Drawing.Bitmap ImageOne {
+    internal static System.Drawing.Bitmap qfd {
         get {
             // GetObject gives null when no resource has this name, so the getter returns null, and
             // a resource of another type makes the cast throw.
@@ -41,15 +41,15 @@ internal class IconImages {
         }
     }
     /// <summary>
-    /// Each getter below follows the same lookup and cast rules as ImageOne.
+    /// Each getter below follows the same lookup and cast rules as qfd.
     /// </summary>
-    internal static System.Drawing.Bitmap ImageTwo {
+    internal static System.Drawing.Bitmap qfe {
         get {
             object obj = IconImages.ResourceManager.GetObject(Module.fy<string>(3963088185u), IconImages.resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
     }
-    internal static System.Drawing.Bitmap ImageThree {
+    internal static System.Drawing.Bitmap qff {
         get {
             object obj = IconImages.ResourceManager.GetObject(Module.fy<string>(2020194188u), IconImages.resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
@@ -58,7 +58,7 @@ internal class IconImages {
     /// <summary>
     ///   查找 System.Drawing.Bitmap 类型的本地化资源。
     /// </summary>
-    internal static System.Drawing.Bitmap ImageFour {
+    internal static System.Drawing.Bitmap qfg {
         get {
             object obj = IconImages.ResourceManager.GetObject(Module.fv<string>(3139535099u), IconImages.resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
@@ -67,7 +67,7 @@ internal class IconImages {
     /// <summary>
     ///   查找 System.Drawing.Bitmap 类型的本地化资源。
     /// </summary>
-    internal static System.Drawing.Bitmap ImageFive {
+    internal static System.Drawing.Bitmap qfh {
         get {
             object obj = IconImages.ResourceManager.GetObject(Module.fz<string>(2787528048u), IconImages.resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
@@ -76,7 +76,7 @@ internal class IconImages {
     /// <summary>
     ///   查找 System.Drawing.Bitmap 类型的本地化资源。
     /// </summary>
-    internal static System.Drawing.Bitmap ImageSix {
+    internal static System.Drawing.Bitmap qfi {
         get {
             object obj = IconImages.ResourceManager.GetObject(Module.fx<string>(2377630077u), IconImages.resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
@@ -85,7 +85,7 @@ internal class IconImages {
     /// <summary>
     ///   查找 System.Drawing.Bitmap 类型的本地化资源。
     /// </summary>
-    internal static System.Drawing.Bitmap ImageSeven {
+    internal static System.Drawing.Bitmap qfj {
         get {
             object obj = IconImages.ResourceManager.GetObject(Module.fy<string>(3123529804u), IconImages.resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
@@ -94,7 +94,7 @@ internal class IconImages {
     /// <summary>
     ///   查找 System.Drawing.Bitmap 类型的本地化资源。
     /// </summary>
-    internal static System.Drawing.Bitmap ImageEight {
+    internal static System.Drawing.Bitmap qfk {
         get {
             object obj = IconImages.ResourceManager.GetObject(Module.fy<string>(574910407u), IconImages.resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
