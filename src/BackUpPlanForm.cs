@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using ESBasic;
 using CLDBCommon;
-using CLSysFtBackup;
 
 /// <summary>
 /// 备份

@@ -14,7 +14,7 @@ public class ESSchedule
     public int TimesOneDay = 1;
     public DateTime StartTime = DateTime.MinValue;
     public DateTime EndTime = DateTime.MinValue;
-    public int Interval;
+    public int Interval = 1;
     public int ValUnit;
     public int Times;
 

@@ -7,10 +7,8 @@ using System.Windows.Forms;
 
 using MetroFramework;
 using MetroFramework.Controls;
-using ESBaseClass;
 using Ocx11;
 using CLDBCommon;
-using CLFileIOStream;
 #endregion
 
 /// <summary>
@@ -112,11 +110,11 @@ internal class PlanEditorForm : BaseForm
             txtSchedule.Text = m_objSchedule.Description();
 
             chkClearLog.Checked = m_data.ClearLog;
-            chkLoginLog.Checked = m_data.OptLogEnable;
-            chkSmsLog.Checked = m_data.LoginLogEnable;
+            chkLoginLog.Checked = m_data.LoginLogEnable;
+            chkSmsLog.Checked = m_data.SmsLogEnable;
             chkImLog.Checked = m_data.ImLogEnable;
             chkMailLog.Checked = m_data.MailLogEnable;
-            chkOptLog.Checked = m_data.SmsLogEnable;
+            chkOptLog.Checked = m_data.OptLogEnable;
 
             ESApplicationRepo objAppRepo = new ESApplicationRepo();
             objAppRepo.Connect(AppState.ConnectionState, "", "");
@@ -137,8 +135,8 @@ internal class PlanEditorForm : BaseForm
                     }
                     // m_strAppIds is rebuilt only from ids the application repo resolves. Any
                     // lookup error stops the load partway through.
-                    Pubfunc.f_appItemToList(objAppInfo.AppId.ToString(), ref m_strAppIds, "{0},", false);
-                    Pubfunc.f_appItemToList(objAppInfo.AppName, ref strAppNames, "{0},", false);
+                    Pubfunc.f_appItemToList(objAppInfo.AppId.ToString(), ref m_strAppIds, ",", false);
+                    Pubfunc.f_appItemToList(objAppInfo.AppName, ref strAppNames, ",", false);
                 }
             }
             // Writing the rebuilt id list back keeps m_data consistent with the list the dialog

@@ -183,9 +183,9 @@ internal class RemoteFolderBrowser : BaseForm
             return;
         if (string.IsNullOrEmpty(caption))
             return;
-        // The new folder's identifier is the parent's name, then "S", then the typed caption; the
+        // The new folder's identifier is the parent's name, then a backslash, then the typed caption; the
         // same string is used for the lookup and the new node.
-        if (NFSCmd.g_oNFSCmd.Mk(key, depth, hospital, exam, text + "S" + caption, false))
+        if (NFSCmd.g_oNFSCmd.Mk(key, depth, hospital, exam, text + @"\" + caption, false))
         {
             node = tvNetPath.CurrentNode().FirstNode;
             if (node != null)
@@ -195,9 +195,9 @@ internal class RemoteFolderBrowser : BaseForm
                 if (node.Text == "...")
                     return;
             }
-            if (tvNetPath.GetNode(text + "S" + caption) == null)
+            if (tvNetPath.GetNode(text + @"\" + caption) == null)
             {
-                tvNetPath.AddNode(text + "S" + caption, caption, text, "", "", false, false, false, -1);
+                tvNetPath.AddNode(text + @"\" + caption, caption, text, "", "", false, false, false, -1);
             }
         }
     }
