@@ -55,4 +55,24 @@ public static partial class AppState
     {
         return !string.IsNullOrEmpty(text) && System.Linq.Enumerable.All(text, char.IsDigit);
     }
+
+    /// <summary>The service settings, read by the main window the first time the services view opens and kept up to date by their dialogs.</summary>
+    public static ESImSetting ImSetting;
+    public static ESShareDocSetting ShareDocSetting;
+    public static ESAiSetting AiSetting;
+
+    public static bool IsImEnabled()
+    {
+        return ImSetting != null && ImSetting.UseIm;
+    }
+
+    public static bool IsShareDocEnabled()
+    {
+        return ShareDocSetting != null && ShareDocSetting.UseShareDoc;
+    }
+
+    public static bool IsAiEnabled()
+    {
+        return AiSetting != null && AiSetting.UseAi;
+    }
 }

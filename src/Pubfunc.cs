@@ -49,4 +49,10 @@ internal static class Pubfunc
         try { return (T)Convert.ChangeType(attr.Value, typeof(T)); }
         catch (FormatException) { return defaultValue; }
     }
+
+    /// <summary>Whether the ini's imTargetEnable (0 all, -1 none, else a bit mask of the kinds) lets IM queue messages go to target.</summary>
+    internal static bool CheckImTargetEnable(int targetEnable, CESEnum_ImQTargetEnable target)
+    {
+        return targetEnable == 0 || (targetEnable != -1 && (targetEnable & (int)target) != 0);
+    }
 }

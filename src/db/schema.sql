@@ -24,3 +24,24 @@ CREATE TABLE UDicValue (
   DicValue VARCHAR(500) NOT NULL,
   DicID VARCHAR(100) NOT NULL PRIMARY KEY
 ) DEFAULT CHARSET = utf8mb4;
+
+-- Services area: the mail queue (ESMailQ; state 0 waiting, 1 sent, 2 failed) and the SMS service
+-- settings (ESSmsSettingRepo, one row). The other service settings are es_sys_setting keys.
+CREATE TABLE es_mail_q (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  app_id INT NOT NULL DEFAULT 0,
+  state INT NOT NULL DEFAULT 0,
+  mail_from VARCHAR(200) NOT NULL DEFAULT '',
+  mail_to VARCHAR(1000) NOT NULL DEFAULT '',
+  subject VARCHAR(500) NOT NULL DEFAULT '',
+  body TEXT NOT NULL DEFAULT '',
+  create_time DATETIME NOT NULL,
+  send_time DATETIME NULL,
+  err_desc VARCHAR(1000) NOT NULL DEFAULT '',
+  KEY ix_es_mail_q_state (state, create_time)
+) DEFAULT CHARSET = utf8mb4;
+
+CREATE TABLE es_sms_setting (
+  id INT NOT NULL PRIMARY KEY,
+  if_use TINYINT NOT NULL DEFAULT 0
+) DEFAULT CHARSET = utf8mb4;
