@@ -73,6 +73,8 @@ CREATE TABLE es_dept_app (
   dept_id INT NOT NULL,
   app_id INT NOT NULL,
   PRIMARY KEY (dept_id, app_id)
+) DEFAULT CHARSET = utf8mb4;
+
 -- Applications area (issue 5): the applications (ESApplicationRepo) and the company information (ESHomeRepo, one row id 1).
 CREATE TABLE es_application (
   app_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -84,6 +86,7 @@ CREATE TABLE es_application (
   max_un INT NOT NULL,
   multi_pwd TINYINT NOT NULL,
   cre_time DATETIME NOT NULL
+) DEFAULT CHARSET = utf8mb4;
 
 CREATE TABLE es_home (
   id INT NOT NULL PRIMARY KEY,
@@ -103,9 +106,12 @@ CREATE TABLE es_home (
   acct_time INT NOT NULL,
   use_sms TINYINT NOT NULL,
   use_smtp TINYINT NOT NULL
+) DEFAULT CHARSET = utf8mb4;
+
 -- plans (issue 6): scheduled tasks, among them the backup and log-backup plans (ESBKPlanRepo, ESLogBKPlanRepo, ESAutoTaskRepo),
 -- with their schedule (ESSchedule), and the task run log (ESAutoTaskRepo.GetTaskScheLog).
 CREATE TABLE es_auto_task (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   task_type INT NOT NULL,
   task_name VARCHAR(200) NOT NULL,
   enable TINYINT NOT NULL DEFAULT 1,
@@ -131,6 +137,7 @@ CREATE TABLE es_auto_task (
   val_unit INT NOT NULL DEFAULT 0,
   times INT NOT NULL DEFAULT 0,
   KEY ix_es_auto_task_type (task_type)
+) DEFAULT CHARSET = utf8mb4;
 
 CREATE TABLE es_task_sche_log (
   sch_no INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -142,6 +149,8 @@ CREATE TABLE es_task_sche_log (
   app_name VARCHAR(500) NOT NULL DEFAULT '',
   p_time DATETIME NOT NULL,
   KEY ix_es_task_sche_log_time (p_time)
+) DEFAULT CHARSET = utf8mb4;
+
 -- sync (issue 7): sync settings of application databases (ESSyncSettingRepo), the distribution servers, the sub
 -- servers a main database knows (added by the main sync server) and their subscribed scopes (sub_server_id 0: a sub
 -- database's own scopes).
@@ -153,6 +162,7 @@ CREATE TABLE es_dist_server (
   win_login VARCHAR(100) NOT NULL,
   win_pwd VARCHAR(500) NOT NULL,
   root_path VARCHAR(500) NOT NULL
+) DEFAULT CHARSET = utf8mb4;
 
 CREATE TABLE es_sync_setting (
   sync_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -166,6 +176,7 @@ CREATE TABLE es_sync_setting (
   sub_server_no VARCHAR(4) NOT NULL,
   dist_server_id INT NOT NULL,
   schedule TEXT NOT NULL
+) DEFAULT CHARSET = utf8mb4;
 
 CREATE TABLE es_sync_sub_server (
   sub_server_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -173,6 +184,7 @@ CREATE TABLE es_sync_sub_server (
   sub_server_no VARCHAR(4) NOT NULL,
   sub_server_name VARCHAR(100) NOT NULL,
   KEY ix_es_sync_sub_server_sync (sync_id)
+) DEFAULT CHARSET = utf8mb4;
 
 CREATE TABLE es_subscribe_scope (
   ss_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -184,6 +196,7 @@ CREATE TABLE es_subscribe_scope (
   filter_desc TEXT NOT NULL,
   direction INT NOT NULL,
   KEY ix_es_subscribe_scope_sync (sync_id)
+) DEFAULT CHARSET = utf8mb4;
 
 -- Templates of an application database and their fields (cTmpRepo: the scope picker; cExpressionWrapper: the
 -- operands of a scope filter, data_type an Enum_ExpDataType value).
@@ -193,10 +206,32 @@ CREATE TABLE es_tmp (
   rt_name VARCHAR(200) NOT NULL,
   path VARCHAR(500) NOT NULL,
   class_full_name VARCHAR(500) NOT NULL
+) DEFAULT CHARSET = utf8mb4;
 
 CREATE TABLE es_tmp_field (
   rt_id VARCHAR(50) NOT NULL,
   field_name VARCHAR(100) NOT NULL,
   data_type INT NOT NULL,
   PRIMARY KEY (rt_id, field_name)
+) DEFAULT CHARSET = utf8mb4;
+
+-- Services area: the mail queue (ESMailQ; state 0 waiting, 1 sent, 2 failed) and the SMS service
+-- settings (ESSmsSettingRepo, one row). The other service settings are es_sys_setting keys.
+CREATE TABLE es_mail_q (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  app_id INT NOT NULL DEFAULT 0,
+  state INT NOT NULL DEFAULT 0,
+  mail_from VARCHAR(200) NOT NULL DEFAULT '',
+  mail_to VARCHAR(1000) NOT NULL DEFAULT '',
+  subject VARCHAR(500) NOT NULL DEFAULT '',
+  body TEXT NOT NULL DEFAULT '',
+  create_time DATETIME NOT NULL,
+  send_time DATETIME NULL,
+  err_desc VARCHAR(1000) NOT NULL DEFAULT '',
+  KEY ix_es_mail_q_state (state, create_time)
+) DEFAULT CHARSET = utf8mb4;
+
+CREATE TABLE es_sms_setting (
+  id INT NOT NULL PRIMARY KEY,
+  if_use TINYINT NOT NULL DEFAULT 0
 ) DEFAULT CHARSET = utf8mb4;
