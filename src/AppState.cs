@@ -55,4 +55,11 @@ public static partial class AppState
     {
         return !string.IsNullOrEmpty(text) && System.Linq.Enumerable.All(text, char.IsDigit);
     }
+    /// <summary>The administrator password of this session, as typed at login or last set (plain text, kept in memory only).</summary>
+    public static string Password { get; private set; } = "";
+
+    public static void SetPassword(string pwd)
+    {
+        Password = pwd;
+    }
 }

@@ -70,4 +70,36 @@ public class ESSysSettingRepo : BOSet
         if (n == 0) n = Execute("INSERT INTO es_sys_setting (setting_key, setting_value) VALUES (@k, @v)", p, dba);
         return n > 0;
     }
+    /// <summary>Whether pwd is the system (administrator) password; with none set only an empty pwd passes. The second argument is not used (callers pass false).</summary>
+    public bool CheckPwd(string pwd, bool isUserPassword = false)
+    {
+        string stored = GetValue("SysPwd");
+        if (stored == null) return false;
+        if (stored == PwdHash(pwd)) return true;
+        SetErr(-1, "The password is wrong.");
+        return false;
+    }
+
+    /// <summary>Replaces the system password when oldPwd is the current one (empty while none is set).</summary>
+    public bool SetPwd(string oldPwd, string newPwd)
+    {
+        return CheckPwd(oldPwd) && SetValue("SysPwd", PwdHash(newPwd), null);
+    }
+
+    /// <summary>Sets a new system password without the old one; the reset key is the password of the database account this repository is connected with.</summary>
+    public bool ForgotPwd(string resetKey, string newPwd)
+    {
+        if (ConnState == null || resetKey != ConnState.dbPwd)
+        {
+            SetErr(-1, "The reset key is wrong.");
+            return false;
+        }
+        return SetValue("SysPwd", PwdHash(newPwd), null);
+    }
+
+    /// <summary>The system password is stored as its SM3 hash; an empty password as "" (none set).</summary>
+    private static string PwdHash(string pwd)
+    {
+        return string.IsNullOrEmpty(pwd) ? "" : DBHelper.SM3_Str(pwd);
+    }
 }
