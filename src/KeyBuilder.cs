@@ -6,6 +6,11 @@ internal static class KeyBuilder
         return LocalizationHelper.TranslateKey(key, text);
     }
 
+    internal static string GetMessage(int key, string text)
+    {
+        return LocalizationHelper.TranslateKey(key, text);
+    }
+
     internal static string LoadMessageStr(int key, string text)
     {
         return LocalizationHelper.TranslateKey(key, text);

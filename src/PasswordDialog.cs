@@ -1,4 +1,3 @@
-using ESBaseModule;
 using MetroFramework;
 using MetroFramework.Controls;
 using MetroFramework.Forms;
@@ -6,7 +5,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ESCore.Fun;
 /// <summary>
 /// Modal dialog that checks the two new password entries, stores the new password through
 /// ESSysSettingRepo and updates AppState. Results go back to the caller through the ref arguments
