@@ -4,11 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using MetroFramework.Forms;
 
-using CESDBAccess;
-using CESLogMng;
-using CESLogRepository;
-using CESEnum;
-using CESCommon;
 
 
 partial class LoginForm : BaseForm
@@ -122,7 +117,7 @@ partial class LoginForm : BaseForm
 	private void ChangeLink_Click(object sender, EventArgs e)
 	{
 		ForgotPasswordForm form = new ForgotPasswordForm();
-		form.ShowDialogCentered(this);
+		form.ShowCenteredDialog(this);
 	}
 
 	private void LoginForm_Activated(object sender, EventArgs e)

@@ -3,11 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using MetroFramework.Forms;
 
-using CESDBAccess;
-using CESLogMng;
-using CESLogRepository;
-using CESEnum;
-using CESCommon;
 
 
 partial class LoginForm : BaseForm

@@ -1,12 +1,3 @@
-using ESBaseRepository;
-using ESBaseRepository.Models.Repo;
-using ESBaseRepository.Tools.Message;
-using ESBaseRepository.Tools.ScheduleJob;
-using ESBasic;
-using ESBasic.Helpers;
-using ESBasic.ObjectManagement;
-using ESFramework2.Common;
-using ESRepository1.Models.Repo.System;
 using Ocx11;
 using System;
 using System.ComponentModel;

@@ -1,17 +1,11 @@
 using CLDBCommon;
-using ESBas;
-using ESCore;
 using MetroFramework.Controls;
-using Newtonsoft.Json;
 using Ocx11;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using UILib;
-using UILib.MetroHelper;
-using UILib.ZdyDlg;
 
 /// <summary>
 /// 设置更改密码对话框
