@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using CLDBCommon;
+using Xunit;
+
+/// <summary>Login, passwords and the security rules, through the dialogs that set them.</summary>
+[Collection("db")]
+public class LoginTests : IDisposable
+{
+    private readonly Func<string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> show = MessageHelper.Show;
+    private readonly Func<Form, int, string, string, DialogResult> report = MessageHelper.Report;
+    private readonly List<string> messages = new List<string>();
+
+    public LoginTests()
+    {
+        TestDb.Connect();
+        MessageHelper.Show = (text, title, buttons, icon) => { messages.Add("show:" + text); return DialogResult.OK; };
+        MessageHelper.Report = (owner, number, text, title) => { messages.Add("error:" + number); return DialogResult.OK; };
+    }
+
+    public void Dispose()
+    {
+        MessageHelper.Show = show;
+        MessageHelper.Report = report;
+    }
+
+    private static void SetSysPwd(string stored)
+    {
+        TestDb.Exec("DELETE FROM es_sys_setting WHERE setting_key = 'SysPwd'");
+        TestDb.Exec("INSERT INTO es_sys_setting (setting_key, setting_value) VALUES ('SysPwd', @v)", new cESParams().Add("v", stored));
+    }
+
+    private static bool CheckPwd(string pwd)
+    {
+        ESSysSettingRepo repo = new ESSysSettingRepo();
+        repo.Connect(AppState.ConnectionState);
+        return repo.CheckPwd(pwd, false);
+    }
+
+    /// <summary>Runs PasswordDialog, typing old and new passwords and pressing OK once per entry of tries.</summary>
+    private static bool RunPasswordDialog(ref bool hideOld, params string[][] tries)
+    {
+        bool changed = false;
+        using (PasswordDialog dialog = new PasswordDialog())
+        {
+            FormDriver.WhenShown(dialog, f =>
+            {
+                foreach (string[] t in tries)
+                {
+                    FormDriver.Field<TextBox>(f, "textBoxPassword").Text = t[0];
+                    FormDriver.Field<TextBox>(f, "textBoxNewPasswordFirst").Text = t[1];
+                    FormDriver.Field<TextBox>(f, "textBoxNewPasswordSecond").Text = t[2];
+                    FormDriver.Click(f, "btnOk_Click");
+                }
+                if (f.Visible) f.Close();
+            });
+            dialog.ShowPasswordDialog(null, ref hideOld, ref changed);
+        }
+        return changed;
+    }
+
+    [Fact]
+    public void FirstStartPasswordIsSetAndThenChecked()
+    {
+        SetSysPwd("");
+        bool hideOld = true;
+        Assert.True(RunPasswordDialog(ref hideOld, new[] { "", " first1 ", "first1" }));
+        Assert.False(hideOld);
+        Assert.Equal("first1", AppState.Password);
+        Assert.True(CheckPwd("first1"));
+        Assert.False(CheckPwd("other"));
+        Assert.False(CheckPwd(""));
+    }
+
+    [Fact]
+    public void PasswordIsChangedOnlyWithTheOldOneAndMatchingEntries()
+    {
+        SetSysPwd(DBHelper.SM3_Str("old1"));
+        bool hideOld = false;
+        bool changed = RunPasswordDialog(ref hideOld,
+            new[] { "old1", "new1", "new2" },
+            new[] { "wrong", "new1", "new1" },
+            new[] { "old1", "new1", "new1" });
+        Assert.True(changed);
+        Assert.Equal(new[] { "error:38004", "error:-1" }, messages);
+        Assert.True(CheckPwd("new1"));
+        Assert.False(CheckPwd("old1"));
+    }
+
+    [Fact]
+    public void ForgottenPasswordIsResetWithTheDatabasePasswordAsKey()
+    {
+        SetSysPwd(DBHelper.SM3_Str("lost1"));
+        using (ForgotPasswordForm form = new ForgotPasswordForm())
+        {
+            FormDriver.WhenShown(form, f =>
+            {
+                FormDriver.Field<TextBox>(f, "newPasswordTextBox").Text = "reset1";
+                FormDriver.Field<TextBox>(f, "confirmPasswordTextBox").Text = "reset1";
+                FormDriver.Field<TextBox>(f, "resetKeyTextBox").Text = "not the key";
+                FormDriver.Click(f, "okButton_Click");
+                FormDriver.Field<TextBox>(f, "resetKeyTextBox").Text = AppState.ConnectionState.dbPwd;
+                FormDriver.Click(f, "okButton_Click");
+            });
+            Assert.Equal(DialogResult.OK, form.ShowCenteredDialog(null));
+        }
+        Assert.Equal("error:-1", messages[0]);
+        Assert.True(CheckPwd("reset1"));
+        Assert.False(CheckPwd("lost1"));
+    }
+
+    [Fact]
+    public void IpAllowListIsSavedAndClearedWhenTheRestrictionIsOff()
+    {
+        TestDb.Exec("DELETE FROM es_sys_setting WHERE setting_key = 'IpList'");
+        foreach (bool restrict in new[] { true, false })
+        {
+            using (ServerSettingsForm form = new ServerSettingsForm())
+            {
+                FormDriver.WhenShown(form, f =>
+                {
+                    FormDriver.Field<CheckBox>(f, "restrictCheckBox").Checked = true;
+                    FormDriver.Field<TextBox>(f, "ipListTextBox").Text = "192.168.1.0/24;10.0.0.5";
+                    FormDriver.Field<CheckBox>(f, "restrictCheckBox").Checked = restrict;
+                    FormDriver.Click(f, "OkButton_Click");
+                });
+                Assert.Equal(DialogResult.OK, form.ShowSettingsDialog());
+            }
+            ESSysSettingRepo repo = new ESSysSettingRepo();
+            repo.Connect(AppState.ConnectionState);
+            Assert.Equal(restrict ? "192.168.1.0/24;10.0.0.5" : "", repo.GetOption(false).IpList);
+        }
+    }
+}
