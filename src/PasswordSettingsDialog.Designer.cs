@@ -173,7 +173,7 @@ internal partial class PasswordSettingsDialog
 		NeedPasswordRadio.Size = new Size(72, 17);
 		NeedPasswordRadio.TabIndex = 35;
 		NeedPasswordRadio.Tag = "";
-		NeedPasswordRadio.Text = "不需要管理密码";
+		NeedPasswordRadio.Text = "需要管理密码";
 		NeedPasswordRadio.UseSelectable = true;
 		NeedPasswordRadio.CheckedChanged += NeedPasswordRadio_CheckedChanged;
 
@@ -183,7 +183,7 @@ internal partial class PasswordSettingsDialog
 		NoPasswordRadio.Size = new Size(96, 17);
 		NoPasswordRadio.TabIndex = 35;
 		NoPasswordRadio.Tag = "";
-		NoPasswordRadio.Text = "需要管理密码";
+		NoPasswordRadio.Text = "不需要管理密码";
 		NoPasswordRadio.UseSelectable = true;
 		NoPasswordRadio.CheckedChanged += NoPasswordRadio_CheckedChanged;
 
