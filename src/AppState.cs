@@ -82,4 +82,12 @@ public static partial class AppState
     {
         return AiSetting != null && AiSetting.UseAi;
     }
+
+    /// <summary>The administrator password of this session, as typed at login or last set (plain text, kept in memory only).</summary>
+    public static string Password { get; private set; } = "";
+
+    public static void SetPassword(string pwd)
+    {
+        Password = pwd;
+    }
 }
