@@ -1,0 +1,13 @@
+using System;
+
+/// <summary>An SMS to send (waiting, sent or failed).</summary>
+public class CESType_SmSend
+{
+    public int SmId { get; set; }
+    public DateTime CreTime { get; set; }
+    public string UserName { get; set; }
+    public string MobilePhone { get; set; }
+    public string SmText { get; set; }
+    public DateTime SendTime { get; set; }
+    public string ErrDesc { get; set; }
+}
