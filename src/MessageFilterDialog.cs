@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using CLDBCommon;
-using ESBaseData;
 
 using Ocx11;
 using ESMessage;
