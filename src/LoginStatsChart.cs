@@ -1,17 +1,3 @@
-using Bil.Grid;
-using CLDBOper;
-using ESBasic;
-using ESBasic.Loggers;
-using ESBasic.Security;
-using ESCore3;
-using ESPlus.Application.Caching.Client;
-using ESPlus.Rapid;
-using ESPlus.Security;
-using ESPlus.Serialization;
-using ESSys;
-using ESSys.Loggers;
-using ESUCI;
-using ESUCI.Auth;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -19,12 +5,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using ESSms;
 using Ocx11;
 using MetroFramework.Controls;
-using ESNetSession.Impl;
-using CLDBOperDapper.Repositor;
-using ESNetSession;
 
 public class LoginStatsChart : UserControl
 {
@@ -90,7 +72,7 @@ public class LoginStatsChart : UserControl
         int num = this.GetLoginNum();
 
 
-        this.lbTips.Text = DateTime.Now.ToLongTimeString() + Module.GetCaption<string>(3603878135u) + eg.pfa(ResourceText.ComposeText(52892, Module.GetLabel<string>(1486884857u)), new object[] { num });
+        this.lbTips.Text = DateTime.Now.ToLongTimeString() + Module.GetCaption<string>(3603878135u) + string.Format(ResourceText.ComposeText(52892, Module.GetLabel<string>(1486884857u)), new object[] { num });
 
         this.timer1.Enabled = true ;
     }
