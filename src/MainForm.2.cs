@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using CLDBCommon;
-using ESCore;
 using MetroFramework.Controls;
 using Ocx11;
 using Newtonsoft.Json;
@@ -18,14 +17,14 @@ internal partial class MainForm : BaseForm
         {
             // Remember the selected row before the columns are cleared, so the same row index can
             // be reselected once the grid is rebuilt.
-            int num = this.GetCurrentRowIndex(this.dataGrid);
-            this.ClearGridColumns(this.dataGrid);
+            int num = GetCurrentRowIndex(this.dataGrid);
+            ClearGridColumns(this.dataGrid);
             // The first column has width 0, so it holds the hidden ServiceNo key used to identify
             // each row, while the visible columns start at index 1.
-            this.AddGridColumn(this.dataGrid, Module.fv<string>(21245949), 0, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
-            this.AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52743, ""), 250, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
-            this.AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52720, ""), 100, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
-            this.AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52747, ""), 100, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
+            AddGridColumn(this.dataGrid, Module.fv<string>(21245949), 0, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
+            AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52743, ""), 250, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
+            AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52720, ""), 100, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
+            AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52747, ""), 100, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
             this.state.Page = 1;
             this.state.Size = 2;
 
@@ -33,36 +32,36 @@ internal partial class MainForm : BaseForm
             // the service-existence check in front of it.
             bool ATTENTION_DESTROYED = false;
 
-            ESSysSettingRepo systemParam = this.CreateSysSettingRepo();
-            this.ConnectSysSettings(systemParam, AppState.ConnectionState, "", "");
+            ESSysSettingRepo systemParam = CreateSysSettingRepo();
+            ConnectSysSettings(systemParam, AppState.ConnectionState, "", "");
 
             // The IM, AI and share-doc settings are cached in AppState and loaded only on first
             // use; later refreshes reuse the cached objects and never read them again.
             if (AppState.ImSetting == null)
             {
-                AppState.ImSetting = this.GetImSetting(systemParam);
+                AppState.ImSetting = GetImSetting(systemParam);
             }
             if (AppState.AiSetting == null)
             {
-                AppState.AiSetting = this.GetAiSetting(systemParam);
+                AppState.AiSetting = GetAiSetting(systemParam);
             }
             if (AppState.ShareDocSetting == null)
             {
-                AppState.ShareDocSetting = this.GetShareDocSetting(systemParam);
+                AppState.ShareDocSetting = GetShareDocSetting(systemParam);
             }
 
             // A null share-doc setting is treated as a failed read of the system settings: the
             // error from systemParam is shown and the first service row is not written.
             if (AppState.ShareDocSetting == null)
             {
-                MessageHelper.OpenErrorDialog(this, this.GetErrNumber(systemParam), this.GetErrDescription(systemParam), this.Text);
+                MessageHelper.OpenErrorDialog(this, GetErrNumber(systemParam), GetErrDescription(systemParam), this.Text);
             }
             else
             {
                 // This sets the count to 1 rather than adding a row, so it also discards rows left
                 // from an earlier load.
                 this.dataGrid.RowCount = 1;
-                this.SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
+                SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
                 {
                     ServiceNo.sysService,
                     LocalizationHelper.TranslateKey(52733, ""),
@@ -74,7 +73,7 @@ internal partial class MainForm : BaseForm
             // index. If the share-doc read failed above, these rows are still added to whatever
             // rows the grid already holds.
             this.dataGrid.RowCount = this.dataGrid.RowCount + 1;
-            this.SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
+            SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
             {
                 ServiceNo.sysOption,
                 LocalizationHelper.TranslateKey(52836, ""),
@@ -82,7 +81,7 @@ internal partial class MainForm : BaseForm
                 Module.fx<string>(4007743214)
             });
             this.dataGrid.RowCount = this.dataGrid.RowCount + 1;
-            this.SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
+            SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
             {
                 ServiceNo.OpInterval,
                 LocalizationHelper.TranslateKey(52837, ""),
@@ -93,26 +92,26 @@ internal partial class MainForm : BaseForm
             // value; the prompt and share-doc rows do not depend on it.
             if (AppState.ConnectionState.loginInfo.feature > 0)
             {
-                ESSmsSettingRepo accessObj = this.CreateSmsSettingRepo();
-                this.ConnectSmsSettings(accessObj, AppState.ConnectionState, "", "");
-                ESSmtpSetting mailConfig = this.CreateSmtpSetting();
-                cESSmsSetting smsConfig = this.CreateSmsSetting();
+                ESSmsSettingRepo accessObj = CreateSmsSettingRepo();
+                ConnectSmsSettings(accessObj, AppState.ConnectionState, "", "");
+                ESSmtpSetting mailConfig = CreateSmtpSetting();
+                cESSmsSetting smsConfig = CreateSmsSetting();
                 // The objects created on the lines above are replaced at once by the repository
                 // reads, so only the returned settings are used.
-                smsConfig = this.GetSmsSetting(accessObj);
-                mailConfig = this.GetSmtpSetting(systemParam);
+                smsConfig = GetSmsSetting(accessObj);
+                mailConfig = GetSmtpSetting(systemParam);
                 //add sms
                 this.dataGrid.RowCount = this.dataGrid.RowCount + 1;
                 this.SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
                 {
                     ServiceNo.smsService,
                     LocalizationHelper.TranslateKey(52776, ""),
-                    this.IsSmsUsed(smsConfig) ? LocalizationHelper.TranslateKey(52780, "") : LocalizationHelper.TranslateKey(52781, ""),
+                    IsSmsUsed(smsConfig) ? LocalizationHelper.TranslateKey(52780, "") : LocalizationHelper.TranslateKey(52781, ""),
                     ServiceHelper.IsServiceRunning(Module.fv<string>(3014531406)) ? LocalizationHelper.TranslateKey(52779, "") : LocalizationHelper.TranslateKey(52782, "")
                 });
 
                 this.dataGrid.RowCount = this.dataGrid.RowCount + 1;
-                this.SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
+                SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
                 {
                     ServiceNo.smtpService,
                     LocalizationHelper.TranslateKey(52777, ""),
@@ -124,7 +123,7 @@ internal partial class MainForm : BaseForm
                 if (ServiceHelper.ServiceExists(Module.fw<string>(3730548349)) || ATTENTION_DESTROYED)
                 {
                     this.dataGrid.RowCount = this.dataGrid.RowCount + 1;
-                    this.SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
+                    SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
                     {
                         ServiceNo.NFSService,
                         LocalizationHelper.TranslateKey(52863, Module.fy<string>(110441081)),
@@ -137,7 +136,7 @@ internal partial class MainForm : BaseForm
             if (ServiceHelper.ServiceExists(Module.fv<string>(729398235)) || ATTENTION_DESTROYED)
             {
                 this.dataGrid.RowCount = this.dataGrid.RowCount + 1;
-                this.SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
+                SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
                 {
                     ServiceNo.promptService,
                     LocalizationHelper.TranslateKey(52778, ""),
@@ -150,7 +149,7 @@ internal partial class MainForm : BaseForm
             if (ServiceHelper.ServiceExists(Module.fx<string>(2437604675)) || ATTENTION_DESTROYED)
             {
                 this.dataGrid.RowCount = this.dataGrid.RowCount + 1;
-                this.SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
+                SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
                 {
                     ServiceNo.ShareDocService,
                     LocalizationHelper.TranslateKey(52860, Module.fy<string>(200570445)),
@@ -168,7 +167,7 @@ internal partial class MainForm : BaseForm
                 if (ServiceHelper.ServiceExists(Module.fz<string>(2235914934)) && (ServiceHelper.ServiceExists(Module.fx<string>(3095472435)) && ServiceHelper.ServiceExists(Module.fx<string>(360409644))) || ATTENTION_DESTROYED)
                 {
                     this.dataGrid.RowCount = this.dataGrid.RowCount + 1;
-                    this.SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
+                    SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
                     {
                         ServiceNo.AiService,
                         LocalizationHelper.TranslateKey(87307, Module.fx<string>(2446380754)),
@@ -192,31 +191,31 @@ internal partial class MainForm : BaseForm
         {
             // Any failure while building the rows is shown in one error dialog, so the grid can be
             // left partly filled.
-            MessageHelper.OpenErrorDialog(this, -1, this.GetExceptionMessage(e), Module.fy<string>(3616776442));
+            MessageHelper.OpenErrorDialog(this, -1, GetExceptionMessage(e), Module.fy<string>(3616776442));
         }
     }
 
     private void LoadBackupPlans()
     {
-        this.ClearGridColumns(this.dataGrid);
-        this.AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52743, ""), 200, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
-        this.AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52700, Module.fw<string>(4187076103)), 100, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
-        this.AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52783, ""), 400, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
-        this.AddGridColumn(this.dataGrid, Module.fw<string>(2696930608), 0, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
-        this.AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52882, Module.fz<string>(3330954524)), 200, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
+        ClearGridColumns(this.dataGrid);
+        AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52743, ""), 200, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
+        AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52700, Module.fw<string>(4187076103)), 100, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
+        AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52783, ""), 400, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
+        AddGridColumn(this.dataGrid, Module.fw<string>(2696930608), 0, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
+        AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52882, Module.fz<string>(3330954524)), 200, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
 
         // Both backup views set the same page and size values; the service list uses 1 and 2.
         // Other code that reads state.Page and state.Size depends on these pairs.
         this.state.Page = 4;
         this.state.Size = 1;
-        ESBKPlanRepo accessObj = this.CreateBkPlanRepo();
-        this.ConnectBkPlanRepo(accessObj, AppState.ConnectionState, "", "");
-        cESBKPlans bkPlans = this.GetAllBkPlans(accessObj);
+        ESBKPlanRepo accessObj = CreateBkPlanRepo();
+        ConnectBkPlanRepo(accessObj, AppState.ConnectionState, "", "");
+        cESBKPlans bkPlans = GetAllBkPlans(accessObj);
         // An error code is checked instead of a null result; on error the old columns are already
         // gone and the grid is left without rows.
-        if (this.GetErrNumber(accessObj) != 0)
+        if (GetErrNumber(accessObj) != 0)
         {
-            MessageHelper.OpenErrorDialog(this, this.GetErrNumber(accessObj), this.GetErrDescription(accessObj), this.Text);
+            MessageHelper.OpenErrorDialog(this, GetErrNumber(accessObj), GetErrDescription(accessObj), this.Text);
             return;
         }
         // The grid is sized to the plan count before the rows are filled, so an empty plan list
@@ -228,7 +227,7 @@ internal partial class MainForm : BaseForm
             {
                 bkPlans[index].TaskName,
                 bkPlans[index].Enable ? LocalizationHelper.TranslateKey(Module.fx<string>(2203829694), Module.fw<string>(227018194)) : LocalizationHelper.TranslateKey(Module.fx<string>(3115517291), Module.fx<string>(151213354)),
-                this.GetScheduleDescription(bkPlans[index].Schedule),
+                GetScheduleDescription(bkPlans[index].Schedule),
                 bkPlans[index].TaskId,
                 bkPlans[index].LastTime.Year == 1 ? LocalizationHelper.TranslateKey(Module.fv<string>(373072884), Module.fz<string>(2997701563)) : bkPlans[index].LastTime.ToString(Module.fw<string>(3440387809))
             });
@@ -241,21 +240,21 @@ internal partial class MainForm : BaseForm
     /// </summary>
     private void LoadLogBackupPlans()
     {
-        this.ClearGridColumns(this.dataGrid);
-        this.AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52743, ""), 200, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
-        this.AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52700, Module.fz<string>(411641250)), 100, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
-        this.AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52783, ""), 400, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
-        this.AddGridColumn(this.dataGrid, Module.fx<string>(3625198102), 0, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
-        this.AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52882, Module.fv<string>(1854824490)), 200, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
+        ClearGridColumns(this.dataGrid);
+        AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52743, ""), 200, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
+        AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52700, Module.fz<string>(411641250)), 100, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
+        AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52783, ""), 400, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
+        AddGridColumn(this.dataGrid, Module.fx<string>(3625198102), 0, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
+        AddGridColumn(this.dataGrid, LocalizationHelper.TranslateKey(52882, Module.fv<string>(1854824490)), 200, MyGrid.CESEnum_GridColEditStyle.Editable, MyGrid.CESEnum_GridColDataType.eString, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
 
         this.state.Page = 4;
         this.state.Size = 1;
-        ESLogBKPlanRepo accessObj = this.CreateLogBkPlanRepo();
-        this.ConnectLogBkPlanRepo(accessObj, AppState.ConnectionState);
-        ESLogBKPlans bkPlans = this.GetAllLogBkPlans(accessObj);
-        if (this.GetErrNumber(accessObj) != 0)
+        ESLogBKPlanRepo accessObj = CreateLogBkPlanRepo();
+        ConnectLogBkPlanRepo(accessObj, AppState.ConnectionState);
+        ESLogBKPlans bkPlans = GetAllLogBkPlans(accessObj);
+        if (GetErrNumber(accessObj) != 0)
         {
-            MessageHelper.OpenErrorDialog(this, this.GetErrNumber(accessObj), this.GetErrDescription(accessObj), this.Text);
+            MessageHelper.OpenErrorDialog(this, GetErrNumber(accessObj), GetErrDescription(accessObj), this.Text);
             return;
         }
         this.dataGrid.RowCount = bkPlans.Count;
@@ -265,7 +264,7 @@ internal partial class MainForm : BaseForm
             {
                 bkPlans[index].TaskName,
                 bkPlans[index].Enable ? LocalizationHelper.TranslateKey(Module.fy<string>(3233726645), Module.fv<string>(3199445621)) : LocalizationHelper.TranslateKey(Module.fx<string>(3115517291), Module.fz<string>(2830457535)),
-                this.GetScheduleDescription(bkPlans[index].Schedule),
+                GetScheduleDescription(bkPlans[index].Schedule),
                 bkPlans[index].TaskId,
                 bkPlans[index].LastTime.Year == 1 ? LocalizationHelper.TranslateKey(Module.fz<string>(2510626334), Module.fw<string>(3041575432)) : bkPlans[index].LastTime.ToString(Module.fw<string>(3440387809))
             });
@@ -279,7 +278,7 @@ internal partial class MainForm : BaseForm
     /// </summary>
     private void ApplyMailFilter(CESEnum_mailState mailState, int nodIndex, int flag)
     {
-        CESType_mailFilter filterMode = this.CreateMailFilter();
+        CESType_mailFilter filterMode = CreateMailFilter();
         switch (this.state.Kind)
         {
             case NodeKind.nodmail_today:
@@ -304,28 +303,28 @@ internal partial class MainForm : BaseForm
     {
         IESRecordset mailRecordSet;
         int recordCount = 0;
-        ESMailQ accessObj = this.CreateMailQ();
-        this.ConnectMailQ(accessObj, AppState.ConnectionState, "", "");
+        ESMailQ accessObj = CreateMailQ();
+        ConnectMailQ(accessObj, AppState.ConnectionState, "", "");
         // For the total view the node index is always sent as 0, so that query is not narrowed by
         // the selected node.
         if (mailState == CESEnum_mailState.total)
         {
-            mailRecordSet = this.GetAllMailRecords(accessObj, filterMode, ref recordCount, mailState, AppState.ConnectionState.loginInfo.appId, 0, flag, "", 0);
+            mailRecordSet = GetAllMailRecords(accessObj, filterMode, ref recordCount, mailState, AppState.ConnectionState.loginInfo.appId, 0, flag, "", 0);
         }
         else
         {
-            mailRecordSet = this.GetAllMailRecords(accessObj, filterMode, ref recordCount, mailState, AppState.ConnectionState.loginInfo.appId, nodIndex, flag, "", 0);
+            mailRecordSet = GetAllMailRecords(accessObj, filterMode, ref recordCount, mailState, AppState.ConnectionState.loginInfo.appId, nodIndex, flag, "", 0);
         }
         // Only a null recordset counts as failure here; an empty recordset still reaches the grid.
         if (mailRecordSet == null)
         {
-            MessageHelper.OpenErrorDialog(this, this.GetErrNumber(accessObj), this.GetErrDescription(accessObj), this.Text);
+            MessageHelper.OpenErrorDialog(this, GetErrNumber(accessObj), GetErrDescription(accessObj), this.Text);
             return;
         }
         string txtColName = "";
         // The grid's text column is chosen from the name of the first field returned, so the two
         // recordset layouts each bind the right column.
-        if (this.GetFieldName(mailRecordSet, 0) == Module.fw<string>(3570960052))
+        if (GetFieldName(mailRecordSet, 0) == Module.fw<string>(3570960052))
         {
             txtColName = Module.fx<string>(2994241761);
         }
@@ -335,26 +334,26 @@ internal partial class MainForm : BaseForm
         }
         System.Data.DataTable recordDataTable = DataTableBuilder.BuildDataTable(mailRecordSet, "", null);
         System.Data.DataView dataView = null;
-        this.SetGridDataSource(this.dataGrid, recordDataTable, txtColName, "", SortOrder.None, null, true, ref dataView, "", default(Color));
+        SetGridDataSource(this.dataGrid, recordDataTable, txtColName, "", SortOrder.None, null, true, ref dataView, "", default(Color));
         // Check-box multi-select is switched on after binding, so mail rows can be acted on in
         // bulk.
-        this.SetChkMultiSelect(this.dataGrid, true);
+        SetChkMultiSelect(this.dataGrid, true);
     }
 
     private void SetPageState(int nodType, int nodIndex, int flag)
     {
-        this.SetPageShowTitle(this.pageView, false);
+        SetPageShowTitle(this.pageView, false);
         // A node type of 0 means no paging: the pager shows page 1 and the control it looks up by
         // name is disabled. Any other type enables that control again.
         if (nodType == 0)
         {
-            this.SetPageInfo(this.pageView, false, 0);
-            this.SetPageIndex(this.pageView, 1);
+            SetPageInfo(this.pageView, false, 0);
+            SetPageIndex(this.pageView, 1);
             this.pageView.Controls[Module.fz<string>(1036452780)].Controls[Module.fy<string>(3996229075)].Enabled = false;
             return;
         }
-        this.SetPageInfo(this.pageView, true, nodType);
-        this.ShowPageInfo(this.pageView, "", nodType, nodIndex, flag);
+        SetPageInfo(this.pageView, true, nodType);
+        ShowPageInfo(this.pageView, "", nodType, nodIndex, flag);
         this.pageView.Controls[Module.fv<string>(2544275386)].Controls[Module.fy<string>(3996229075)].Enabled = true;
     }
 
@@ -459,13 +458,13 @@ internal partial class MainForm : BaseForm
         // Every item is hidden first, so only the names in the list stay visible.
         foreach (ToolStripItem item in this.contextMenu.Items)
         {
-            this.SetToolItemVisible(item, false);
+            SetToolItemVisible(item, false);
         }
         for (int i = 0; i < strMenus.Length; ++i)
         {
             // Items are looked up by Name; a name with no matching item gives null from the
             // indexer, which SetToolItemVisible then receives.
-            this.SetToolItemVisible(this.contextMenu.Items[strMenus[i]], true);
+            SetToolItemVisible(this.contextMenu.Items[strMenus[i]], true);
         }
         this.contextMenu.Show(prControl, e.Location);
     }
@@ -554,7 +553,7 @@ internal partial class MainForm : BaseForm
 
     private void OnReloadClick(object sender, EventArgs e)
     {
-        this.ClearReceivedItems();
+        this.ExportData();
     }
 
     private void OnMailViewClick(object sender, EventArgs e)
@@ -666,13 +665,13 @@ internal partial class MainForm : BaseForm
         {
             // Users are edited only when GetMaintainUser allows it; otherwise a warning is shown
             // and the selection is not refreshed.
-            if (!this.GetMaintainUser(AppState.SystemSetting))
+            if (!GetMaintainUser(AppState.SystemSetting))
             {
                 MessageHelper.ShowWarning(LocalizationHelper.TranslateKey(Module.fy<string>(236925292), Module.fv<string>(1285878871)), false, "");
                 return;
             }
             UserEditDialog frmLog = new UserEditDialog();
-            frmLog.ShowUserDialog(this, 0, this.ParseInt(this.state.Title));
+            frmLog.ShowUserDialog(this, 0, ParseInt(this.state.Title));
         }
         else if (this.state.Category == NodeCategory.AiModelParam)
         {

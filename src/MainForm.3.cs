@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using CLDBCommon;
 using CoESDBWrapperLib;
-using ESCore3.Common;
-using ESCore3.Common.DataAccess;
 using MetroFramework.Controls;
 using Ocx11;
 

@@ -2,16 +2,11 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using CESCommon.Repository.Org;
 using CLDBCommon;
 using MetroFramework.Controls;
 using Ocx11;
 using System.ComponentModel;
 using System.Resources;
-using CESCommon.Repository.API;
-using CESCommon;
-using CESCommon.Repository.Safe;
-using ESSecurity.Sys;
 
 internal partial class MainForm : BaseForm
 {

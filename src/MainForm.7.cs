@@ -6,6 +6,7 @@ internal partial class MainForm : BaseForm
     /// </summary>
     private enum NodeKind
     {
+        none = 0,
         nodRoot = 1,
         nodApps,
         noddss,

@@ -1,7 +1,6 @@
 using CLDBCommon;
 using ClESNfs;
 using Ocx11;
-using ESCore3;
 using MetroFramework;
 using MetroFramework.Controls;
 using System;

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using CLDBCommon;
-using ESCore3;
 using Ocx11;
 using ClESNfs;
-using ESSms;
 
 internal partial class MainForm : BaseForm
 {

@@ -281,3 +281,14 @@ public class Logger
         WriteToFile(string.Format(@"＊＊＊1d0({1:F}秒){0}", label, elapsed / new decimal(1000)), "ces_cax_PerfLog.txt", true, "");
     }
 }
+
+/// <summary>The program's start: the main window, which asks for the login as it loads.</summary>
+internal static class Program
+{
+    [STAThread]
+    private static void Main()
+    {
+        System.Windows.Forms.Application.EnableVisualStyles();
+        System.Windows.Forms.Application.Run(new MainForm());
+    }
+}
