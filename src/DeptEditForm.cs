@@ -573,6 +573,12 @@ internal partial class DeptEditForm : BaseForm
         return text.IndexOfAny(chars);
     }
 
+    /// <summary>Quotes and the separators of the department lists and full names are not allowed.</summary>
+    internal static bool HasInvalidChars(string text)
+    {
+        return IndexOfAnyChar(text, new char[] { '\'', '"', ',', '|', '-', '/' }) >= 0;
+    }
+
     /// <summary>
     /// Treats null, empty and whitespace-only text as blank.
     /// </summary>

@@ -102,6 +102,23 @@ public class ESDeptRepo : BOSet
         return Execute("DELETE FROM es_dept_app WHERE app_id = @app", new cESParams().Add("app", appId)) >= 0;
     }
 
+    /// <summary>Copies the department (and its users) into the databases of the applications linked to it.</summary>
+    public void SyncGlobalDept(ESDept dept, int oldSuperId, string oldName, string oldPath, bool isNew)
+    {
+        List<string> dbs = LinkedDbs(dept.Id);
+        if (dbs != null) foreach (string db in dbs) if (!CopyToDb(db, dept.Id.ToString())) return;
+    }
+
+    /// <summary>Deletes the department from the databases of the applications linked to it, then its links.</summary>
+    public void SyncGlobalDeptDel(ESDept dept)
+    {
+        List<string> dbs = LinkedDbs(dept.Id);
+        if (dbs == null) return;
+        cESParams p = new cESParams().Add("id", dept.Id);
+        foreach (string db in dbs) if (Execute("DELETE FROM " + Db(db) + "es_dept WHERE id = @id", p, SysDba()) < 0) return;
+        Execute("DELETE FROM es_dept_app WHERE dept_id = @id", p, SysDba());
+    }
+
     /// <summary>Copies the departments of the comma-separated ids (every department when empty) and their users from the system database into the database db (same tables), replacing rows with the same id.</summary>
     public bool SyncGlobalDeptAndUser(string deptIds, string database)
     {
@@ -113,11 +130,35 @@ public class ESDeptRepo : BOSet
     {
         if (string.IsNullOrEmpty(db) || (ConnState != null && db == ConnState.sysDb)) return true;
         IDBAccessor sys = SysDba();
-        string target = "`" + db.Replace("`", "``") + "`.";
+        string target = Db(db);
         string deptWhere = string.IsNullOrEmpty(deptIds) ? "" : " WHERE id IN (" + IdList(deptIds) + ")";
         string userWhere = string.IsNullOrEmpty(deptIds) ? "" : " WHERE dept_id IN (" + IdList(deptIds) + ")";
         return Execute("REPLACE INTO " + target + "es_dept SELECT * FROM es_dept" + deptWhere, null, sys) >= 0
             && Execute("REPLACE INTO " + target + "es_user SELECT * FROM es_user" + userWhere, null, sys) >= 0;
+    }
+
+    /// <summary>Databases of the applications linked to any of the departments; null on failure.</summary>
+    internal List<string> LinkedDbs(params int[] deptIds)
+    {
+        ESApplicationRepo apps = new ESApplicationRepo();
+        apps.Connect(ConnState, ConnState == null ? "" : ConnState.sysDb);
+        cESApplications all = apps.GetAll();
+        if (all == null)
+        {
+            SetErr(apps.ErrNumber, apps.ErrDescription);
+            return null;
+        }
+        IESRecordset rs = Query("SELECT DISTINCT app_id FROM es_dept_app WHERE dept_id IN (" + string.Join(",", deptIds) + ")", null, SysDba());
+        if (rs == null) return null;
+        List<int> ids = new List<int>();
+        for (rs.MoveFirst(); !rs.eof; rs.MoveNext()) ids.Add(rs.get_fieldsInt(0, 0));
+        return all.Where(a => ids.Contains(a.AppId) && a.Db != "").Select(a => a.Db).Distinct().ToList();
+    }
+
+    /// <summary>The database name quoted for a qualified table name ("`db`.").</summary>
+    internal static string Db(string db)
+    {
+        return "`" + db.Replace("`", "``") + "`.";
     }
 
     /// <summary>An accessor on the system database.</summary>

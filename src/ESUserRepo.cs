@@ -96,6 +96,36 @@ public class ESUserRepo : BOSet
         return Execute("DELETE FROM es_user WHERE id = @id", new cESParams().Add("id", id), SysDba()) >= 0;
     }
 
+    /// <summary>Copies the user into the databases of the applications linked to its department, and deletes it from those linked only to oldDeptId; nothing for no user.</summary>
+    public void SyncGlobalUserToApp(ESUser user, int oldDeptId, bool isNew)
+    {
+        if (user == null) return;
+        ESDeptRepo r = DeptRepo();
+        List<string> now = r.LinkedDbs(user.DeptId);
+        List<string> before = r.LinkedDbs(oldDeptId);
+        if (now == null || before == null)
+        {
+            SetErr(r.ErrNumber, r.ErrDescription);
+            return;
+        }
+        cESParams p = new cESParams().Add("id", user.Id);
+        foreach (string db in now) if (Execute("REPLACE INTO " + ESDeptRepo.Db(db) + "es_user SELECT * FROM es_user WHERE id = @id", p, SysDba()) < 0) return;
+        foreach (string db in before.Except(now)) if (Execute("DELETE FROM " + ESDeptRepo.Db(db) + "es_user WHERE id = @id", p, SysDba()) < 0) return;
+    }
+
+    /// <summary>Deletes the user from the databases of the applications linked to its department.</summary>
+    public void SyncGlobalUserDel(ESUser user)
+    {
+        ESDeptRepo r = DeptRepo();
+        List<string> dbs = r.LinkedDbs(user.DeptId);
+        if (dbs == null)
+        {
+            SetErr(r.ErrNumber, r.ErrDescription);
+            return;
+        }
+        foreach (string db in dbs) if (Execute("DELETE FROM " + ESDeptRepo.Db(db) + "es_user WHERE id = @id", new cESParams().Add("id", user.Id), SysDba()) < 0) return;
+    }
+
     /// <summary>Saves every user (see SaveGlobalUser) in one transaction of the system database; nothing is saved when one fails.</summary>
     public bool ImportGlobalUsers(ESUsers users)
     {
@@ -133,11 +163,18 @@ public class ESUserRepo : BOSet
 
     private bool Copy(string db)
     {
-        ESDeptRepo r = new ESDeptRepo();
-        r.Connect(ConnState, ConnDb);
+        ESDeptRepo r = DeptRepo();
         bool ok = r.CopyToDb(db, "");
         SetErr(r.ErrNumber, r.ErrDescription);
         return ok;
+    }
+
+    /// <summary>A department repository on the same connection.</summary>
+    private ESDeptRepo DeptRepo()
+    {
+        ESDeptRepo r = new ESDeptRepo();
+        r.Connect(ConnState, ConnDb);
+        return r;
     }
 
     private IDBAccessor SysDba()
