@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
+using BorderStyle = System.Windows.Forms.BorderStyle;
 using Ocx11;
 using MetroFramework;
 using MetroFramework.Controls;

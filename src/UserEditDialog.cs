@@ -1,6 +1,5 @@
 using CLDBCommon;
 using ClESNfs;
-using ESCore3;
 using MetroFramework;
 using MetroFramework.Controls;
 using Ocx11;
