@@ -6,11 +6,12 @@ using CLDBCommon;
 /// <summary>The applications (es_application in the system database). An application's own database holds the tables of the system database, created empty.</summary>
 public class ESApplicationRepo : BOSet
 {
-    private const string Cols = "SELECT app_id, app_name, alias, db, db_path, max_un, multi_pwd, cre_time FROM es_application";
+    private const string Cols = "SELECT a.app_id, a.app_name, a.alias, a.db, a.db_path, a.max_un, a.multi_pwd, a.cre_time, COALESCE(s.sync_role, @none) FROM es_application a "
+        + "LEFT JOIN es_sync_setting s ON s.db = a.db AND s.use_sync = 1";
 
     public cESApplications GetAll()
     {
-        return Read(Cols + " ORDER BY app_id", null);
+        return Read(Cols + " ORDER BY a.app_id", new cESParams());
     }
 
     /// <summary>The applications whose ids appIds lists ("1,3"); all of them for any other text ("", "All").</summary>
@@ -25,13 +26,13 @@ public class ESApplicationRepo : BOSet
             p.Add("i" + names.Count, id);
             names.Add("@i" + names.Count);
         }
-        return Read(Cols + " WHERE app_id IN (" + string.Join(",", names) + ") ORDER BY app_id", p);
+        return Read(Cols + " WHERE a.app_id IN (" + string.Join(",", names) + ") ORDER BY a.app_id", p);
     }
 
     /// <summary>One application; its stored icon is written to a file whose path goes into Icon. Null (and an error) when it does not exist.</summary>
     public cESApplication GetOne(int appId)
     {
-        cESApplications list = Read(Cols + " WHERE app_id = @id", new cESParams().Add("id", appId));
+        cESApplications list = Read(Cols + " WHERE a.app_id = @id", new cESParams().Add("id", appId));
         if (list == null) return null;
         if (list.Count == 0)
         {
@@ -141,9 +142,10 @@ public class ESApplicationRepo : BOSet
         return app == null ? "" : app.Db;
     }
 
+    /// <summary>The applications of sql (Cols ...); SyncRole from the application database's sync setting in use, SyncNone without one.</summary>
     private cESApplications Read(string sql, cESParams p)
     {
-        IESRecordset rs = Query(sql, p);
+        IESRecordset rs = Query(sql, p.Add("none", CESEnum_SyncRole.SyncNone));
         if (rs == null) return null;
         cESApplications list = new cESApplications();
         for (rs.MoveFirst(); !rs.eof; rs.MoveNext())
@@ -152,6 +154,7 @@ public class ESApplicationRepo : BOSet
             {
                 AppId = rs.get_fieldsInt(0, 0), AppName = rs.get_fieldsText(1, ""), Alias = rs.get_fieldsText(2, ""), Db = rs.get_fieldsText(3, ""),
                 DbPath = rs.get_fieldsText(4, ""), MaxUn = rs.get_fieldsInt(5, 0), MultiPwd = rs.get_fieldsInt(6, 0) != 0,
+                CreTime = (DateTime)rs.get_fields(7, DateTime.MinValue), SyncRole = (CESEnum_SyncRole)rs.get_fieldsInt(8, 0),
             });
         }
         return list;

@@ -15,6 +15,7 @@ public class ESHome
     public int AcctMonth { get; set; }
     public int AcctDay { get; set; }
     public int AcctTime { get; set; }
+    public CESEnum_FiscalMonthInYear AcctMonthType { get; set; }
     public bool UseSms { get; set; }
     public bool UseSmtp { get; set; }
 }

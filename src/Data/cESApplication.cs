@@ -1,5 +1,5 @@
-/// <summary>One application of the server: names, its own database, icon file and limits.</summary>
-public class cESApplication
+/// <summary>One application of the server: names, its own database, icon file and limits; CreTime is when it was created.</summary>
+public class cESApplication : BOItem
 {
     public int AppId { get; set; }
     public string AppName { get; set; } = "";
@@ -11,4 +11,6 @@ public class cESApplication
     /// <summary>Maximum number of concurrent users.</summary>
     public int MaxUn { get; set; }
     public bool MultiPwd { get; set; }
+    /// <summary>Role of the application database in sync (SyncNone when it does not sync).</summary>
+    public CESEnum_SyncRole SyncRole { get; set; }
 }

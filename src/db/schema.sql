@@ -105,7 +105,8 @@ CREATE TABLE es_home (
   acct_day INT NOT NULL,
   acct_time INT NOT NULL,
   use_sms TINYINT NOT NULL,
-  use_smtp TINYINT NOT NULL
+  use_smtp TINYINT NOT NULL,
+  acct_month_type INT NOT NULL
 ) DEFAULT CHARSET = utf8mb4;
 
 -- plans (issue 6): scheduled tasks, among them the backup and log-backup plans (ESBKPlanRepo, ESLogBKPlanRepo, ESAutoTaskRepo),
