@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ESBasic;
 using CLDBCommon;
 using Ocx11;
-using commonClass;
 using MetroFramework.Controls;
 
 /// <summary>
