@@ -140,7 +140,7 @@ internal class AppEditForm : BaseForm, IMessageFilter
 			// Deletes every file in the Skins folder under the startup path whose full path
 			// contains "default". The match is case-sensitive and can also hit the folder part of
 			// the path. The same sweep runs again after a successful save.
-			foreach (string file in AppEditForm.GetFilePaths(AppEditForm.ConcatPaths(AppEditForm.GetStartupPath(), "Skins\\")))
+			foreach (string file in AppEditForm.GetFilePaths(AppEditForm.ConcatPaths(AppEditForm.GetStartupPath(), "\\Skins\\")))
 			{
 				if (AppEditForm.ContainsText(file, "default") && AppEditForm.HasFile(file))
 				{
@@ -267,7 +267,7 @@ internal class AppEditForm : BaseForm, IMessageFilter
 				AppEditForm.SaveDeptApp(deptRepo, AppEditForm.ParseInt(id), this.currentApp.AppId);
 			}
 		}
-		foreach (string file in AppEditForm.GetFilePaths(AppEditForm.ConcatPaths(AppEditForm.GetStartupPath(), "Skins\\")))
+		foreach (string file in AppEditForm.GetFilePaths(AppEditForm.ConcatPaths(AppEditForm.GetStartupPath(), "\\Skins\\")))
 		{
 			if (AppEditForm.ContainsText(file, "default") && AppEditForm.HasFile(file))
 			{
