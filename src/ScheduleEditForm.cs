@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using CLDBCommon;
-using CoESDBWrapperLib;
 
 internal partial class ScheduleEditForm : BaseForm
 {

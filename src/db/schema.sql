@@ -151,6 +151,21 @@ CREATE TABLE es_task_sche_log (
   KEY ix_es_task_sche_log_time (p_time)
 ) DEFAULT CHARSET = utf8mb4;
 
+-- The folders of applications on NFS file servers (NFSFolderRepo; read in an application's database); use_for 1: the application's files.
+CREATE TABLE es_nfs_folder (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  app_id INT NOT NULL,
+  server_id INT NOT NULL,
+  server_name VARCHAR(200) NOT NULL,
+  ip VARCHAR(100) NOT NULL,
+  port INT NOT NULL,
+  win_user VARCHAR(100) NOT NULL DEFAULT '',
+  win_user_pwd VARCHAR(200) NOT NULL DEFAULT '',
+  folder_name VARCHAR(200) NOT NULL,
+  path VARCHAR(500) NOT NULL,
+  use_for INT NOT NULL DEFAULT 1
+) DEFAULT CHARSET = utf8mb4;
+
 -- sync (issue 7): sync settings of application databases (ESSyncSettingRepo), the distribution servers, the sub
 -- servers a main database knows (added by the main sync server) and their subscribed scopes (sub_server_id 0: a sub
 -- database's own scopes).
