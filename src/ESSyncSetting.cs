@@ -11,6 +11,7 @@ public class ESSyncSetting
     public int MainServerPort { get; set; }
     public string SubServerName { get; set; } = "";
     public string SubServerNo { get; set; } = "";
+    public ESSchedule Schedule { get; set; } = new ESSchedule();
     public int DistServerId { get; set; }
     public ESDistServer DistServer { get; set; } = new ESDistServer();
     public ESSyncSubServers SubServers { get; set; } = new ESSyncSubServers();

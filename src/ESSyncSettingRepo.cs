@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net.Sockets;
 using System.Text;
+using System.Xml.Serialization;
 using CLDBCommon;
 using ESSync;
 
@@ -22,6 +23,7 @@ public class ESSyncSettingRepo : BOSet
             SyncRole = (CESEnum_SyncRole)rs.get_fieldsInt("sync_role", 0), ListenPort = rs.get_fieldsInt("listen_port", 0),
             MainServerIp = rs.get_fieldsText("main_server_ip", ""), MainServerPort = rs.get_fieldsInt("main_server_port", 0),
             SubServerName = rs.get_fieldsText("sub_server_name", ""), SubServerNo = rs.get_fieldsText("sub_server_no", ""), DistServer = ReadDistServer(rs),
+            Schedule = rs.get_fieldsText("schedule", "") == "" ? new ESSchedule() : (ESSchedule)new XmlSerializer(typeof(ESSchedule)).Deserialize(new StringReader(rs.get_fieldsText("schedule", ""))),
         };
         s.DistServerId = s.DistServer.DistServerId;
         cESParams p = new cESParams().Add("id", s.SyncId);
@@ -219,7 +221,7 @@ public class ESSyncSettingRepo : BOSet
     private bool SaveSetting(ESSyncSetting s, IDBAccessor dba)
     {
         cESParams p = new cESParams().Add("id", s.SyncId).Add("db", s.DB).Add("use", s.UseSync ? 1 : 0).Add("role", s.SyncRole).Add("port", s.ListenPort)
-            .Add("mip", s.MainServerIp ?? "").Add("mport", s.MainServerPort).Add("sname", s.SubServerName ?? "").Add("sno", s.SubServerNo ?? "").Add("ds", s.DistServerId).Add("sch", "");
+            .Add("mip", s.MainServerIp ?? "").Add("mport", s.MainServerPort).Add("sname", s.SubServerName ?? "").Add("sno", s.SubServerNo ?? "").Add("ds", s.DistServerId).Add("sch", ScheduleXml(s.Schedule));
         if (s.SyncId != 0)
             return Execute("UPDATE es_sync_setting SET db = @db, use_sync = @use, sync_role = @role, listen_port = @port, main_server_ip = @mip, main_server_port = @mport, "
                 + "sub_server_name = @sname, sub_server_no = @sno, dist_server_id = @ds, schedule = @sch WHERE sync_id = @id", p, dba) >= 0;
@@ -227,6 +229,14 @@ public class ESSyncSettingRepo : BOSet
             + "VALUES (@db, @use, @role, @port, @mip, @mport, @sname, @sno, @ds, @sch)", p, dba) < 0) return false;
         s.SyncId = (int)dba.LastInsertId;
         return true;
+    }
+
+    /// <summary>The schedule as stored in es_sync_setting.schedule (XML of its fields).</summary>
+    private static string ScheduleXml(ESSchedule schedule)
+    {
+        StringWriter w = new StringWriter();
+        new XmlSerializer(typeof(ESSchedule)).Serialize(w, schedule ?? new ESSchedule());
+        return w.ToString();
     }
 
     private bool End(IDBAccessor dba, bool ok)
