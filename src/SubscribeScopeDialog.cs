@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using DorreRen.SysAdmin;
 
 internal class SubscribeScopeDialog : BaseForm
 {

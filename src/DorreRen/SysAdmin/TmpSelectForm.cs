@@ -902,7 +902,7 @@ namespace DorreRen.SysAdmin
 
         internal static int FindRow(MyGrid grid, int column, object value, int startRow)
         {
-            return grid.FindRow(column, value, startRow);
+            return grid.FindRow(column, (string)value, startRow);
         }
 
         internal static void SetChecked(MyGrid grid, int rowIndex, bool value)
