@@ -56,6 +56,14 @@ public static partial class AppState
         return !string.IsNullOrEmpty(text) && System.Linq.Enumerable.All(text, char.IsDigit);
     }
 
+    /// <summary>Whether the database server is this computer (other versions' names of IsLocalDatabase): server paths can then be browsed here.</summary>
+    public static bool IsSpecialDatabase()
+    {
+        return IsLocalDatabase;
+    }
+
+    public static bool IsMobileVersion { get { return IsLocalDatabase; } }
+
     /// <summary>The service settings, read by the main window the first time the services view opens and kept up to date by their dialogs.</summary>
     public static ESImSetting ImSetting;
     public static ESShareDocSetting ShareDocSetting;
