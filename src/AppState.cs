@@ -63,7 +63,6 @@ public static partial class AppState
     }
 
     public static bool IsMobileVersion { get { return IsLocalDatabase; } }
-
     /// <summary>The service settings, read by the main window the first time the services view opens and kept up to date by their dialogs.</summary>
     public static ESImSetting ImSetting;
     public static ESShareDocSetting ShareDocSetting;
@@ -82,5 +81,13 @@ public static partial class AppState
     public static bool IsAiEnabled()
     {
         return AiSetting != null && AiSetting.UseAi;
+    }
+
+    /// <summary>The administrator password of this session, as typed at login or last set (plain text, kept in memory only).</summary>
+    public static string Password { get; private set; } = "";
+
+    public static void SetPassword(string pwd)
+    {
+        Password = pwd;
     }
 }
