@@ -152,11 +152,13 @@ internal class SmtpSettingsForm : BaseForm
         }
 
         // Each line holds five '|'-separated fields: title, host, port, auth code (0 to 2) and an
-        // SSL flag ("1" means on). A line with fewer fields, or a port field that is not a number,
+        // SSL flag ("1" means on). A line with fewer fields (such as the bare key that comes back
+        // when no language table holds the list) is skipped; an auth code that is not a number
         // throws here, and the load handler reports it.
         foreach (string sPublicSmtp in sPublicSmtpStr.Split('\n'))
         {
             string[] sTempArray = sPublicSmtp.Split('|');
+            if (sTempArray.Length < 5) continue;
 
             // Memo is reused as a record. Summary is the host, Author the port text, Revision the
             // auth code and IsPinned the SSL flag.
