@@ -31,6 +31,14 @@ public class LoginTests : IDisposable
         TestDb.Exec("INSERT INTO es_sys_setting (setting_key, setting_value) VALUES ('SysPwd', @v)", new cESParams().Add("v", stored));
     }
 
+    private static int AdminLogCount()
+    {
+        using (IDBAccessor dba = new cDBAccessorCreator().CreateAccessor(TestDb.Connect(), TestDb.Name))
+        {
+            return dba.Query("SELECT COUNT(*) FROM es_sys_log WHERE app_no = 4", new cESParams()).get_fieldsInt(0, -1);
+        }
+    }
+
     private static bool CheckPwd(string pwd)
     {
         ESSysSettingRepo repo = new ESSysSettingRepo();
@@ -61,16 +69,33 @@ public class LoginTests : IDisposable
     }
 
     [Fact]
-    public void FirstStartPasswordIsSetAndThenChecked()
+    public void FirstStartPasswordIsSetThenLoginAcceptsItAndRefusesAnother()
     {
         SetSysPwd("");
         bool hideOld = true;
         Assert.True(RunPasswordDialog(ref hideOld, new[] { "", " first1 ", "first1" }));
         Assert.False(hideOld);
+        AppState.SetPassword("");
+        int logs = AdminLogCount();
+        bool loggedIn = false;
+        using (LoginForm form = new LoginForm())
+        {
+            FormDriver.WhenShown(form, f =>
+            {
+                FormDriver.Field<TextBox>(f, "workPasswordTextBox").Text = "other";
+                FormDriver.Click(f, "LoginButton_Click");
+                Assert.True(f.Visible);
+                FormDriver.Field<TextBox>(f, "workPasswordTextBox").Text = " first1 ";
+                FormDriver.Click(f, "LoginButton_Click");
+            });
+            form.ShowLoginDialog(null, ref loggedIn);
+        }
+        Assert.True(loggedIn);
+        Assert.Equal(new[] { "error:-1" }, messages);
         Assert.Equal("first1", AppState.Password);
-        Assert.True(CheckPwd("first1"));
-        Assert.False(CheckPwd("other"));
-        Assert.False(CheckPwd(""));
+        Assert.Equal(4, AppState.ConnectionState.loginInfo.appNo);
+        Assert.Equal(Application.StartupPath + "\\SysAdmin", AppState.ConnectionState.loginInfo.workDir);
+        Assert.Equal(logs + 1, AdminLogCount());
     }
 
     [Fact]
@@ -130,6 +155,82 @@ public class LoginTests : IDisposable
             ESSysSettingRepo repo = new ESSysSettingRepo();
             repo.Connect(AppState.ConnectionState);
             Assert.Equal(restrict ? "192.168.1.0/24;10.0.0.5" : "", repo.GetOption(false).IpList);
+        }
+    }
+
+    [Fact]
+    public void TemporaryDeletePasswordIsStoredHashedAndCheckedAsTheMainWindowDoes()
+    {
+        TestDb.Exec("DELETE FROM es_tmp_safe");
+        foreach (string typed in new[] { "del1", null })
+        {
+            using (PasswordSettingsDialog dialog = new PasswordSettingsDialog())
+            {
+                FormDriver.WhenShown(dialog, f =>
+                {
+                    if (typed == null) { FormDriver.Click(f, "OkButton_Click"); return; }
+                    dialog.RequireAppPwdCheck.Checked = true;
+                    FormDriver.Field<RadioButton>(f, "NeedPasswordRadio").Checked = true;
+                    Assert.True(dialog.CustomPasswordTextBox.Enabled);
+                    FormDriver.Click(f, "OkButton_Click");
+                    Assert.True(f.Visible);
+                    dialog.CustomPasswordTextBox.Text = typed;
+                    FormDriver.Click(f, "OkButton_Click");
+                });
+                Assert.Equal(DialogResult.OK, dialog.ShowPasswordDialog());
+            }
+            ESTmpSafeRepo repo = new ESTmpSafeRepo();
+            repo.Connect(AppState.ConnectionState);
+            ESTmpSafe safe = repo.GetOne();
+            Assert.True(safe.DelAppNeedPwd);
+            Assert.Equal(DBHelper.SM3_Str("del1"), safe.DelPwd);
+            Assert.NotEqual(DBHelper.SM3_Str("wrong"), safe.DelPwd);
+        }
+        Assert.Equal(new[] { "error:-1" }, messages);
+    }
+
+    [Fact]
+    public void AccountPolicyIsSavedAndReadBackAndAnOverlongMinimumIsRefused()
+    {
+        TestDb.Exec("DELETE FROM es_login_rule");
+        AppState.SystemSetting = new cESSysSetting { MaintainUser = true };
+        using (LoginRuleDialog dialog = new LoginRuleDialog())
+        {
+            FormDriver.WhenShown(dialog, f =>
+            {
+                dialog.pwdMinLenCheck.Checked = true;
+                dialog.pwdMinLenBox.Text = "100";
+                FormDriver.Click(f, "okButton_Click");
+                Assert.True(f.Visible);
+                dialog.pwdMinLenBox.Text = "8";
+                dialog.pwdMaxDayCheck.Checked = true;
+                dialog.pwdMaxDayBox.Text = "90";
+                dialog.pwdExpireNotLoginCheck.Checked = true;
+                dialog.caseMixedCheck.Checked = true;
+                dialog.errTimesCheck.Checked = true;
+                dialog.errTimesBox.Text = "5";
+                dialog.awakeAutoCheck.Checked = true;
+                dialog.sleepMinutesBox.Text = "30";
+                FormDriver.Click(f, "okButton_Click");
+            });
+            Assert.Equal(DialogResult.OK, dialog.ShowAndGetResult());
+        }
+        Assert.Equal(new[] { "show:PwdMinLen2Long", "show:OperateOk" }, messages);
+        ESGlobalSafeRepo repo = new ESGlobalSafeRepo();
+        repo.Connect(AppState.ConnectionState);
+        CESType_LoginRule rule = repo.GetLoginRule();
+        Assert.Equal(new[] { 8, 90, 5, 30, 0 }, new[] { rule.PwdMinLen, rule.PwdMaxDay, rule.ErrTimesAllowed, rule.SleepMinutes, rule.PwdCycle });
+        Assert.True(rule.PwdExpNotLogin && rule.PwdCaseMixed && rule.AwakeAutomatically && !rule.PwdNumCharMixed);
+        using (LoginRuleDialog dialog = new LoginRuleDialog())
+        {
+            FormDriver.WhenShown(dialog, f =>
+            {
+                Assert.Equal("8", dialog.pwdMinLenBox.Text);
+                Assert.Equal("30", dialog.sleepMinutesBox.Text);
+                Assert.False(dialog.pwdCycleCheck.Checked);
+                FormDriver.Click(f, "cancelButton_Click");
+            });
+            Assert.Equal(DialogResult.Cancel, dialog.ShowAndGetResult());
         }
     }
 }
