@@ -321,3 +321,21 @@ CREATE TABLE es_session (
   ip VARCHAR(50) NOT NULL DEFAULT '',
   server_name VARCHAR(100) NOT NULL DEFAULT ''
 ) DEFAULT CHARSET = utf8mb4;
+
+-- AI model and Coze parameters (ESAiModelParamRepo, ESAiCozeParamRepo).
+CREATE TABLE es_ai_model_param (
+  id VARCHAR(36) NOT NULL PRIMARY KEY,
+  name VARCHAR(200) NOT NULL,
+  model_name VARCHAR(200) NOT NULL,
+  base_url VARCHAR(500) NOT NULL,
+  api_key VARCHAR(500) NOT NULL,
+  api_id VARCHAR(200) NOT NULL,
+  is_default TINYINT NOT NULL DEFAULT 0,
+  builtin_id VARCHAR(36) NOT NULL DEFAULT ''
+) DEFAULT CHARSET = utf8mb4;
+
+CREATE TABLE es_ai_coze_param (
+  bot_id VARCHAR(100) NOT NULL PRIMARY KEY,
+  name VARCHAR(200) NOT NULL,
+  pat VARCHAR(500) NOT NULL
+) DEFAULT CHARSET = utf8mb4;
