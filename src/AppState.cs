@@ -90,4 +90,9 @@ public static partial class AppState
     {
         Password = pwd;
     }
+
+    /// <summary>The system code that ExportDialog puts into a licence file and its name (nothing sets it here).</summary>
+    public static string qce = "";
+    /// <summary>Whether ExportDialog explains the licence component's COM failure with an extra warning.</summary>
+    public static bool pgu;
 }

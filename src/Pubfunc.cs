@@ -55,4 +55,13 @@ internal static class Pubfunc
     {
         return targetEnable == 0 || (targetEnable != -1 && (targetEnable & (int)target) != 0);
     }
+
+    /// <summary>MD5 of the UTF-8 text as 32 lower-case hex digits.</summary>
+    internal static string MD5_Str(string text)
+    {
+        using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+        {
+            return BitConverter.ToString(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text ?? ""))).Replace("-", "").ToLowerInvariant();
+        }
+    }
 }

@@ -1,5 +1,4 @@
 using CLDBCommon;
-using ESCore3;
 using Ocx11;
 using System;
 using System.ComponentModel;
