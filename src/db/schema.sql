@@ -107,7 +107,6 @@ CREATE TABLE es_home (
   use_sms TINYINT NOT NULL,
   use_smtp TINYINT NOT NULL,
   acct_month_type INT NOT NULL DEFAULT 0
-  acct_month_type INT NOT NULL
 ) DEFAULT CHARSET = utf8mb4;
 
 -- plans (issue 6): scheduled tasks, among them the backup and log-backup plans (ESBKPlanRepo, ESLogBKPlanRepo, ESAutoTaskRepo),
