@@ -217,8 +217,8 @@ internal partial class MainForm : BaseForm
 
     private void OpenNewItemDialog()
     {
-        DatabaseExportForm dlgApp = new DatabaseExportForm();
-        dlgApp.ShowExportDialog(this);
+        ExportDialog dlgApp = new ExportDialog();
+        dlgApp.ShowCentered(this);
     }
 
     private void OnConfirmRefresh(object sender, EventArgs e)

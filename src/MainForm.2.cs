@@ -102,7 +102,7 @@ internal partial class MainForm : BaseForm
                 mailConfig = GetSmtpSetting(systemParam);
                 //add sms
                 this.dataGrid.RowCount = this.dataGrid.RowCount + 1;
-                this.SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
+                SetGridRow(this.dataGrid, this.dataGrid.RowCount - 1, new object[]
                 {
                     ServiceNo.smsService,
                     LocalizationHelper.TranslateKey(52776, ""),
@@ -223,7 +223,7 @@ internal partial class MainForm : BaseForm
         this.dataGrid.RowCount = bkPlans.Count;
         for (int index = 0; index < bkPlans.Count; ++index)
         {
-            this.SetGridRow(this.dataGrid, index, new object[]
+            SetGridRow(this.dataGrid, index, new object[]
             {
                 bkPlans[index].TaskName,
                 bkPlans[index].Enable ? LocalizationHelper.TranslateKey(Module.fx<string>(2203829694), Module.fw<string>(227018194)) : LocalizationHelper.TranslateKey(Module.fx<string>(3115517291), Module.fx<string>(151213354)),
@@ -260,7 +260,7 @@ internal partial class MainForm : BaseForm
         this.dataGrid.RowCount = bkPlans.Count;
         for (int index = 0; index < bkPlans.Count; ++index)
         {
-            this.SetGridRow(this.dataGrid, index, new object[]
+            SetGridRow(this.dataGrid, index, new object[]
             {
                 bkPlans[index].TaskName,
                 bkPlans[index].Enable ? LocalizationHelper.TranslateKey(Module.fy<string>(3233726645), Module.fv<string>(3199445621)) : LocalizationHelper.TranslateKey(Module.fx<string>(3115517291), Module.fz<string>(2830457535)),

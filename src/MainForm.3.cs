@@ -1087,7 +1087,7 @@ internal partial class MainForm : BaseForm
     {
         string title = GetGridText(dataGrid, GetCurrentRowIndex(dataGrid), 3);
         string content = GetGridText(dataGrid, GetCurrentRowIndex(dataGrid), state.Size);
-        SyncSettingsForm frm = new SyncSettingsForm();
+        SyncSettingForm frm = new SyncSettingForm();
         if (frm.ShowSettings(this, title, content) == DialogResult.OK)
         {
             RefreshSelection("");
@@ -1126,7 +1126,7 @@ internal partial class MainForm : BaseForm
     }
     private void ConfirmDeleteUser()
     {
-        BackupRestoreForm frm = new BackupRestoreForm();
+        BackupForm frm = new BackupForm();
         int id = int.Parse(GetGridText(dataGrid, GetCurrentRowIndex(dataGrid), state.Page));
         string name = GetGridText(dataGrid, GetCurrentRowIndex(dataGrid), 3);
         string format = LocalizationHelper.TranslateKey(44487, Module.fx<string>(1982198263u));
