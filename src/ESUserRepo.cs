@@ -126,7 +126,7 @@ public class ESUserRepo : BOSet
         foreach (string db in dbs) if (Execute("DELETE FROM " + ESDeptRepo.Db(db) + "es_user WHERE id = @id", new cESParams().Add("id", user.Id), SysDba()) < 0) return;
     }
 
-    /// <summary>Saves every user (see SaveGlobalUser) in one transaction of the system database; nothing is saved when one fails.</summary>
+    /// <summary>Saves every user (see SaveGlobalUser) in one transaction of the system database; nothing is saved (and no id set) when one fails.</summary>
     public bool ImportGlobalUsers(ESUsers users)
     {
         IDBAccessor dba = SysDba();
@@ -135,12 +135,14 @@ public class ESUserRepo : BOSet
             SetErr(dba.ErrNumber, dba.ErrDescription);
             return false;
         }
+        List<int> ids = users.ConvertAll(u => u.Id);
         foreach (ESUser one in users)
         {
             ESUser u = one;
             if (!SaveGlobalUser(ref u, dba, false, false))
             {
                 dba.RollbackTrans();
+                for (int i = 0; i < ids.Count; i++) users[i].Id = ids[i];
                 return false;
             }
         }
