@@ -107,6 +107,7 @@ CREATE TABLE es_home (
   use_sms TINYINT NOT NULL,
   use_smtp TINYINT NOT NULL,
   acct_month_type INT NOT NULL DEFAULT 0
+  acct_month_type INT NOT NULL
 ) DEFAULT CHARSET = utf8mb4;
 
 -- plans (issue 6): scheduled tasks, among them the backup and log-backup plans (ESBKPlanRepo, ESLogBKPlanRepo, ESAutoTaskRepo),
@@ -150,6 +151,21 @@ CREATE TABLE es_task_sche_log (
   app_name VARCHAR(500) NOT NULL DEFAULT '',
   p_time DATETIME NOT NULL,
   KEY ix_es_task_sche_log_time (p_time)
+) DEFAULT CHARSET = utf8mb4;
+
+-- The folders of applications on NFS file servers (NFSFolderRepo; read in an application's database); use_for 1: the application's files.
+CREATE TABLE es_nfs_folder (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  app_id INT NOT NULL,
+  server_id INT NOT NULL,
+  server_name VARCHAR(200) NOT NULL,
+  ip VARCHAR(100) NOT NULL,
+  port INT NOT NULL,
+  win_user VARCHAR(100) NOT NULL DEFAULT '',
+  win_user_pwd VARCHAR(200) NOT NULL DEFAULT '',
+  folder_name VARCHAR(200) NOT NULL,
+  path VARCHAR(500) NOT NULL,
+  use_for INT NOT NULL DEFAULT 1
 ) DEFAULT CHARSET = utf8mb4;
 
 -- sync (issue 7): sync settings of application databases (ESSyncSettingRepo), the distribution servers, the sub
