@@ -66,7 +66,7 @@ public class UsersTests : IDisposable
         }
         Assert.Equal(new object[] { "139", DBHelper.SM3_Str("pw1") }, Row("SELECT mobile_phone, pass_word FROM es_user WHERE id = " + id));
 
-        // A second user with the same login is refused with the repository's message.
+        // A second user with the same login is refused with an error report (its text is a hidden string).
         using (UserEditDialog dialog = new UserEditDialog())
         {
             Assert.Equal(DialogResult.Cancel, Drive(dialog, () => dialog.ShowUserDialog(null, 0, sales), f =>
