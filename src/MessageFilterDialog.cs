@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CLDBCommon;
 
 using Ocx11;
-using ESMessage;
 
 /// <summary>
 /// Dialog that edits a short-message queue filter in place: receiver number, date range and

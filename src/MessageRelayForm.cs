@@ -13,7 +13,6 @@ using CLDBCommon;
 using System.Net.Sockets;
 
 using Ocx11;
-using ESMessage;
 
 /// <summary>
 /// Hidden helper form that builds notices as MSG XML strings and sends them through m_Mic, either
@@ -175,7 +174,7 @@ internal class MessageRelayForm : Form
         // A failed send is only logged, and the message is not queued again.
         if ((m_Mic.SendMsg(AppState.ConnectionState.server, AppState.ConnectionState.port, AppState.ConnectionState.proxy, lmMsg, null)) == false)
         {
-            Logger.kt("[" + m_Mic.ErrNumber + "] " + m_Mic.ErrDescription, COMMONSTRS.CAPTION, true, "");
+            Logger.WriteToFile("[" + m_Mic.ErrNumber + "] " + m_Mic.ErrDescription, COMMONSTRS.CAPTION, true, "");
         }
     }
 
