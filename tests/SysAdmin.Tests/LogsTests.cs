@@ -1,8 +1,11 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 using CLDBCommon;
+using MessageServer;
 using MetroFramework.Controls;
+using Ocx11;
 using Xunit;
 
 /// <summary>The logs area: system log, SMS and IM queues, sessions and login statistics, with their query dialogs.</summary>
@@ -310,5 +313,125 @@ public class LogsTests
         Assert.Empty(repo.GetList(1, Today.AddDays(-5)));
         Assert.Equal(2, repo.GetLoginNumber(0));
         Assert.Equal(1, repo.GetLoginNumber(2));
+    }
+
+    [Fact]
+    public void SmsFilterDialogPicksTheMessagesToDelete()
+    {
+        TestDb.Exec("DELETE FROM es_sms");
+        Sms(CESEnum_SmState.qsFault, "1391", "code 1234");
+        int other = Sms(CESEnum_SmState.qsFault, "1392", "code 5678");
+        int waiting = Sms(CESEnum_SmState.qsWait, "1391", "code 1234");
+        cCESType_FilterSmQ filter = new cCESType_FilterSmQ { State = CESEnum_SmState.Failure };
+        using (MessageFilterDialog dialog = new MessageFilterDialog())
+        {
+            FormDriver.WhenShown(dialog, f =>
+            {
+                FormDriver.Field<DateTimePicker>(f, "dtpStartTime").Value = Today;
+                FormDriver.Field<DateTimePicker>(f, "dtpEndTime").Value = Today;
+                FormDriver.Field<MetroTextBox>(f, "txtIDNumber").Text = "1391";
+                FormDriver.Field<MetroTextBox>(f, "txtContents").Text = "1234 ";
+                FormDriver.Click(f, "btnOK_Click");
+            });
+            Assert.Equal(DialogResult.OK, dialog.ShowFilterDialog(ref filter));
+        }
+        ESSmsQ queue = Repo<ESSmsQ>();
+        Assert.True(queue.Delete(filter));
+        Assert.Equal(new[] { other, waiting }, queue.ExportToGrid(CESEnum_SmState.All, 0).ConvertAll(s => ((CESType_SmSend)s).SmId));
+    }
+
+    [Fact]
+    public void TaskLogQueryDialogNarrowsTheList()
+    {
+        TestDb.Exec("DELETE FROM es_task_sche_log");
+        foreach (object[] row in new[] { new object[] { CESEnum_AutoTaskType.DbStats, 1, Today }, new object[] { CESEnum_AutoTaskType.DbStats, 0, Today },
+            new object[] { CESEnum_AutoTaskType.UserDiagnose, 1, Today }, new object[] { CESEnum_AutoTaskType.DbStats, 1, Today.AddDays(-3) } })
+            TestDb.Exec("INSERT INTO es_task_sche_log (task_name, task_type, state, p_time) VALUES ('t', @k, @s, @t)", new cESParams().Add("k", row[0]).Add("s", row[1]).Add("t", row[2]));
+        CESType_FilterTaskSche filter = new CESType_FilterTaskSche { EndDate = Today };
+        using (TaskFilterForm dialog = new TaskFilterForm())
+        {
+            FormDriver.WhenShown(dialog, f =>
+            {
+                FormDriver.Field<DateTimePicker>(f, "dtpStartDate").Value = Today;
+                FormDriver.Field<MyNoEditCbo>(f, "cboTask").SelectedIndex = 3;
+                FormDriver.Field<MyNoEditCbo>(f, "cboState").SelectedIndex = 2;
+                FormDriver.Click(f, "btnOk_Click");
+            });
+            Assert.Equal(DialogResult.OK, dialog.ShowFilterDialog(null, filter));
+        }
+        Assert.Equal(CESEnum_AutoTaskType.DbStats, filter.TaskType);
+        ESAutoTaskRepo repo = Repo<ESAutoTaskRepo>();
+        int total = 0;
+        Assert.Equal(1, Assert.Single(repo.GetTaskScheLog(1, 10, ref total, filter)).State);
+
+        using (TaskFilterForm dialog = new TaskFilterForm())
+        {
+            FormDriver.WhenShown(dialog, f =>
+            {
+                FormDriver.Field<MetroCheckBox>(f, "chkUseFilter").Checked = true;
+                FormDriver.Click(f, "btnOk_Click");
+            });
+            Assert.Equal(DialogResult.OK, dialog.ShowFilterDialog(null, filter));
+        }
+        repo.GetTaskScheLog(1, 10, ref total, filter);
+        Assert.Equal(4, total);
+    }
+
+    [Fact]
+    public void MailQueryDialogNarrowsTheList()
+    {
+        TestDb.Exec("DELETE FROM es_mail_q");
+        foreach (object[] row in new[] { new object[] { "ann@x", "report", "weekly numbers", Today }, new object[] { "bob@x", "report", "weekly numbers", Today },
+            new object[] { "ann@x", "lunch", "weekly numbers", Today }, new object[] { "ann@x", "report", "weekly numbers", Today.AddDays(-3) } })
+            TestDb.Exec("INSERT INTO es_mail_q (state, mail_to, subject, body, create_time) VALUES (1, @to, @s, @b, @t)", new cESParams().Add("to", row[0]).Add("s", row[1]).Add("b", row[2]).Add("t", row[3]));
+        CESType_mailFilter filter = new CESType_mailFilter();
+        using (FilterDialog dialog = new FilterDialog())
+        {
+            FormDriver.WhenShown(dialog, f =>
+            {
+                FormDriver.Field<DateTimePicker>(f, "dtSdate").Value = Today;
+                FormDriver.Field<DateTimePicker>(f, "dtEdate").Value = Today;
+                FormDriver.Field<MetroTextBox>(f, "tb_mailTo").Text = "ann";
+                FormDriver.Field<MetroTextBox>(f, "tb_subject").Text = "report";
+                FormDriver.Field<MetroTextBox>(f, "tb_mailTxt").Text = "weekly";
+                FormDriver.Click(f, "btn_ok_Click");
+            });
+            Assert.Equal(DialogResult.OK, dialog.Prompt(null, filter));
+        }
+        ESMailQ queue = Repo<ESMailQ>();
+        int total = 0;
+        queue.GetAll(filter, ref total, CESEnum_mailState.email_succu, 0, 10, 1, "", 0);
+        Assert.Equal(1, total);
+
+        using (FilterDialog dialog = new FilterDialog())
+        {
+            FormDriver.WhenShown(dialog, f =>
+            {
+                FormDriver.Field<MetroCheckBox>(f, "metroChk").Checked = true;
+                FormDriver.Click(f, "btn_ok_Click");
+            });
+            Assert.Equal(DialogResult.OK, dialog.Prompt(null, filter));
+        }
+        queue.GetAll(filter, ref total, CESEnum_mailState.email_succu, 0, 10, 1, "", 0);
+        Assert.Equal(4, total);
+    }
+
+    [Fact]
+    public void QueuedCommandIsDeliveredToTheMessagingServer()
+    {
+        using (ImServer server = new ImServer())
+        using (MessageRelayForm relay = new MessageRelayForm())
+        {
+            CESTypeConnState state = TestDb.Connect();
+            state.port = server.Port;
+            relay.QueueMessage((CESEnum_IMesop)6, "", "", "", "", "", "s1,s2");
+            Assert.Empty(server.Received);
+            FormDriver.Call(relay, "tmr_Update_Tick", relay, EventArgs.Empty);
+            XmlDocument msg = new XmlDocument();
+            msg.LoadXml(Assert.Single(server.Received));
+            Assert.Equal("6", msg.DocumentElement.GetAttribute("ESop"));
+            Assert.Equal("s1,s2", msg.DocumentElement.GetAttribute("BackWi"));
+            Assert.Equal(COMMONSTRS.MSGINFO, msg.DocumentElement.GetAttribute("Tag"));
+        }
     }
 }
