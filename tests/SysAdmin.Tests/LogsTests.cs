@@ -434,4 +434,30 @@ public class LogsTests
             Assert.Equal(COMMONSTRS.MSGINFO, msg.DocumentElement.GetAttribute("Tag"));
         }
     }
+
+    [Fact]
+    public void MailQueueIsListedByStateAndPageDeletedAndCleared()
+    {
+        TestDb.Exec("DELETE FROM es_mail_q");
+        foreach (int state in new[] { 0, 0, 0, 1, 1, 2 })
+            TestDb.Exec("INSERT INTO es_mail_q (state, mail_to, subject, body, create_time) VALUES (@s, 'a@x', 's', 'b', @t)", new cESParams().Add("s", state).Add("t", Today));
+        int first = 0;
+        using (IDBAccessor dba = new cDBAccessorCreator().CreateAccessor(TestDb.Connect(), TestDb.Name))
+            first = dba.Query("SELECT MIN(id) FROM es_mail_q", new cESParams()).get_fieldsInt(0, 0);
+        ESMailQ queue = Repo<ESMailQ>();
+        int total = 0;
+        Assert.Equal(1, queue.GetAll(new CESType_mailFilter(), ref total, CESEnum_mailState.email_wait, 0, 2, 2, "", 0).rowCount);
+        Assert.Equal(3, total);
+        Assert.Equal(6, queue.GetAllMail(0).rowCount);
+
+        Assert.True(queue.DeleteMailWait(first + "," + (first + 3)));
+        Assert.True(queue.DeleteMailSend((first + 4).ToString()));
+        queue.GetAll(new CESType_mailFilter(), ref total, CESEnum_mailState.email_send, 0, 10, 1, "", 0);
+        Assert.Equal(4, total);
+        Assert.True(queue.ClearSent(0, (int)CESEnum_mailState.email_error));
+        Assert.True(queue.ClearMailWait());
+        IESRecordset left = queue.GetAllMail(0);
+        Assert.Equal(1, left.rowCount);
+        Assert.Equal(first + 3, left.get_fieldsInt("id", 0));
+    }
 }
