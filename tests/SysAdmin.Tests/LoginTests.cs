@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using CLDBCommon;
 using Xunit;
@@ -231,6 +232,47 @@ public class LoginTests : IDisposable
                 FormDriver.Click(f, "cancelButton_Click");
             });
             Assert.Equal(DialogResult.Cancel, dialog.ShowAndGetResult());
+        }
+    }
+
+    [Fact]
+    public void AccessPolicyIsSavedAndReadBackWithAnUnchosenDepartmentSavedAsTheFirst()
+    {
+        TestDb.Exec("DELETE FROM es_acl_rule");
+        using (AclRuleEditForm form = new AclRuleEditForm())
+        {
+            FormDriver.WhenShown(form, f =>
+            {
+                form.RwDeptScopeRadio.Checked = true;
+                form.RwDeptCombo.SelectedIndex = 2;
+                form.RwRoleCheckBox.CheckState = CheckState.Indeterminate;
+                form.DgnDeptScopeRadio.Checked = true;
+                form.DgnDeptCombo.SelectedIndex = -1;
+                form.RwDesignAuthCheckBox.Checked = true;
+                form.AllUsersCheckBox.Checked = true;
+                typeof(AclRuleEditForm).GetField("designUserIds", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, "7 9");
+                FormDriver.Click(f, "SaveButton_Click");
+            });
+            Assert.Equal(DialogResult.OK, form.ShowEditDialog());
+        }
+        ESGlobalSafeRepo repo = new ESGlobalSafeRepo();
+        repo.Connect(AppState.ConnectionState);
+        CESType_AclRule rule = repo.GetAclRule();
+        Assert.Equal(new[] { 1, 2, (int)CheckState.Indeterminate, 2, 0 }, new[] { rule.RWScope, rule.RWDeptSet, rule.RWRoleSet, rule.DgnScope, rule.DgnDeptSet });
+        Assert.True(rule.RWHasDesignAuth);
+        Assert.Equal(new[] { "show:" }, messages);
+        Assert.Equal("7 9", rule.DesignAllUserIds);
+        Assert.Equal("", rule.DesignAllViewUserIds);
+        using (AclRuleEditForm form = new AclRuleEditForm())
+        {
+            FormDriver.WhenShown(form, f =>
+            {
+                Assert.True(form.RwDeptScopeRadio.Checked && form.DgnDeptScopeRadio.Checked && form.AllUsersCheckBox.Checked);
+                Assert.Equal(2, form.RwDeptCombo.SelectedIndex);
+                Assert.Equal(CheckState.Indeterminate, form.RwRoleCheckBox.CheckState);
+                FormDriver.Click(f, "CancelButton_Click");
+            });
+            Assert.Equal(DialogResult.Cancel, form.ShowEditDialog());
         }
     }
 }
