@@ -7,16 +7,12 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Net;
-using ESBasic;
 
-using ClESComp;
-using CESmFile;
 
 using ESSync;
 using MetroFramework;
 using MetroFramework.Controls;
 
-using ESCommLib;
 using Ocx11;
 
 internal class SyncSettingForm : BaseForm
@@ -491,7 +487,7 @@ internal class SyncSettingForm : BaseForm
                 m_SyncSetting.DB = m_DistServer_DB;
                 m_SyncSetting.UseSync = this.chkUseSync.Checked;
                 m_SyncSetting.SyncRole = (CESEnum_SyncRole)this.cboSyncRole.SelectedIndex;
-                m_SyncSetting.ListenPort = int.Parse(this.txtPort.Text);
+                m_SyncSetting.ListenPort = m_SyncSetting.SyncRole == CESEnum_SyncRole.MainSync ? int.Parse(this.txtPort.Text) : m_SyncSetting.ListenPort;
                 m_SyncSetting.Schedule = m_Schedule;
 
                 // The dist server is copied before the fields are overwritten, so CreateSyncInfo
@@ -641,13 +637,13 @@ internal class SyncSettingForm : BaseForm
     }
     /// <summary>
     /// Runs on the thread that finished the restart. The close is marshalled back to the UI thread
-    /// through btnSave. If no invoke is needed, the button is only disabled.
+    /// through btnSave. If no invoke is needed, or the window is gone already, the button is only disabled.
     /// </summary>
     private void SaveFinsih(IAsyncResult ar)
     {
         if (ar.IsCompleted)
         {
-            if (this.btnSave.InvokeRequired)
+            if (this.btnSave.IsHandleCreated && this.btnSave.InvokeRequired)
             {
                 this.btnSave.BeginInvoke(new Action<string>(this.CloseWin), new object[] { "" });
                 return;
