@@ -13,8 +13,8 @@ public static partial class AppState
     public static cESSysSetting SystemSetting;
     /// <summary>The language the console runs in (the main window sets it from the culture).</summary>
     public static AppMode ConnectionMode;
-    /// <summary>Whether the server's own service is installed on this computer.</summary>
-    public static bool ServerServiceExists;
+    /// <summary>Whether the server's own service (the one the services list shows first) is installed on this computer.</summary>
+    public static bool ServerServiceExists { get { return ServiceHelper.ServiceExists(Module.fz<string>(2865200384u)); } }
     /// <summary>Whether the database server is this computer (set when the connection is saved).</summary>
     public static bool IsLocalDatabase;
 

@@ -114,13 +114,13 @@ internal partial class MainForm
         this.exportButton = MenuItem(new ToolStripButton(), "tsbExport", "Export", this.OnReloadClick);
         this.editButton2 = MenuItem(new ToolStripButton(), "tsbQuery", "Query", this.OnDetailClick);
         this.helpButton = MenuItem(new ToolStripButton(), "tsbResend", "Send again", this.SendSmsToChecked);
-        this.separator4 = new ToolStripSeparator();
-        this.separator5 = new ToolStripSeparator();
-        this.separator6 = new ToolStripSeparator();
-        this.separator7 = new ToolStripSeparator();
-        this.separator8 = new ToolStripSeparator();
-        this.separator9 = new ToolStripSeparator();
-        this.resendSeparator = new ToolStripSeparator();
+        this.separator4 = new ToolStripSeparator { Name = "separator4" };
+        this.separator5 = new ToolStripSeparator { Name = "separator5" };
+        this.separator6 = new ToolStripSeparator { Name = "separator6" };
+        this.separator7 = new ToolStripSeparator { Name = "separator7" };
+        this.separator8 = new ToolStripSeparator { Name = "separator8" };
+        this.separator9 = new ToolStripSeparator { Name = "separator9" };
+        this.resendSeparator = new ToolStripSeparator { Name = "resendSeparator" };
         this.mainToolStrip.Items.AddRange(new ToolStripItem[] { this.addButton, this.separator4, this.editButton, this.separator5, this.deleteButton, this.separator6, this.refreshButton, this.separator7, this.exportButton, this.separator8, this.editButton2, this.separator9, this.helpButton, this.resendSeparator });
 
         this.contextMenu = new MetroFramework.Controls.MetroContextMenu(this.components);
@@ -174,7 +174,7 @@ internal partial class MainForm
         this.panel1 = new MetroFramework.Controls.MetroPanel { Name = "panel1", Dock = DockStyle.Fill };
         this.panel1.Controls.AddRange(new Control[] { this.configPanel, this.ey, this.ex, this.panel2, this.panel3, this.actionToolStrip });
 
-        this.mainSplitContainer = new SplitContainer { Name = "mainSplitContainer", Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1 };
+        this.mainSplitContainer = new SplitContainer { Name = "mainSplitContainer", Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1, Size = new Size(1000, 590), SplitterDistance = 240 };
         this.mainSplitContainer.Panel1.Controls.Add(this.treeView);
         this.mainSplitContainer.Panel2.Controls.Add(this.panel1);
 
