@@ -106,7 +106,6 @@ CREATE TABLE es_home (
   acct_time INT NOT NULL,
   use_sms TINYINT NOT NULL,
   use_smtp TINYINT NOT NULL,
-  acct_month_type INT NOT NULL DEFAULT 0
   acct_month_type INT NOT NULL
 ) DEFAULT CHARSET = utf8mb4;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CLDBCommon;
 using MetroFramework.Controls;
@@ -124,5 +125,68 @@ public class AppsTests : IDisposable
         Assert.True(read.MultiPwd);
         Assert.Equal(app.Db, read.Db);
         Directory.Delete(skins);
+    }
+
+    [Fact]
+    public void UserLimitIsSavedAndReadBack()
+    {
+        cESApplication app = NewApp();
+        cESApplication other = NewApp();
+        using (ApplicationMaxUnForm form = new ApplicationMaxUnForm())
+        {
+            FormDriver.WhenShown(form, f =>
+            {
+                MyGrid grid = FormDriver.Field<MyGrid>(f, "grid");
+                int row = Enumerable.Range(0, grid.RowCount).Single(r => grid.get_Text(r, 1) == app.AppId.ToString());
+                grid.set_Text(row, 3, "many");
+                FormDriver.Call(f, "OkButtonClick", f, EventArgs.Empty);
+                Assert.Single(messages);
+                Assert.True(f.Visible);
+                grid.set_Text(row, 3, "25");
+                FormDriver.Call(f, "OkButtonClick", f, EventArgs.Empty);
+            });
+            form.ShowAsDialog(null);
+        }
+        ESApplicationRepo repo = new ESApplicationRepo();
+        repo.Connect(AppState.ConnectionState, "", "");
+        Assert.Equal(25, repo.GetOne(app.AppId).MaxUn);
+        Assert.Equal(0, repo.GetOne(other.AppId).MaxUn);
+        Assert.Single(messages);
+    }
+
+    /// <summary>WorkerThreadHost shows its progress window on a UI thread of its own, which Mono's Windows Forms does not survive
+    /// (later modal loops hang or crash); the tests give it one on their own thread, which its next ShowProgress/CloseProgress use.</summary>
+    private static void ProgressOnTestThread()
+    {
+        WaitDialog wait = new WaitDialog();
+        wait.Show();
+        typeof(WorkerThreadHost).GetField("EsProgressfrm", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, wait);
+    }
+
+    [Fact]
+    public void DatabaseCheckReportsWhatTheCheckFinds()
+    {
+        string db = NewDb();
+        TestDb.Exec("CREATE DATABASE `" + db + "`");
+        // A sound table, and a MERGE table whose underlying table is gone, which CHECK TABLE reports as corrupt.
+        TestDb.Exec("CREATE TABLE `" + db + "`.sound (a INT); CREATE TABLE `" + db + "`.part (a INT) ENGINE = MyISAM; "
+            + "CREATE TABLE `" + db + "`.merged (a INT) ENGINE = MERGE UNION = (part); DROP TABLE `" + db + "`.part");
+        List<string> rows = new List<string>();
+        bool strictCheckOffered = true;
+        ProgressOnTestThread();
+        using (DatabaseCheckForm form = new DatabaseCheckForm())
+        {
+            FormDriver.WhenShown(form, f =>
+            {
+                MyGrid grid = FormDriver.Field<MyGrid>(f, "grdResult");
+                for (int r = 0; r < grid.RowCount; r++) rows.Add(grid.get_Text(r, 1) + " " + grid.get_Text(r, 2) + " " + grid.get_Text(r, 3));
+                strictCheckOffered = FormDriver.Field<MetroCheckBox>(f, "chkCBCheck2").Enabled;
+                f.Close();
+            });
+            form.ShowAsDialog(null, db);
+        }
+        Assert.Equal(new[] { "merged 1 Corrupt", "sound 0 OK" }, rows);
+        Assert.False(strictCheckOffered);
+        Assert.Empty(messages);
     }
 }
