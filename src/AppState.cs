@@ -90,4 +90,14 @@ public static partial class AppState
     {
         Password = pwd;
     }
+
+    /// <summary>Checks the administrator (system) password, as the restore wizard asks for it; a wrong one is reported over owner.</summary>
+    public static bool VerifyPassword(System.Windows.Forms.Form owner, string pwd)
+    {
+        ESSysSettingRepo repo = new ESSysSettingRepo();
+        repo.Connect(ConnectionState);
+        if (repo.CheckPwd(pwd, false)) return true;
+        MessageHelper.OpenErrorDialog(owner, repo.ErrNumber, repo.ErrDescription, owner.Text);
+        return false;
+    }
 }

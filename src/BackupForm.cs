@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.Xml;
 using CLDBCommon;
 using ClESNfs;
-using ESCore3;
+using CuteNFSClass;
 using MetroFramework;
 using MetroFramework.Controls;
 using Ocx11;

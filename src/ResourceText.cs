@@ -6,6 +6,11 @@ internal static class ResourceText
         return LocalizationHelper.TranslateKey(key, text);
     }
 
+    internal static string Get(int key, string text)
+    {
+        return LocalizationHelper.TranslateKey(key, text);
+    }
+
     internal static string ComposeText(int key, string text)
     {
         return LocalizationHelper.TranslateKey(key, text);

@@ -12,7 +12,9 @@ public class ESBackUpRepo : BOSet
 
     public SendDBName m_oSendName;
 
-    /// <summary>Writes folder\DB_{db}_{time}.sql for each application listed in appIds ("1,3"); result gets "" when all went well. mode (0 one application, 1 all) is not used: appIds says which.</summary>
+    /// <summary>Writes folder\DB_{db}_{time}.sql for each application listed in appIds ("1,3"); result gets "" when all went well, else what was left out.
+    /// mode (0 one application, 1 all) is not used: appIds says which. filesFolder: the files the applications keep on file servers are not
+    /// copied (the file service's client has no download call); result then says so.</summary>
     public bool BackupApps(int mode, string appIds, string folder, ref string result, string filesFolder)
     {
         result = "";
@@ -30,8 +32,37 @@ public class ESBackUpRepo : BOSet
             }
             if (m_oSendName != null) m_oSendName(i + 1, db);
             if (!Dump(db, Path.Combine(folder, "DB_" + db + "_" + time + ".sql"))) return false;
+            if (!string.IsNullOrEmpty(filesFolder) && FindNFSServer(int.Parse(ids[i]))) result += "The file-server folders of " + db + " were not backed up. ";
+            if (ErrNumber != 0) return false;
         }
         return true;
+    }
+
+    /// <summary>Whether the application keeps folders on a file server (rows of es_nfs_folder in its database with UseFor 1).</summary>
+    public bool FindNFSServer(int appId)
+    {
+        ESApplicationRepo apps = new ESApplicationRepo();
+        apps.Connect(ConnState, ConnDb);
+        string db = apps.GetDBNameByAppId(appId);
+        NFSFolderRepo folders = new NFSFolderRepo();
+        folders.Connect(ConnState, db);
+        cNFSFolders list = apps.ErrNumber != 0 ? null : folders.GetAll(new CESType_FolderFilter());
+        SetErr(apps.ErrNumber != 0 ? apps.ErrNumber : folders.ErrNumber, apps.ErrNumber != 0 ? apps.ErrDescription : folders.ErrDescription);
+        return list != null && list.Exists(f => f.UseFor == 1);
+    }
+
+    /// <summary>Whether any application keeps folders on a file server.</summary>
+    public bool FindNFSServer()
+    {
+        ESApplicationRepo apps = new ESApplicationRepo();
+        apps.Connect(ConnState, ConnDb);
+        string ids = apps.GetAllAppIds();
+        SetErr(apps.ErrNumber, apps.ErrDescription);
+        foreach (string id in (ids ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+        {
+            if (FindNFSServer(int.Parse(id)) || ErrNumber != 0) return ErrNumber == 0;
+        }
+        return false;
     }
 
     /// <summary>Writes the tables and rows of database db to file.</summary>
