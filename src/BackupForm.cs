@@ -933,8 +933,8 @@ internal class BackupForm : BaseForm
 
     private void HideAllPages()
     {
-        foreach (TabPage page in tabControl.TabPages)
-            page.Parent = null;
+        for (int i = tabControl.TabPages.Count - 1; i >= 0; i--)
+            tabControl.TabPages[i].Parent = null;
     }
 
     /// <summary>

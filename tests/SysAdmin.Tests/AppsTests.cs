@@ -189,4 +189,54 @@ public class AppsTests : IDisposable
         Assert.False(strictCheckOffered);
         Assert.Empty(messages);
     }
+
+    [Fact]
+    public void BackupThenRestoreGivesBackTheData()
+    {
+        cESApplication app = NewApp();
+        TestDb.Exec("INSERT INTO `" + app.Db + "`.es_home (id, company_name, address, zip, tel, fax, email, web_url, bank_name, bank_account, tax_no, j_person, "
+            + "acct_month, acct_day, acct_time, use_sms, use_smtp, acct_month_type) VALUES (1, @n, @a, '', '', '', '', '', '', '', '', '', 3, 4, 5, 1, 0, 1)",
+            new cESParams().Add("n", "O'Neil 公司").Add("a", "a\\b\nc"));
+        string folder = Path.Combine(Path.GetTempPath(), app.Db);
+        using (BackupDialog dialog = new BackupDialog())
+        {
+            FormDriver.WhenShown(dialog, f =>
+            {
+                FormDriver.Field<MetroTextBox>(f, "textBoxBackUpFolder").Text = folder;
+                ProgressOnTestThread();
+                FormDriver.Click(f, "metroButton_R_OK_Click");
+            });
+            Assert.Equal(DialogResult.OK, dialog.ShowBackupDialog(null, app.AppId));
+        }
+        string file = Directory.GetFiles(folder).Single();
+        TestDb.Exec("UPDATE `" + app.Db + "`.es_home SET company_name = 'changed', acct_day = 9");
+        TestDb.Exec("DELETE FROM es_sys_setting WHERE setting_key = 'SysPwd'");
+        TestDb.Exec("INSERT INTO es_sys_setting (setting_key, setting_value) VALUES ('SysPwd', @v)", new cESParams().Add("v", DBHelper.SM3_Str("secret")));
+        using (BackupForm form = new BackupForm())
+        {
+            FormDriver.WhenShown(form, f =>
+            {
+                // Next as a click does it: the button takes the focus (away from the page the wizard then takes off).
+                Action next = () => { FormDriver.Field<MetroButton>(f, "btnNext").Focus(); FormDriver.Click(f, "btnNext_Click"); };
+                FormDriver.Field<MetroTextBox>(f, "txtPassword").Text = "wrong";
+                next();
+                Assert.Same(FormDriver.Field<TabControl>(f, "tabControl"), FormDriver.Field<TabPage>(f, "pagePassword").Parent);
+                FormDriver.Field<MetroTextBox>(f, "txtPassword").Text = "secret";
+                next();
+                FormDriver.Field<MetroCheckBox>(f, "chkBackupDb").Checked = false;
+                next();
+                FormDriver.Field<MetroTextBox>(f, "txtBackupFile").Text = file;
+                next();
+            });
+            Assert.Equal(DialogResult.OK, form.ShowForTarget(null, app.AppId, app.AppName));
+        }
+        ESHomeRepo home = new ESHomeRepo();
+        home.Connect(AppState.ConnectionState, app.Db, "");
+        ESHome read = home.GetOne(false, false);
+        Assert.Equal("O'Neil 公司", read.CompanyName);
+        Assert.Equal("a\\b\nc", read.Address);
+        Assert.Equal(4, read.AcctDay);
+        Assert.Single(messages);
+        Directory.Delete(folder, true);
+    }
 }
