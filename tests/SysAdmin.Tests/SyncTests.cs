@@ -27,7 +27,7 @@ public class SyncTests : IDisposable
     {
         MessageHelper.Report = report;
         MessageHelper.Show = show;
-        TestDb.Connect();
+        TestDb.Exec("DROP DATABASE IF EXISTS " + TestDb.Name + "_sub");
     }
 
     [Fact]
