@@ -91,6 +91,11 @@ public static partial class AppState
         Password = pwd;
     }
 
+    /// <summary>The system code that ExportDialog puts into a licence file and its name (nothing sets it here).</summary>
+    public static string qce = "";
+    /// <summary>Whether ExportDialog explains the licence component's COM failure with an extra warning.</summary>
+    public static bool pgu;
+
     /// <summary>Checks the administrator (system) password, as the restore wizard asks for it; a wrong one is reported over owner.</summary>
     public static bool VerifyPassword(System.Windows.Forms.Form owner, string pwd)
     {
