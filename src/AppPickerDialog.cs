@@ -116,8 +116,9 @@ internal class AppPickerDialog : BaseForm
             return;
         }
 
-        // The list is rebuilt from the ticked rows only. If nothing is ticked, it ends up empty.
+        // The lists are rebuilt from the ticked rows only. If nothing is ticked, they end up empty.
         mlAppNameStr = "";
+        mlAppIdStr = "";
         for (int i = 0; i < grd1.RowCount; i++)
         {
             if (grd1.get_Checked(i))

@@ -29,10 +29,14 @@ public class AppsTests : IDisposable
     {
         MessageHelper.Show = show;
         MessageHelper.Report = report;
-        foreach (string db in dbs) TestDb.Exec("DROP DATABASE IF EXISTS `" + db + "`");
+        foreach (string db in dbs)
+        {
+            TestDb.Exec("DELETE FROM es_application WHERE db = @db", new cESParams().Add("db", db));
+            TestDb.Exec("DROP DATABASE IF EXISTS `" + db + "`");
+        }
     }
 
-    /// <summary>A new database name of this test run (dropped afterwards).</summary>
+    /// <summary>A new database name of this test run (dropped afterwards, with its applications).</summary>
     private string NewDb()
     {
         string db = "apps_t_" + Guid.NewGuid().ToString("N").Substring(0, 10);
