@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.Xml;
 using CLDBCommon;
 using ClESNfs;
-using ESCore3;
+using CuteNFSClass;
 using MetroFramework;
 using MetroFramework.Controls;
 using Ocx11;
@@ -933,8 +933,8 @@ internal class BackupForm : BaseForm
 
     private void HideAllPages()
     {
-        foreach (TabPage page in tabControl.TabPages)
-            page.Parent = null;
+        for (int i = tabControl.TabPages.Count - 1; i >= 0; i--)
+            tabControl.TabPages[i].Parent = null;
     }
 
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CLDBCommon;
 using MetroFramework.Controls;
@@ -28,10 +29,14 @@ public class AppsTests : IDisposable
     {
         MessageHelper.Show = show;
         MessageHelper.Report = report;
-        foreach (string db in dbs) TestDb.Exec("DROP DATABASE IF EXISTS `" + db + "`");
+        foreach (string db in dbs)
+        {
+            TestDb.Exec("DELETE FROM es_application WHERE db = @db", new cESParams().Add("db", db));
+            TestDb.Exec("DROP DATABASE IF EXISTS `" + db + "`");
+        }
     }
 
-    /// <summary>A new database name of this test run (dropped afterwards).</summary>
+    /// <summary>A new database name of this test run (dropped afterwards, with its applications).</summary>
     private string NewDb()
     {
         string db = "apps_t_" + Guid.NewGuid().ToString("N").Substring(0, 10);
@@ -124,5 +129,118 @@ public class AppsTests : IDisposable
         Assert.True(read.MultiPwd);
         Assert.Equal(app.Db, read.Db);
         Directory.Delete(skins);
+    }
+
+    [Fact]
+    public void UserLimitIsSavedAndReadBack()
+    {
+        cESApplication app = NewApp();
+        cESApplication other = NewApp();
+        using (ApplicationMaxUnForm form = new ApplicationMaxUnForm())
+        {
+            FormDriver.WhenShown(form, f =>
+            {
+                MyGrid grid = FormDriver.Field<MyGrid>(f, "grid");
+                int row = Enumerable.Range(0, grid.RowCount).Single(r => grid.get_Text(r, 1) == app.AppId.ToString());
+                grid.set_Text(row, 3, "many");
+                FormDriver.Call(f, "OkButtonClick", f, EventArgs.Empty);
+                Assert.Single(messages);
+                Assert.True(f.Visible);
+                grid.set_Text(row, 3, "25");
+                FormDriver.Call(f, "OkButtonClick", f, EventArgs.Empty);
+            });
+            form.ShowAsDialog(null);
+        }
+        ESApplicationRepo repo = new ESApplicationRepo();
+        repo.Connect(AppState.ConnectionState, "", "");
+        Assert.Equal(25, repo.GetOne(app.AppId).MaxUn);
+        Assert.Equal(0, repo.GetOne(other.AppId).MaxUn);
+        Assert.Single(messages);
+    }
+
+    /// <summary>WorkerThreadHost shows its progress window on a UI thread of its own, which Mono's Windows Forms does not survive
+    /// (later modal loops hang or crash); the tests give it one on their own thread, which its next ShowProgress/CloseProgress use.</summary>
+    private static void ProgressOnTestThread()
+    {
+        WaitDialog wait = new WaitDialog();
+        wait.Show();
+        typeof(WorkerThreadHost).GetField("EsProgressfrm", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, wait);
+    }
+
+    [Fact]
+    public void DatabaseCheckReportsWhatTheCheckFinds()
+    {
+        string db = NewDb();
+        TestDb.Exec("CREATE DATABASE `" + db + "`");
+        // A sound table, and a MERGE table whose underlying table is gone, which CHECK TABLE reports as corrupt.
+        TestDb.Exec("CREATE TABLE `" + db + "`.sound (a INT); CREATE TABLE `" + db + "`.part (a INT) ENGINE = MyISAM; "
+            + "CREATE TABLE `" + db + "`.merged (a INT) ENGINE = MERGE UNION = (part); DROP TABLE `" + db + "`.part");
+        List<string> rows = new List<string>();
+        bool strictCheckOffered = true;
+        ProgressOnTestThread();
+        using (DatabaseCheckForm form = new DatabaseCheckForm())
+        {
+            FormDriver.WhenShown(form, f =>
+            {
+                MyGrid grid = FormDriver.Field<MyGrid>(f, "grdResult");
+                for (int r = 0; r < grid.RowCount; r++) rows.Add(grid.get_Text(r, 1) + " " + grid.get_Text(r, 2) + " " + grid.get_Text(r, 3));
+                strictCheckOffered = FormDriver.Field<MetroCheckBox>(f, "chkCBCheck2").Enabled;
+                f.Close();
+            });
+            form.ShowAsDialog(null, db);
+        }
+        Assert.Equal(new[] { "merged 1 Corrupt", "sound 0 OK" }, rows);
+        Assert.False(strictCheckOffered);
+        Assert.Empty(messages);
+    }
+
+    [Fact]
+    public void BackupThenRestoreGivesBackTheData()
+    {
+        cESApplication app = NewApp();
+        TestDb.Exec("INSERT INTO `" + app.Db + "`.es_home (id, company_name, address, zip, tel, fax, email, web_url, bank_name, bank_account, tax_no, j_person, "
+            + "acct_month, acct_day, acct_time, use_sms, use_smtp, acct_month_type) VALUES (1, @n, @a, '', '', '', '', '', '', '', '', '', 3, 4, 5, 1, 0, 1)",
+            new cESParams().Add("n", "O'Neil 公司").Add("a", "a\\b\nc"));
+        string folder = Path.Combine(Path.GetTempPath(), app.Db);
+        using (BackupDialog dialog = new BackupDialog())
+        {
+            FormDriver.WhenShown(dialog, f =>
+            {
+                FormDriver.Field<MetroTextBox>(f, "textBoxBackUpFolder").Text = folder;
+                ProgressOnTestThread();
+                FormDriver.Click(f, "metroButton_R_OK_Click");
+            });
+            Assert.Equal(DialogResult.OK, dialog.ShowBackupDialog(null, app.AppId));
+        }
+        string file = Directory.GetFiles(folder).Single();
+        TestDb.Exec("UPDATE `" + app.Db + "`.es_home SET company_name = 'changed', acct_day = 9");
+        TestDb.Exec("DELETE FROM es_sys_setting WHERE setting_key = 'SysPwd'");
+        TestDb.Exec("INSERT INTO es_sys_setting (setting_key, setting_value) VALUES ('SysPwd', @v)", new cESParams().Add("v", DBHelper.SM3_Str("secret")));
+        using (BackupForm form = new BackupForm())
+        {
+            FormDriver.WhenShown(form, f =>
+            {
+                // Next as a click does it: the button takes the focus (away from the page the wizard then takes off).
+                Action next = () => { FormDriver.Field<MetroButton>(f, "btnNext").Focus(); FormDriver.Click(f, "btnNext_Click"); };
+                FormDriver.Field<MetroTextBox>(f, "txtPassword").Text = "wrong";
+                next();
+                Assert.Same(FormDriver.Field<TabControl>(f, "tabControl"), FormDriver.Field<TabPage>(f, "pagePassword").Parent);
+                FormDriver.Field<MetroTextBox>(f, "txtPassword").Text = "secret";
+                next();
+                FormDriver.Field<MetroCheckBox>(f, "chkBackupDb").Checked = false;
+                next();
+                FormDriver.Field<MetroTextBox>(f, "txtBackupFile").Text = file;
+                next();
+            });
+            Assert.Equal(DialogResult.OK, form.ShowForTarget(null, app.AppId, app.AppName));
+        }
+        ESHomeRepo home = new ESHomeRepo();
+        home.Connect(AppState.ConnectionState, app.Db, "");
+        ESHome read = home.GetOne(false, false);
+        Assert.Equal("O'Neil 公司", read.CompanyName);
+        Assert.Equal("a\\b\nc", read.Address);
+        Assert.Equal(4, read.AcctDay);
+        Assert.Single(messages);
+        Directory.Delete(folder, true);
     }
 }
