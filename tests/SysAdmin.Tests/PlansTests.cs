@@ -38,6 +38,103 @@ public class PlansTests
         }
     }
 
+    /// <summary>Runs act on the next dialog of type T once it is shown (from the message loop of the dialog under it).</summary>
+    private static void OnNextDialog<T>(Action<T> act) where T : Form
+    {
+        EventHandler idle = null;
+        idle = (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                if (f is T && f.Visible)
+                {
+                    Application.Idle -= idle;
+                    act((T)f);
+                    return;
+                }
+            }
+        };
+        Application.Idle += idle;
+    }
+
+    /// <summary>An application row (es_application) named name; its id.</summary>
+    private static int AddApp(string name)
+    {
+        TestDb.Exec("INSERT INTO es_application (app_name, alias, db, db_path, max_un, multi_pwd, cre_time) VALUES (@n, @n, @db, '', 0, 0, NOW())", new cESParams().Add("n", name).Add("db", TestDb.Name));
+        var apps = new ESApplicationRepo();
+        apps.Connect(TestDb.Connect());
+        return apps.GetAll().Find(a => a.AppName == name).AppId;
+    }
+
+    /// <summary>Opens the plan editor T (new for id 0), runs fill and saves through the handler named save; the error numbers reported are added to errors.</summary>
+    private static DialogResult EditPlan<T>(int id, Action<Form> fill, string save, List<int> errors) where T : Form, new()
+    {
+        var report = MessageHelper.Report;
+        MessageHelper.Report = (o, n, m, t) => { errors.Add(n); return DialogResult.OK; };
+        bool local = AppState.IsLocalDatabase;
+        AppState.IsLocalDatabase = true;
+        TestDb.Connect();
+        try
+        {
+            using (var form = new T())
+            {
+                FormDriver.WhenShown(form, f =>
+                {
+                    fill(f);
+                    FormDriver.Click(f, save);
+                    if (f.Visible) f.Close();
+                });
+                return (DialogResult)FormDriver.Call(form, form is BackUpPlanForm ? "ShowEditor" : "Open", null, id);
+            }
+        }
+        finally
+        {
+            MessageHelper.Report = report;
+            AppState.IsLocalDatabase = local;
+        }
+    }
+
+    /// <summary>Sets the schedule through the plan editor's schedule button: weekly on Monday, once a day at 02:30.</summary>
+    private static void PickWeeklySchedule(Form plan, string button)
+    {
+        OnNextDialog<ScheduleEditForm>(f =>
+        {
+            C<MetroRadioButton>(f, "m_rbCycleWeekly").Checked = true;
+            C<MetroCheckBox>(f, "m_chkMonday").Checked = true;
+            C<MetroRadioButton>(f, "m_rbOnlyOnceADay").Checked = true;
+            C<DateTimePicker>(f, "m_dtpStartTime").Value = DateTime.Today.AddHours(2.5);
+            FormDriver.Click(f, "_buttonOk_Click");
+        });
+        FormDriver.Click(plan, button);
+    }
+
+    private static void AssertWeeklySchedule(ESSchedule s)
+    {
+        Assert.Equal(CESEnum_TimeUnit.Weekly, s.Cycle);
+        Assert.Equal("0100000", s.Wks);
+        Assert.Equal(1, s.TimesOneDay);
+        Assert.Equal(new TimeSpan(2, 30, 0), s.StartTime.TimeOfDay);
+    }
+
+    private static cESBKPlan SavedPlan(string name)
+    {
+        var repo = new ESBKPlanRepo();
+        repo.Connect(TestDb.Connect());
+        return repo.GetAll().Find(p => p.TaskName == name);
+    }
+
+    private static ESLogBKPlan SavedLogPlan(string name)
+    {
+        var repo = new ESLogBKPlanRepo();
+        repo.Connect(TestDb.Connect());
+        return repo.GetAll().Find(p => p.TaskName == name);
+    }
+
+    private static void Set(Form f, string field, object value)
+    {
+        f.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, value);
+    }
+
     private static T C<T>(Form f, string name)
     {
         return FormDriver.Field<T>(f, name);
@@ -170,25 +267,6 @@ public class PlansTests
         Assert.Equal(0, total);
     }
 
-    /// <summary>Runs act on the next dialog of type T once it is shown (from the message loop of the dialog under it).</summary>
-    private static void OnNextDialog<T>(Action<T> act) where T : Form
-    {
-        EventHandler idle = null;
-        idle = (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms)
-            {
-                if (f is T && f.Visible)
-                {
-                    Application.Idle -= idle;
-                    act((T)f);
-                    return;
-                }
-            }
-        };
-        Application.Idle += idle;
-    }
-
     [Fact]
     public void RemoteFolderBrowserListsTheServersFoldersAndMakesANewOne()
     {
@@ -229,5 +307,175 @@ public class PlansTests
             Environment.SetEnvironmentVariable("SYSADMIN_NFS_ROOT", null);
             Directory.Delete(root, true);
         }
+    }
+
+    [Fact]
+    public void BackupPlanIsSavedWithItsScheduleAndApplicationsAndReadBack()
+    {
+        TestDb.Exec("DELETE FROM es_auto_task");
+        int app = AddApp("Sales");
+        string dir = Path.Combine(Path.GetTempPath(), "bk-" + Guid.NewGuid().ToString("N"));
+        var errors = new List<int>();
+        DialogResult result = EditPlan<BackUpPlanForm>(0, f =>
+        {
+            C<MetroTextBox>(f, "txtAppName").Text = "Nightly";
+            C<MetroTextBox>(f, "txtSelTargetDir").Text = dir;
+            Set(f, "m_sSelectAppIds", app.ToString());
+            C<MetroTextBox>(f, "txtAppInfo").Text = "Sales";
+            C<MetroCheckBox>(f, "chkDelSession").Checked = true;
+            C<MetroTextBox>(f, "txtDelSessionNum").Text = "7";
+            C<MyNoEditCbo>(f, "cboTargetNFS").SelectedIndex = 2;
+            PickWeeklySchedule(f, "SelSch");
+        }, "SaveBKPlan", errors);
+        Assert.Empty(errors);
+        Assert.Equal(DialogResult.OK, result);
+        cESBKPlan plan = SavedPlan("Nightly");
+        Assert.Equal(dir, plan.Path);
+        Assert.True(Directory.Exists(dir));
+        Assert.Equal(app.ToString(), plan.AppIds);
+        Assert.True(plan.DelOld);
+        Assert.Equal(7, plan.DelNum);
+        Assert.Equal(2, plan.DelUnit);
+        Assert.False(plan.BkNFSFile);
+        Assert.True(plan.Enable);
+        Assert.Equal(1, plan.LastTime.Year);
+        AssertWeeklySchedule(plan.Schedule);
+        Directory.Delete(dir);
+    }
+
+    [Fact]
+    public void BackupPlanIsEditedUnderItsIdAndANameInUseIsRefused()
+    {
+        TestDb.Exec("DELETE FROM es_auto_task");
+        int app = AddApp("Stock");
+        var repo = new ESBKPlanRepo();
+        repo.Connect(TestDb.Connect());
+        var alpha = new cESBKPlan { TaskName = "Alpha", Path = "/tmp", AppIds = app.ToString(), Schedule = new ESSchedule { Cycle = CESEnum_TimeUnit.Monthly, MonthDay = 5 } };
+        var beta = new cESBKPlan { TaskName = "Beta", Path = "/tmp" };
+        Assert.True(repo.Save(ref alpha) && repo.Save(ref beta));
+        var errors = new List<int>();
+        DialogResult result = EditPlan<BackUpPlanForm>(alpha.TaskId, f =>
+        {
+            Assert.Equal("Alpha", C<MetroTextBox>(f, "txtAppName").Text);
+            Assert.Equal("Stock", C<MetroTextBox>(f, "txtAppInfo").Text);
+            Assert.Equal(alpha.Schedule.Description(), C<MetroTextBox>(f, "txtPolicyDesc").Text);
+            C<MetroTextBox>(f, "txtAppName").Text = "Beta";
+            FormDriver.Click(f, "SaveBKPlan");
+            C<MetroTextBox>(f, "txtAppName").Text = "Gamma";
+            C<MetroTextBox>(f, "txtDelSessionNum").Text = "3";
+        }, "SaveBKPlan", errors);
+        Assert.Equal(new[] { -2147217885 }, errors.ToArray());
+        Assert.Equal(DialogResult.OK, result);
+        cESBKPlan read = repo.GetOne(alpha.TaskId);
+        Assert.Equal("Gamma", read.TaskName);
+        Assert.Equal(3, read.DelNum);
+        Assert.Equal(app.ToString(), read.AppIds);
+        Assert.Equal(CESEnum_TimeUnit.Monthly, read.Schedule.Cycle);
+        Assert.Equal(5, read.Schedule.MonthDay);
+        Assert.Equal(2, repo.GetAll().Count);
+    }
+
+    [Fact]
+    public void BackupPlanIsDeleted()
+    {
+        TestDb.Exec("DELETE FROM es_auto_task");
+        var repo = new ESBKPlanRepo();
+        repo.Connect(TestDb.Connect());
+        var keep = new cESBKPlan { TaskName = "Keep" };
+        var drop = new cESBKPlan { TaskName = "Drop" };
+        Assert.True(repo.Save(ref keep) && repo.Save(ref drop));
+        Assert.True(repo.Delete(new cESBKPlan { TaskId = drop.TaskId, TaskName = "Drop" }));
+        Assert.Null(repo.GetOne(drop.TaskId));
+        Assert.NotEqual(0, repo.ErrNumber);
+        Assert.Equal(new[] { "Keep" }, repo.GetAll().ConvertAll(p => p.TaskName).ToArray());
+    }
+
+    [Fact]
+    public void PlansAreDisabledAndEnabledAgain()
+    {
+        TestDb.Exec("DELETE FROM es_auto_task");
+        var plans = new ESBKPlanRepo();
+        plans.Connect(TestDb.Connect());
+        var logPlans = new ESLogBKPlanRepo();
+        logPlans.Connect(TestDb.Connect());
+        var plan = new cESBKPlan { TaskName = "Data" };
+        var logPlan = new ESLogBKPlan { TaskName = "Logs" };
+        Assert.True(plans.Save(ref plan) && logPlans.Save(ref logPlan));
+        var tasks = new ESAutoTaskRepo();
+        tasks.Connect(TestDb.Connect());
+        Assert.True(tasks.SetEnable(plan.TaskId, false) && tasks.SetEnable(logPlan.TaskId, false));
+        Assert.False(plans.GetAll()[0].Enable);
+        Assert.False(logPlans.GetAll()[0].Enable);
+        Assert.True(tasks.SetEnable(logPlan.TaskId, true));
+        Assert.False(plans.GetAll()[0].Enable);
+        Assert.True(logPlans.GetAll()[0].Enable);
+    }
+
+    [Fact]
+    public void LogBackupPlanIsSavedWithItsLogKindsAndShownAgainAsSaved()
+    {
+        TestDb.Exec("DELETE FROM es_auto_task");
+        int app = AddApp("Office");
+        var errors = new List<int>();
+        DialogResult result = EditPlan<PlanEditorForm>(0, f =>
+        {
+            C<MetroTextBox>(f, "txtTaskName").Text = "Weekly logs";
+            C<MetroTextBox>(f, "txtPath").Text = "/tmp/logs";
+            Set(f, "m_strAppIds", app.ToString());
+            C<MetroTextBox>(f, "txtAppList").Text = "Office";
+            C<MetroCheckBox>(f, "chkHandleOld").Checked = true;
+            C<MetroTextBox>(f, "txtDelNumber").Text = "30";
+            C<MyNoEditCbo>(f, "cboUnit").SelectedIndex = 0;
+            C<MetroCheckBox>(f, "chkClearLog").Checked = true;
+            C<MetroCheckBox>(f, "chkSmsLog").Checked = false;
+            C<MetroCheckBox>(f, "chkMailLog").Checked = false;
+            C<MetroCheckBox>(f, "chkOptLog").Checked = false;
+            PickWeeklySchedule(f, "selectSchedule");
+        }, "btnSaveExec_Click", errors);
+        Assert.Empty(errors);
+        Assert.Equal(DialogResult.OK, result);
+        ESLogBKPlan plan = SavedLogPlan("Weekly logs");
+        Assert.Equal("/tmp/logs", plan.Path);
+        Assert.Equal(app.ToString(), plan.AppIds);
+        Assert.True(plan.DelOld && plan.ClearLog);
+        Assert.Equal(30, plan.DelNum);
+        Assert.Equal(0, plan.DelUnit);
+        Assert.Equal(1 + 4, plan.LogScope);
+        AssertWeeklySchedule(plan.Schedule);
+        Assert.Null(SavedPlan("Weekly logs"));
+
+        EditPlan<PlanEditorForm>(plan.TaskId, f =>
+        {
+            Assert.Equal("Office", C<MetroTextBox>(f, "txtAppList").Text);
+            Assert.Equal(plan.Schedule.Description(), C<MetroTextBox>(f, "txtSchedule").Text);
+            var boxes = new[] { "chkLoginLog", "chkSmsLog", "chkImLog", "chkMailLog", "chkOptLog" };
+            Assert.Equal(new[] { true, false, true, false, false }, Array.ConvertAll(boxes, b => C<MetroCheckBox>(f, b).Checked));
+        }, "btnClose_Click", errors);
+    }
+
+    [Fact]
+    public void LogBackupPlanIsEditedAndDeleted()
+    {
+        TestDb.Exec("DELETE FROM es_auto_task");
+        int app = AddApp("Mail");
+        var repo = new ESLogBKPlanRepo();
+        repo.Connect(TestDb.Connect());
+        var plan = new ESLogBKPlan { TaskName = "Old name", Path = "/tmp", AppIds = app.ToString(), LogScope = 8 };
+        Assert.True(repo.Save(ref plan));
+        var errors = new List<int>();
+        DialogResult result = EditPlan<PlanEditorForm>(plan.TaskId, f =>
+        {
+            C<MetroTextBox>(f, "txtTaskName").Text = "New name";
+            C<MetroCheckBox>(f, "chkMailLog").Checked = false;
+            C<MetroCheckBox>(f, "chkSmsLog").Checked = true;
+        }, "btnSaveExec_Click", errors);
+        Assert.Empty(errors);
+        Assert.Equal(DialogResult.OK, result);
+        ESLogBKPlan read = repo.GetOne(plan.TaskId);
+        Assert.Equal("New name", read.TaskName);
+        Assert.Equal(2, read.LogScope);
+        Assert.Equal(app.ToString(), read.AppIds);
+        Assert.True(repo.Delete(new ESLogBKPlan { TaskId = plan.TaskId, TaskName = "New name" }));
+        Assert.Empty(repo.GetAll());
     }
 }
