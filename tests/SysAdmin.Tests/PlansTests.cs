@@ -9,8 +9,13 @@ using Xunit;
 
 /// <summary>Backup and log-backup plans, their schedule, the task log and the remote folder browser.</summary>
 [Collection("db")]
-public class PlansTests
+public class PlansTests : IDisposable
 {
+    public void Dispose()
+    {
+        TestDb.Exec("DELETE FROM es_application WHERE app_name IN ('Sales', 'Stock', 'Office', 'Mail')");
+    }
+
     /// <summary>Runs act on a schedule dialog for schedule, presses OK; returns the error numbers reported and the result.</summary>
     private static DialogResult EditSchedule(ESSchedule schedule, Action<Form> act, List<int> errors)
     {
