@@ -25,7 +25,7 @@ internal static class FormDriver
             if (m != null)
             {
                 try { return m.Invoke(owner is Type ? null : owner, args); }
-                catch (TargetInvocationException e) { throw e.InnerException; }
+                catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
             }
         }
         throw new MissingMethodException((owner as Type ?? owner.GetType()).Name, name);
@@ -41,5 +41,23 @@ internal static class FormDriver
     internal static void WhenShown(Form form, Action<Form> action)
     {
         form.Shown += (s, e) => action(form);
+    }
+
+    /// <summary>Acts on the first visible form that matches, once it is shown (a modal dialog the code under test opens), then closes it if still open.</summary>
+    internal static void OnModal(Func<Form, bool> match, Action<Form> act)
+    {
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                if (!f.Visible || !match(f)) continue;
+                timer.Stop();
+                act(f);
+                if (f.Visible) f.Close();
+                return;
+            }
+        };
+        timer.Start();
     }
 }

@@ -115,7 +115,7 @@ public class SyncTests : IDisposable
             MyGrid grid = Set<MyGrid>(f, "grdSub");
             Assert.Equal("west", grid.get_Text(0, 2));
             grid.set_Checked(0, true);
-            OnModal(m => m.GetType().Name == "MessageBoxForm", m => m.DialogResult = DialogResult.Yes);
+            FormDriver.OnModal(m => m.GetType().Name == "MessageBoxForm", m => m.DialogResult = DialogResult.Yes);
             FormDriver.Click(f, "btnRemove_Click");
             Assert.Equal(0, grid.RowCount);
         });
@@ -168,10 +168,10 @@ public class SyncTests : IDisposable
         {
             MyGrid subs = Set<MyGrid>(f, "grdSub");
             subs.CurrentCell = subs.Rows[0].Cells[3];
-            OnModal(d => d is SubscribeScopeDialog, d =>
+            FormDriver.OnModal(d => d is SubscribeScopeDialog, d =>
             {
                 Set<CheckBox>(d, "chkNotUse").Checked = false;
-                OnModal(p => p is DorreRen.SysAdmin.TmpSelectForm, p =>
+                FormDriver.OnModal(p => p is DorreRen.SysAdmin.TmpSelectForm, p =>
                 {
                     MyGrid grid = Set<MyGrid>(p, "grid");
                     int row = grid.FindRow(3, "t1", 0);
@@ -181,7 +181,7 @@ public class SyncTests : IDisposable
                     FormDriver.Click(p, "OkButton_Click");
                 });
                 FormDriver.Click(d, "btnAddScope_Click");
-                OnModal(e => e is ExpressionEditor, e =>
+                FormDriver.OnModal(e => e is ExpressionEditor, e =>
                 {
                     TreeView operands = Set<TreeView>(e, "treeEsOperList"), items = Set<TreeView>(e, "ndqEsObjectList");
                     operands.SelectedNode = operands.Nodes["t1"];
@@ -249,23 +249,6 @@ public class SyncTests : IDisposable
     }
 
     /// <summary>Acts on the next modal window that matches (one the code opens itself), then closes it if act did not.</summary>
-    private static void OnModal(Func<Form, bool> match, Action<Form> act)
-    {
-        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms)
-            {
-                if (!f.Visible || !match(f)) continue;
-                timer.Stop();
-                act(f);
-                if (f.Visible) f.Close();
-                return;
-            }
-        };
-        timer.Start();
-    }
-
     /// <summary>What the schedule dialog gives back: a weekly schedule, shown in the form.</summary>
     private static ESSchedule PickSchedule(Form f)
     {

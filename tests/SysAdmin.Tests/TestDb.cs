@@ -4,7 +4,7 @@ using CLDBCommon;
 /// <summary>The MariaDB database that .ci/run creates from src/db/schema.sql, named by SYSADMIN_TEST_* variables.</summary>
 internal static class TestDb
 {
-    internal static string Name { get { return Env("SYSADMIN_TEST_DB", "sysadmin_test"); } }
+    internal static string Name { get { return Env("SYSADMIN_TEST_DB", "SysAdmin"); } }
 
     /// <summary>A connection state for the test database, also made the program's own (AppState.ConnectionState).</summary>
     internal static CESTypeConnState Connect()

@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using CLDBCommon;
+using Ocx11;
+using Xunit;
+
+/// <summary>The main window as the program starts it: the login gate on load, the tree, each node's grid and its handlers.</summary>
+[Collection("db")]
+public class MainFormTests : IDisposable
+{
+    private readonly List<int> errors = new List<int>();
+    private readonly Func<Form, int, string, string, DialogResult> report = MessageHelper.Report;
+    private readonly Func<string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> show = MessageHelper.Show;
+
+    public MainFormTests()
+    {
+        MessageHelper.Report = (o, n, m, t) => { errors.Add(n); return DialogResult.OK; };
+        MessageHelper.Show = (m, t, b, i) => DialogResult.OK;
+        // The ini the program reads at start names the test database; the administrator password is pw1.
+        CESTypeConnState s = TestDb.Connect();
+        ServerIni ini = AppState.ServerIniSettings;
+        ini.dbmsType = s.dbmsType; ini.dbServer = s.dbServer; ini.dbPort = s.dbPort; ini.dbUid = s.dbUid; ini.dbPwd = s.dbPwd; ini.db = TestDb.Name;
+        ini.Write(System.IO.Path.GetTempFileName());
+        TestDb.Exec("REPLACE INTO es_sys_setting (setting_key, setting_value) VALUES ('SysPwd', @h)", new cESParams().Add("h", DBHelper.SM3_Str("pw1")));
+    }
+
+    public void Dispose()
+    {
+        MessageHelper.Report = report;
+        MessageHelper.Show = show;
+    }
+
+    /// <summary>Loads the window as the program does, and logs in through the LoginForm it opens, first with a wrong password, then with the right one.</summary>
+    private static MainForm LogIn(MainForm form)
+    {
+        FormDriver.OnModal(f => f is LoginForm, f =>
+        {
+            FormDriver.Field<TextBox>(f, "workPasswordTextBox").Text = "wrong";
+            FormDriver.Click(f, "LoginButton_Click");
+            FormDriver.Field<TextBox>(f, "workPasswordTextBox").Text = "pw1";
+            FormDriver.Click(f, "LoginButton_Click");
+        });
+        form.Show();
+        return form;
+    }
+
+    private static MyGrid Select(MainForm form, string key)
+    {
+        MyTree tree = FormDriver.Field<MyTree>(form, "treeView");
+        tree.SelectedNode = tree.GetNode(key);
+        return FormDriver.Field<MyGrid>(form, "dataGrid");
+    }
+
+    private static bool Lists(MyGrid grid, int col, string text)
+    {
+        return grid.FindRow(col, text, 0) >= 0;
+    }
+
+    [Fact]
+    public void LoginIsRefusedWithAWrongPasswordThenBuildsTheTree()
+    {
+        using (MainForm form = LogIn(new MainForm()))
+        {
+            Assert.Equal(new[] { -1 }, errors.ToArray());
+            MyTree tree = FormDriver.Field<MyTree>(form, "treeView");
+            Assert.NotNull(tree.GetNode("1,2"));
+            Assert.NotNull(tree.GetNode("8,24"));
+            Assert.False(FormDriver.Field<ToolStripMenuItem>(form, "refreshMenu").Available);
+        }
+    }
+
+    [Fact]
+    public void NodesLoadTheirGridsFromTheRowsWritten()
+    {
+        TestDb.Exec("INSERT INTO es_application (app_name, alias, db, db_path, max_un, multi_pwd, cre_time) VALUES ('MainApp', 'MainApp', 'mainapp_db', '', 0, 0, NOW())");
+        var plans = new ESBKPlanRepo();
+        plans.Connect(TestDb.Connect());
+        var plan = new cESBKPlan { TaskName = "NightlyPlan", Path = "/tmp" };
+        Assert.True(plans.Save(ref plan));
+        using (MainForm form = LogIn(new MainForm()))
+        {
+            Assert.True(Lists(Select(form, "1,2"), 2, "MainApp"));
+            Assert.True(Lists(Select(form, "6,7"), 1, "NightlyPlan"));
+        }
+        TestDb.Exec("DELETE FROM es_application WHERE app_name = 'MainApp'");
+        plans.Delete(plan);
+    }
+
+    [Fact]
+    public void HandlersDisableAPlanAndDeleteAnApplication()
+    {
+        TestDb.Exec("DELETE FROM es_tmp_safe");
+        TestDb.Exec("INSERT INTO es_application (app_name, alias, db, db_path, max_un, multi_pwd, cre_time) VALUES ('GoneApp', 'GoneApp', 'goneapp_db', '', 0, 0, NOW())");
+        var plans = new ESBKPlanRepo();
+        plans.Connect(TestDb.Connect());
+        var plan = new cESBKPlan { TaskName = "Plan" + Guid.NewGuid().ToString("N"), Path = "/tmp" };
+        Assert.True(plans.Save(ref plan));
+        using (MainForm form = LogIn(new MainForm()))
+        {
+            MyGrid grid = Select(form, "6,7");
+            grid.SelectedRow(grid.FindRow(1, plan.TaskName, 0));
+            FormDriver.Click(form, "OnRunClick2");
+            Assert.False(plans.GetOne(plan.TaskId).Enable);
+
+            grid = Select(form, "1,2");
+            grid.SelectedRow(grid.FindRow(2, "GoneApp", 0));
+            FormDriver.OnModal(f => f.GetType().Name.Contains("MessageBox"), f => f.DialogResult = DialogResult.Yes);
+            FormDriver.Click(form, "OnHelpClick");
+            Assert.False(Lists(Select(form, "1,2"), 2, "GoneApp"));
+        }
+        plans.Delete(plan);
+    }
+}
