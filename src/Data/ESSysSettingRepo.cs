@@ -28,22 +28,7 @@ public class ESSysSettingRepo : BOSet
     /// <summary>Saves the options (SysPwd is kept by the password calls, not here).</summary>
     public bool SetOption(cESSysSetting setting)
     {
-        IDBAccessor dba = BeginTrans();
-        if (dba == null) return false;
-        bool ok = SetValue("MaintainUser", setting.MaintainUser ? "1" : "0", dba)
-            && SetValue("ConsolidatedAccount", setting.ConsolidatedAccount ? "1" : "0", dba)
-            && SetValue("IpList", setting.IpList ?? "", dba);
-        if (!ok)
-        {
-            dba.RollbackTrans();
-            return false;
-        }
-        if (!dba.CommitTrans())
-        {
-            SetErr(dba.ErrNumber, dba.ErrDescription);
-            return false;
-        }
-        return true;
+        return SetValues("MaintainUser", setting.MaintainUser ? "1" : "0", "ConsolidatedAccount", setting.ConsolidatedAccount ? "1" : "0", "IpList", setting.IpList);
     }
 
     /// <summary>Folder of the database dump tool; null on failure.</summary>
