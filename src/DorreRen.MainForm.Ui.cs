@@ -217,8 +217,8 @@ internal partial class MainForm : BaseForm
 
     private void OpenNewItemDialog()
     {
-        ExportDialog dlgApp = new ExportDialog();
-        dlgApp.ShowCentered(this);
+        DatabaseExportForm dlgApp = new DatabaseExportForm();
+        dlgApp.ShowExportDialog(this);
     }
 
     private void OnConfirmRefresh(object sender, EventArgs e)

@@ -66,7 +66,7 @@ public class ESBackUpRepo : BOSet
     }
 
     /// <summary>Writes the tables and rows of database db to file.</summary>
-    private bool Dump(string db, string file)
+    public bool Dump(string db, string file)
     {
         using (IDBAccessor dba = new cDBAccessorCreator().CreateAccessor(ConnState, db))
         {

@@ -87,10 +87,29 @@ public class MainFormTests : IDisposable
         plans.Delete(plan);
     }
 
+    /// <summary>Answers the dialogs a handler opens one after the other: each answer is set once the one before it is closed.</summary>
+    private static void Answer(params Action<Form>[] answers)
+    {
+        if (answers.Length == 0) return;
+        FormDriver.OnModal(f => f is PromptDialog || f.GetType().Name.Contains("MessageBox"), f =>
+        {
+            answers[0](f);
+            Answer(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Skip(answers, 1)));
+        });
+    }
+
+    private static void Yes(Form f) { f.DialogResult = DialogResult.Yes; }
+
+    private static Action<Form> Password(string text)
+    {
+        return f => { FormDriver.Field<TextBox>(f, "inputTextBox").Text = text; FormDriver.Click(f, "OkButton_Click"); };
+    }
+
     [Fact]
-    public void HandlersDisableAPlanAndDeleteAnApplication()
+    public void HandlersDisableAPlanAndDeleteAnApplicationBehindItsDeletePassword()
     {
         TestDb.Exec("DELETE FROM es_tmp_safe");
+        TestDb.Exec("INSERT INTO es_tmp_safe (id, del_tmp_need_pwd, del_tmp_data_need_pwd, del_app_need_pwd, allow_unprotect, pwd, del_pwd_type, del_pwd) VALUES (1, 0, 0, 1, 0, '', 0, @h)", new cESParams().Add("h", DBHelper.SM3_Str("del1")));
         TestDb.Exec("INSERT INTO es_application (app_name, alias, db, db_path, max_un, multi_pwd, cre_time) VALUES ('GoneApp', 'GoneApp', 'goneapp_db', '', 0, 0, NOW())");
         var plans = new ESBKPlanRepo();
         plans.Connect(TestDb.Connect());
@@ -105,10 +124,36 @@ public class MainFormTests : IDisposable
 
             grid = Select(form, "1,2");
             grid.SelectedRow(grid.FindRow(2, "GoneApp", 0));
-            FormDriver.OnModal(f => f.GetType().Name.Contains("MessageBox"), f => f.DialogResult = DialogResult.Yes);
+            Answer(Yes, Password("wrong"), f => { });
+            FormDriver.Click(form, "OnHelpClick");
+            Assert.True(Lists(Select(form, "1,2"), 2, "GoneApp"));
+
+            grid.SelectedRow(grid.FindRow(2, "GoneApp", 0));
+            Answer(Yes, Password("del1"));
             FormDriver.Click(form, "OnHelpClick");
             Assert.False(Lists(Select(form, "1,2"), 2, "GoneApp"));
         }
+        TestDb.Exec("DELETE FROM es_tmp_safe");
         plans.Delete(plan);
+    }
+
+    [Fact]
+    public void DatabaseIsExportedToAScriptFile()
+    {
+        string file = System.IO.Path.GetTempFileName();
+        using (MainForm form = LogIn(new MainForm()))
+        {
+            FormDriver.OnModal(f => f is DatabaseExportForm, f =>
+            {
+                FormDriver.Field<TextBox>(f, "fileTextBox").Text = "";
+                FormDriver.Call(f, "OkButton_Click", f, EventArgs.Empty);
+                Assert.True(f.Visible);
+                FormDriver.Field<TextBox>(f, "fileTextBox").Text = file;
+                FormDriver.Call(f, "OkButton_Click", f, EventArgs.Empty);
+            });
+            FormDriver.Click(form, "OnNewItemClick");
+        }
+        Assert.Contains("CREATE TABLE `es_application`", System.IO.File.ReadAllText(file));
+        System.IO.File.Delete(file);
     }
 }
