@@ -49,15 +49,15 @@ internal partial class MainForm : BaseForm
                 // match, the list stays empty at this point.
                 if (IsStringEqual(GetGridText(this.dataGrid, GetCurrentRowIndex(this.dataGrid), 4), LocalizationHelper.TranslateKey("Running")))
                 {
-                    sString = "Stop";
+                    sString = "Stop|";
                 }
                 else if (IsStringEqual(GetGridText(this.dataGrid, GetCurrentRowIndex(this.dataGrid), 4), LocalizationHelper.TranslateKey("Ready")))
                 {
-                    sString = "Start";
+                    sString = "Start|";
                 }
                 else if (IsStringEqual(GetGridText(this.dataGrid, GetCurrentRowIndex(this.dataGrid), 4), "Paused"))
                 {
-                    sString = "Start";
+                    sString = "Start|";
                 }
 
                 // Column 1 holds the service number. When the AI service is not enabled, its

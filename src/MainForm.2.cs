@@ -450,7 +450,8 @@ internal partial class MainForm : BaseForm
         {
             return;
         }
-        this.RebuildContextMenu(str.Split(new char[1] { ',' }), this.dataGrid, ma);
+        // The status text is a pipe-separated list that ends with a pipe, as BuildStatusText builds it.
+        this.RebuildContextMenu(str.Split(new char[1] { '|' }, StringSplitOptions.RemoveEmptyEntries), this.dataGrid, ma);
     }
 
     private void RebuildContextMenu(string[] strMenus, Control prControl, MouseEventArgs e)

@@ -78,8 +78,8 @@ internal partial class MainForm
         this.NavMenuItem46 = AddAction("服务器信息", "Export", this.OnNewItemClick);
         this.NavMenuItem47 = AddAction("服务器信息", "Help", this.OnPageLoad);
         // Items no node title names: they stay hidden.
-        this.NavMenuItem48 = AddAction("", "", null);
-        this.NavMenuItem49 = AddAction("", "", null);
+        this.NavMenuItem48 = AddAction("服务及数据库", "Start", this.OnRefreshClick);
+        this.NavMenuItem49 = AddAction("服务及数据库", "Stop", this.OnSaveClick);
         this.NavMenuItem50 = AddAction("", "", null);
         this.NavMenuItem51 = AddAction("", "", null);
         this.NavMenuItem52 = AddAction("", "", null);

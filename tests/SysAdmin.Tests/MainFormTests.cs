@@ -156,4 +156,28 @@ public class MainFormTests : IDisposable
         Assert.Contains("CREATE TABLE `es_application`", System.IO.File.ReadAllText(file));
         System.IO.File.Delete(file);
     }
+
+    [Fact]
+    public void ServicesNodeListsTheServerServiceAndStopsIt()
+    {
+        // The service names are hidden strings: the service manager's file lists them as the program names them.
+        string file = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllText(file, "#2865200384\tRunning\n#1262446389\tRunning\n");
+        Environment.SetEnvironmentVariable("SYSADMIN_SERVICES", file);
+        try
+        {
+            using (MainForm form = LogIn(new MainForm()))
+            {
+                MyGrid grid = Select(form, "1,5");
+                grid.SelectedRow(0);
+                FormDriver.Click(form, "OnSaveClick");
+                Assert.Contains("#1262446389\tStopped", System.IO.File.ReadAllText(file));
+            }
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("SYSADMIN_SERVICES", null);
+            System.IO.File.Delete(file);
+        }
+    }
 }
