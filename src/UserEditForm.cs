@@ -367,10 +367,10 @@ internal class UserEditForm : BaseForm
 		string l_Filter = "";
 		string l_Selected = "";
 
-		DeptPickerDialog l_dept = new DeptPickerDialog(false);
+		DeptPicker l_dept = new DeptPicker(false);
 
 		string l_DeptId = deptId.ToString();
-		System.Windows.Forms.DialogResult dr = l_dept.ShowPicker(ref l_DeptId, ref l_Selected, ref deptPickerFlag, false, l_Filter, false, false, false);
+		System.Windows.Forms.DialogResult dr = l_dept.cmd(ref l_DeptId, ref l_Selected, ref deptPickerFlag, false, l_Filter, false, false, false);
 		if ((dr == System.Windows.Forms.DialogResult.OK))
 		{
 			if (string.IsNullOrWhiteSpace(l_Selected)) // 无部门
