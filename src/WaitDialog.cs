@@ -34,8 +34,9 @@ internal class WaitDialog : Form
 	{
 		message = text;
 		showElapsed = showElapsedTime;
-		// Blocks until the dialog is disposed through CloseForm or closing.
-		ShowDialog();
+		// Blocks until the dialog is disposed through CloseForm or closing. It runs as the message loop
+		// of the calling (progress) thread rather than modally, so it disables no window of another thread.
+		Application.Run(this);
 		return DialogResult;
 	}
 

@@ -158,15 +158,6 @@ public class AppsTests : IDisposable
         Assert.Single(messages);
     }
 
-    /// <summary>WorkerThreadHost shows its progress window on a UI thread of its own, which Mono's Windows Forms does not survive
-    /// (later modal loops hang or crash); the tests give it one on their own thread, which its next ShowProgress/CloseProgress use.</summary>
-    private static void ProgressOnTestThread()
-    {
-        WaitDialog wait = new WaitDialog();
-        wait.Show();
-        typeof(WorkerThreadHost).GetField("EsProgressfrm", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, wait);
-    }
-
     [Fact]
     public void DatabaseCheckReportsWhatTheCheckFinds()
     {
@@ -177,7 +168,6 @@ public class AppsTests : IDisposable
             + "CREATE TABLE `" + db + "`.merged (a INT) ENGINE = MERGE UNION = (part); DROP TABLE `" + db + "`.part");
         List<string> rows = new List<string>();
         bool strictCheckOffered = true;
-        ProgressOnTestThread();
         using (DatabaseCheckForm form = new DatabaseCheckForm())
         {
             FormDriver.WhenShown(form, f =>
@@ -207,7 +197,6 @@ public class AppsTests : IDisposable
             FormDriver.WhenShown(dialog, f =>
             {
                 FormDriver.Field<MetroTextBox>(f, "textBoxBackUpFolder").Text = folder;
-                ProgressOnTestThread();
                 FormDriver.Click(f, "metroButton_R_OK_Click");
             });
             Assert.Equal(DialogResult.OK, dialog.ShowBackupDialog(null, app.AppId));
