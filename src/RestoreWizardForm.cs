@@ -4,38 +4,21 @@ using System.Linq;
 using System.Windows.Forms;
 
 /// <summary>Restores every application from a backup folder (BackupAppsForm's backups): each application whose backup file is found there gets its newest one back.</summary>
-internal class RestoreWizardForm : BaseForm
+internal class RestoreWizardForm : PathForm
 {
-    private readonly MetroFramework.Controls.MetroTextBox folderTextBox = new MetroFramework.Controls.MetroTextBox();
-    private readonly MetroFramework.Controls.MetroButton browseButton = new MetroFramework.Controls.MetroButton();
-    private readonly MetroFramework.Controls.MetroButton okButton = new MetroFramework.Controls.MetroButton();
-    private readonly MetroFramework.Controls.MetroButton cancelButton = new MetroFramework.Controls.MetroButton();
-
-    public RestoreWizardForm()
-    {
-        ClientSize = new System.Drawing.Size(460, 130);
-        folderTextBox.SetBounds(20, 40, 330, 23);
-        browseButton.SetBounds(360, 40, 75, 23);
-        okButton.SetBounds(280, 85, 75, 23);
-        cancelButton.SetBounds(360, 85, 75, 23);
-        browseButton.Text = "...";
-        okButton.Text = LocalizationHelper.TranslateKey("OK");
-        cancelButton.Text = LocalizationHelper.TranslateKey("Cancel");
-        browseButton.Click += (s, e) => folderTextBox.Text = FolderPicker.SelectFolder(folderTextBox.Text);
-        okButton.Click += OkButton_Click;
-        cancelButton.Click += (s, e) => { DialogResult = DialogResult.Cancel; };
-        Controls.AddRange(new Control[] { folderTextBox, browseButton, okButton, cancelButton });
-    }
-
     public DialogResult ShowWizard(Form owner)
     {
-        StartPosition = FormStartPosition.CenterParent;
         return ShowDialog(owner);
     }
 
-    private void OkButton_Click(object sender, EventArgs e)
+    protected override string Browse(string path)
     {
-        string folder = folderTextBox.Text.Trim();
+        return FolderPicker.SelectFolder(path);
+    }
+
+    protected override void OkButton_Click(object sender, EventArgs e)
+    {
+        string folder = pathTextBox.Text.Trim();
         if (!Directory.Exists(folder))
         {
             MessageHelper.ShowWarning(LocalizationHelper.TranslateKey("FolderNotFound", folder), true, Text);

@@ -145,10 +145,10 @@ public class MainFormTests : IDisposable
         {
             FormDriver.OnModal(f => f is DatabaseExportForm, f =>
             {
-                FormDriver.Field<TextBox>(f, "fileTextBox").Text = "";
+                FormDriver.Field<TextBox>(f, "pathTextBox").Text = "";
                 FormDriver.Call(f, "OkButton_Click", f, EventArgs.Empty);
                 Assert.True(f.Visible);
-                FormDriver.Field<TextBox>(f, "fileTextBox").Text = file;
+                FormDriver.Field<TextBox>(f, "pathTextBox").Text = file;
                 FormDriver.Call(f, "OkButton_Click", f, EventArgs.Empty);
             });
             FormDriver.Click(form, "OnNewItemClick");
