@@ -180,4 +180,50 @@ public class MainFormTests : IDisposable
             System.IO.File.Delete(file);
         }
     }
+
+    [Fact]
+    public void ApplicationsAreRestoredFromABackupFolderAndShowTheirTaskHistory()
+    {
+        string db = "mf_" + Guid.NewGuid().ToString("N").Substring(0, 10);
+        TestDb.Exec("CREATE DATABASE `" + db + "`");
+        var repo = new ESApplicationRepo();
+        repo.Connect(TestDb.Connect());
+        var app = new cESApplication { AppName = "Restored", Alias = db, Db = db };
+        Assert.True(repo.CreateWithDB(app), repo.ErrDescription);
+        TestDb.Exec("CREATE TABLE `" + db + "`.t (v INT); INSERT INTO `" + db + "`.t VALUES (1)");
+        string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), db);
+        System.IO.Directory.CreateDirectory(folder);
+        var backup = new ESBackUpRepo();
+        backup.Connect(TestDb.Connect());
+        string result = "";
+        Assert.True(backup.BackupApps(0, app.AppId.ToString(), folder, ref result, ""), backup.ErrDescription);
+        TestDb.Exec("UPDATE `" + db + "`.t SET v = 2");
+        TestDb.Exec("INSERT INTO es_task_sche_log (task_name, task_type, state, app_name, p_time) VALUES ('nightly', 0, 1, @a, NOW())", new cESParams().Add("a", "Other,Restored"));
+        var history = new List<string>();
+        using (MainForm form = LogIn(new MainForm()))
+        {
+            FormDriver.OnModal(f => f is RestoreWizardForm, f =>
+            {
+                FormDriver.Field<TextBox>(f, "pathTextBox").Text = folder;
+                FormDriver.Call(f, "OkButton_Click", f, EventArgs.Empty);
+            });
+            FormDriver.Click(form, "OnCopyClick");
+            MyGrid grid = Select(form, "1,2");
+            grid.SelectedRow(grid.FindRow(3, db, 0));
+            FormDriver.OnModal(f => f is AppDetailDialog, f =>
+            {
+                MyGrid runs = FormDriver.Field<MyGrid>(f, "grid");
+                for (int r = 0; r < runs.RowCount; r++) history.Add(runs.get_Text(r, 2));
+            });
+            FormDriver.Click(form, "OnStartClick");
+        }
+        using (IDBAccessor dba = new cDBAccessorCreator().CreateAccessor(TestDb.Connect(), db))
+        {
+            Assert.Equal(1, dba.Query("SELECT v FROM t", new cESParams()).get_fieldsInt(0, 0));
+        }
+        Assert.Equal(new[] { "nightly" }, history.ToArray());
+        TestDb.Exec("DELETE FROM es_application WHERE app_id = @id", new cESParams().Add("id", app.AppId));
+        TestDb.Exec("DROP DATABASE `" + db + "`");
+        System.IO.Directory.Delete(folder, true);
+    }
 }
