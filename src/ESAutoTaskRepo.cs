@@ -67,16 +67,7 @@ public class ESAutoTaskRepo : BOSet
     {
         string w = "";
         if (f == null) return w;
-        if (f.StartDate != DateTime.MinValue)
-        {
-            w += " AND p_time >= @start";
-            p.Add("start", f.StartDate);
-        }
-        if (f.EndDate != DateTime.MinValue)
-        {
-            w += " AND p_time < @end";
-            p.Add("end", f.EndDate.Date.AddDays(1));
-        }
+        w += DayRange("p_time", f.StartDate, f.EndDate, p);
         if (f.TaskType != CESEnum_AutoTaskType._AllTaskType)
         {
             w += " AND task_type = @type";

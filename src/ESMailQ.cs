@@ -152,16 +152,7 @@ public class ESMailQ : BOSet
         }
         if (f != null)
         {
-            if (f.startDate != DateTime.MinValue)
-            {
-                w += " AND create_time >= @start";
-                p.Add("start", f.startDate.Date);
-            }
-            if (f.endDate != DateTime.MinValue)
-            {
-                w += " AND create_time < @end";
-                p.Add("end", f.endDate.Date.AddDays(1));
-            }
+            w += DayRange("create_time", f.startDate.Date, f.endDate, p);
             if (!string.IsNullOrEmpty(f.mailTo))
             {
                 w += " AND mail_to LIKE @to";

@@ -74,4 +74,21 @@ public class BOSet : ESBaseObj
         if (DbmsType == DBMSTypes.mssql || DbmsType == DBMSTypes.MSDE) return sql + " OFFSET " + skip + " ROWS FETCH NEXT " + pageSize + " ROWS ONLY";
         return sql + " LIMIT " + pageSize + " OFFSET " + skip;
     }
+
+    /// <summary>The filter clause " AND column &gt;= @start AND column &lt; @end" for start up to the whole day of end (DateTime.MinValue: no bound on that side), its parameters added to p.</summary>
+    protected static string DayRange(string column, DateTime start, DateTime end, cESParams p)
+    {
+        string w = "";
+        if (start != DateTime.MinValue)
+        {
+            w += " AND " + column + " >= @start";
+            p.Add("start", start);
+        }
+        if (end != DateTime.MinValue)
+        {
+            w += " AND " + column + " < @end";
+            p.Add("end", end.Date.AddDays(1));
+        }
+        return w;
+    }
 }

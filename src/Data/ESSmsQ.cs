@@ -43,16 +43,7 @@ public class ESSmsQ : BOSet
             w += " AND mobile_phone = @phone";
             p.Add("phone", filter.ReceiverNumber);
         }
-        if (filter.StartTime != DateTime.MinValue)
-        {
-            w += " AND create_time >= @start";
-            p.Add("start", filter.StartTime.Date);
-        }
-        if (filter.EndTime != DateTime.MinValue)
-        {
-            w += " AND create_time < @end";
-            p.Add("end", filter.EndTime.Date.AddDays(1));
-        }
+        w += DayRange("create_time", filter.StartTime.Date, filter.EndTime, p);
         if (!string.IsNullOrEmpty(filter.Content))
         {
             w += " AND sm_text LIKE @text";

@@ -56,16 +56,7 @@ public class ESSysLogRepo : BOSet
     {
         string w = "";
         if (f == null) return w;
-        if (f.StartDate != DateTime.MinValue)
-        {
-            w += " AND log_time >= @start";
-            p.Add("start", f.StartDate);
-        }
-        if (f.EndDate != DateTime.MinValue)
-        {
-            w += " AND log_time < @end";
-            p.Add("end", f.EndDate.Date.AddDays(1));
-        }
+        w += DayRange("log_time", f.StartDate, f.EndDate, p);
         if (!string.IsNullOrEmpty(f.Desc))
         {
             w += " AND (source LIKE @desc OR detail LIKE @desc)";

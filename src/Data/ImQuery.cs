@@ -51,16 +51,7 @@ public class ImQuery : BOSet
     {
         string w = "";
         if (f == null) return w;
-        if (f.StartDate != DateTime.MinValue)
-        {
-            w += " AND create_time >= @start";
-            p.Add("start", f.StartDate.Date);
-        }
-        if (f.EndDate != DateTime.MinValue)
-        {
-            w += " AND create_time < @end";
-            p.Add("end", f.EndDate.Date.AddDays(1));
-        }
+        w += DayRange("create_time", f.StartDate.Date, f.EndDate, p);
         if (f.State != 0)
         {
             w += " AND state = @state";
