@@ -58,7 +58,7 @@ public class ESSyncSettingRepo : BOSet
             ok = Execute("UPDATE es_sync_sub_server SET sub_server_no = @no WHERE sub_server_id = @id AND sync_id = @sid",
                 new cESParams().Add("no", sub.SubServerNo).Add("id", sub.SubServerId).Add("sid", s.SyncId), dba) >= 0;
         }
-        return End(dba, ok);
+        return EndTrans(dba, ok);
     }
 
     /// <summary>Deletes a setting with its sub servers and scopes.</summary>
@@ -70,7 +70,7 @@ public class ESSyncSettingRepo : BOSet
         bool ok = Execute("DELETE FROM es_subscribe_scope WHERE sync_id = @id", p, dba) >= 0
             && Execute("DELETE FROM es_sync_sub_server WHERE sync_id = @id", p, dba) >= 0
             && Execute("DELETE FROM es_sync_setting WHERE sync_id = @id", p, dba) >= 0;
-        return End(dba, ok);
+        return EndTrans(dba, ok);
     }
 
     /// <summary>Turns sync off for a setting, keeping the rest of it.</summary>
@@ -116,7 +116,7 @@ public class ESSyncSettingRepo : BOSet
                 sc.SubServerId = key;
             }
         }
-        End(dba, ok);
+        EndTrans(dba, ok);
     }
 
     /// <summary>Deletes sub servers and their scopes; ids joined with "@".</summary>
@@ -131,7 +131,7 @@ public class ESSyncSettingRepo : BOSet
             ok = ok && Execute("DELETE FROM es_subscribe_scope WHERE sub_server_id = @id", p, dba) >= 0
                 && Execute("DELETE FROM es_sync_sub_server WHERE sub_server_id = @id", p, dba) >= 0;
         }
-        return End(dba, ok);
+        return EndTrans(dba, ok);
     }
 
     /// <summary>For each sub database in use, asks its main sync server again (ConnDB with its name) and stores what it answers: the number the main server gave it, the distribution server and its scopes (key 0).</summary>
@@ -237,18 +237,6 @@ public class ESSyncSettingRepo : BOSet
         StringWriter w = new StringWriter();
         new XmlSerializer(typeof(ESSchedule)).Serialize(w, schedule ?? new ESSchedule());
         return w.ToString();
-    }
-
-    private bool End(IDBAccessor dba, bool ok)
-    {
-        if (!ok)
-        {
-            dba.RollbackTrans();
-            return false;
-        }
-        if (dba.CommitTrans()) return true;
-        SetErr(dba.ErrNumber, dba.ErrDescription);
-        return false;
     }
 
     private static ESDistServer ReadDistServer(IESRecordset rs)

@@ -136,19 +136,15 @@ public class ESUserRepo : BOSet
             return false;
         }
         List<int> ids = users.ConvertAll(u => u.Id);
+        bool ok = true;
         foreach (ESUser one in users)
         {
+            if (!ok) break;
             ESUser u = one;
-            if (!SaveGlobalUser(ref u, dba, false, false))
-            {
-                dba.RollbackTrans();
-                for (int i = 0; i < ids.Count; i++) users[i].Id = ids[i];
-                return false;
-            }
+            ok = SaveGlobalUser(ref u, dba, false, false);
         }
-        if (dba.CommitTrans()) return true;
-        SetErr(dba.ErrNumber, dba.ErrDescription);
-        return false;
+        if (!ok) for (int i = 0; i < ids.Count; i++) users[i].Id = ids[i];
+        return EndTrans(dba, ok);
     }
 
     /// <summary>Copies every department and user of the system database into the database db.</summary>

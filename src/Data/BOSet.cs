@@ -59,6 +59,19 @@ public class BOSet : ESBaseObj
         return ok ? dba : null;
     }
 
+    /// <summary>Ends a transaction from BeginTrans: commits it when ok, else rolls it back; whether it was committed.</summary>
+    protected bool EndTrans(IDBAccessor dba, bool ok)
+    {
+        if (!ok)
+        {
+            dba.RollbackTrans();
+            return false;
+        }
+        if (dba.CommitTrans()) return true;
+        SetErr(dba.ErrNumber, dba.ErrDescription);
+        return false;
+    }
+
     /// <summary>Records an exception as the error and returns result (for work outside Query/Execute, such as files).</summary>
     protected T Fail<T>(Exception ex, T result)
     {

@@ -110,17 +110,13 @@ public class ESApplicationRepo : BOSet
     {
         IDBAccessor dba = BeginTrans();
         if (dba == null) return false;
+        bool ok = true;
         foreach (cESApplication app in apps)
         {
-            if (Execute("UPDATE es_application SET max_un = @n WHERE app_id = @id", new cESParams().Add("n", app.MaxUn).Add("id", app.AppId), dba) < 0)
-            {
-                dba.RollbackTrans();
-                return false;
-            }
+            if (!ok) break;
+            ok = Execute("UPDATE es_application SET max_un = @n WHERE app_id = @id", new cESParams().Add("n", app.MaxUn).Add("id", app.AppId), dba) >= 0;
         }
-        if (dba.CommitTrans()) return true;
-        SetErr(dba.ErrNumber, dba.ErrDescription);
-        return false;
+        return EndTrans(dba, ok);
     }
 
     /// <summary>The applications' databases joined by ","; null on failure.</summary>

@@ -185,20 +185,9 @@ public class ESSysSettingRepo : BOSet
     {
         IDBAccessor dba = BeginTrans();
         if (dba == null) return false;
-        for (int i = 0; i < keyValues.Length; i += 2)
-        {
-            if (!SetValue(keyValues[i], keyValues[i + 1] ?? "", dba))
-            {
-                dba.RollbackTrans();
-                return false;
-            }
-        }
-        if (!dba.CommitTrans())
-        {
-            SetErr(dba.ErrNumber, dba.ErrDescription);
-            return false;
-        }
-        return true;
+        bool ok = true;
+        for (int i = 0; ok && i < keyValues.Length; i += 2) ok = SetValue(keyValues[i], keyValues[i + 1] ?? "", dba);
+        return EndTrans(dba, ok);
     }
 
     /// <summary>Whether pwd is the system (administrator) password; with none set only an empty pwd passes. The second argument is not used (callers pass false).</summary>
