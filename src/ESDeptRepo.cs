@@ -161,12 +161,6 @@ public class ESDeptRepo : BOSet
         return "`" + db.Replace("`", "``") + "`.";
     }
 
-    /// <summary>An accessor on the system database.</summary>
-    internal IDBAccessor SysDba()
-    {
-        return new cDBAccessorCreator().CreateAccessor(ConnState, ConnState == null ? "" : ConnState.sysDb);
-    }
-
     /// <summary>Every department in tree order with SuperNo, FullName and SuperFullName filled; null on failure.</summary>
     private ESDepts ReadAll(IDBAccessor dba)
     {

@@ -175,11 +175,6 @@ public class ESUserRepo : BOSet
         return r;
     }
 
-    private IDBAccessor SysDba()
-    {
-        return new cDBAccessorCreator().CreateAccessor(ConnState, ConnState == null ? "" : ConnState.sysDb);
-    }
-
     private ESDepts Depts(IDBAccessor dba = null)
     {
         IESRecordset rs = Query(ESDeptRepo.SelectSql, null, dba);

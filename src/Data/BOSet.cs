@@ -50,6 +50,12 @@ public class BOSet : ESBaseObj
         return n;
     }
 
+    /// <summary>An accessor on the system database, whatever database this repository is connected to.</summary>
+    protected IDBAccessor SysDba()
+    {
+        return new cDBAccessorCreator().CreateAccessor(ConnState, ConnState == null ? "" : ConnState.sysDb);
+    }
+
     /// <summary>A new accessor on the same database with a transaction begun (end it with CommitTrans or RollbackTrans); null on failure.</summary>
     protected IDBAccessor BeginTrans()
     {
