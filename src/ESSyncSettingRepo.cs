@@ -12,6 +12,8 @@ public class ESSyncSettingRepo : BOSet
     private const string SettingSql = "SELECT s.sync_id, s.db, s.use_sync, s.sync_role, s.listen_port, s.main_server_ip, s.main_server_port, s.sub_server_name, s.sub_server_no, s.schedule, "
         + "d.dist_server_id, d.dist_server_name, d.dist_server_ip, d.dist_server_port, d.win_login, d.win_pwd, d.root_path FROM es_sync_setting s LEFT JOIN es_dist_server d ON d.dist_server_id = s.dist_server_id WHERE s.db = @db";
 
+    private const string DistServerSql = "SELECT dist_server_id, dist_server_name, dist_server_ip, dist_server_port, win_login, win_pwd, root_path FROM es_dist_server";
+
     /// <summary>The setting of an application database with its sub servers and scopes; null when none is stored or on failure.</summary>
     public ESSyncSetting GetOne(string db)
     {
@@ -82,7 +84,7 @@ public class ESSyncSettingRepo : BOSet
     /// <summary>All distribution servers by name; null on failure.</summary>
     public ESDistServers GetDistServers()
     {
-        IESRecordset rs = Query("SELECT dist_server_id, dist_server_name, dist_server_ip, dist_server_port, win_login, win_pwd, root_path FROM es_dist_server ORDER BY dist_server_name");
+        IESRecordset rs = Query(DistServerSql + " ORDER BY dist_server_name");
         if (rs == null) return null;
         ESDistServers list = new ESDistServers();
         for (rs.MoveFirst(); !rs.eof; rs.MoveNext()) list.Add(ReadDistServer(rs));
@@ -92,7 +94,7 @@ public class ESSyncSettingRepo : BOSet
     /// <summary>Whether a distribution server of that name is stored; if so it is read into ds.</summary>
     public bool DistServerExists(string name, ref ESDistServer ds)
     {
-        IESRecordset rs = Query("SELECT dist_server_id, dist_server_name, dist_server_ip, dist_server_port, win_login, win_pwd, root_path FROM es_dist_server WHERE dist_server_name = @n", new cESParams().Add("n", name));
+        IESRecordset rs = Query(DistServerSql + " WHERE dist_server_name = @n", new cESParams().Add("n", name));
         if (rs == null || rs.rowCount == 0) return false;
         ds = ReadDistServer(rs);
         return true;

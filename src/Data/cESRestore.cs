@@ -37,9 +37,7 @@ public class cESRestore : BOSet
                 if (Execute(batch.ToString(), null, dba) < 0) return false;
                 batch.Clear();
             }
-            if (dba.CommitTrans()) return true;
-            SetErr(dba.ErrNumber, dba.ErrDescription);
-            return false;
+            return EndTrans(dba, true);
         }
     }
 
