@@ -11,7 +11,12 @@ public class IniHelper
     /// <summary>Value of the key, defaultValue when the file, section or key is missing.</summary>
     public string IniRead(string section, string key, string defaultValue)
     {
-        List<string> lines = Load(FileName);
+        return Get(Load(FileName), section, key, defaultValue);
+    }
+
+    /// <summary>Value of the key among the lines of a file read with Load, defaultValue when the section or key is missing.</summary>
+    protected static string Get(List<string> lines, string section, string key, string defaultValue)
+    {
         int i = Find(lines, section, key);
         return i < 0 ? defaultValue : lines[i].Substring(lines[i].IndexOf('=') + 1).Trim();
     }

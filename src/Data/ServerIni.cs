@@ -29,25 +29,26 @@ public class ServerIni : IniHelper
     public void Read(string path)
     {
         FileName = path;
-        server = IniRead("Server", "server", server);
-        port = ToInt(IniRead("Server", "port", ""), port);
+        var lines = Load(path);
+        server = Get(lines, "Server", "server", server);
+        port = ToInt(Get(lines, "Server", "port", ""), port);
         DBMSTypes t;
-        if (Enum.TryParse(IniRead("Database", "dbmsType", ""), out t)) dbmsType = t;
-        dbServer = IniRead("Database", "dbServer", dbServer);
-        dbPort = ToInt(IniRead("Database", "dbPort", ""), dbPort);
-        dbUid = IniRead("Database", "dbUid", dbUid);
-        dbPwd = IniRead("Database", "dbPwd", dbPwd);
-        dbPwd2 = IniRead("Database", "dbPwd2", dbPwd2);
-        db = IniRead("Database", "db", db);
+        if (Enum.TryParse(Get(lines, "Database", "dbmsType", ""), out t)) dbmsType = t;
+        dbServer = Get(lines, "Database", "dbServer", dbServer);
+        dbPort = ToInt(Get(lines, "Database", "dbPort", ""), dbPort);
+        dbUid = Get(lines, "Database", "dbUid", dbUid);
+        dbPwd = Get(lines, "Database", "dbPwd", dbPwd);
+        dbPwd2 = Get(lines, "Database", "dbPwd2", dbPwd2);
+        db = Get(lines, "Database", "db", db);
         EnumDriverType d;
-        if (Enum.TryParse(IniRead("Database", "driverType", ""), out d)) driverType = d;
-        driverName = IniRead("Database", "driverName", driverName);
-        connStrTemplate = IniRead("Database", "connStrTemplate", connStrTemplate);
-        encoding = IniRead("Database", "encoding", encoding);
-        mainDatabase = IniRead("Database", "mainDatabase", mainDatabase);
-        entryDb = IniRead("Database", "entryDb", entryDb);
-        imTargetEnable = ToInt(IniRead("IM", "imTargetEnable", ""), imTargetEnable);
-        imRemainingAction = ToInt(IniRead("IM", "imRemainingAction", ""), imRemainingAction);
+        if (Enum.TryParse(Get(lines, "Database", "driverType", ""), out d)) driverType = d;
+        driverName = Get(lines, "Database", "driverName", driverName);
+        connStrTemplate = Get(lines, "Database", "connStrTemplate", connStrTemplate);
+        encoding = Get(lines, "Database", "encoding", encoding);
+        mainDatabase = Get(lines, "Database", "mainDatabase", mainDatabase);
+        entryDb = Get(lines, "Database", "entryDb", entryDb);
+        imTargetEnable = ToInt(Get(lines, "IM", "imTargetEnable", ""), imTargetEnable);
+        imRemainingAction = ToInt(Get(lines, "IM", "imRemainingAction", ""), imRemainingAction);
     }
 
     /// <summary>Writes every field to path, keeping other keys of the file, and makes path the FileName.</summary>
