@@ -770,6 +770,12 @@ internal partial class MainForm : BaseForm
                 this.state.Page = (1);
                 break;
 
+            case NodeKind.nodmail_result:
+                LoadMailRecords(CESEnum_mailState.succ, mailFilter, id, idEx);
+                this.state.Category = NodeCategory.mail;
+                this.state.Page = (1);
+                break;
+
             case NodeKind.nodImWait:
             case NodeKind.nodImWaitNormal:
             case NodeKind.nodImWaitWx:

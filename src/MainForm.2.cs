@@ -527,6 +527,7 @@ internal partial class MainForm : BaseForm
             case NodeKind.nodmail_today:
             case NodeKind.nodmail_week:
             case NodeKind.nodmail_month:
+            case NodeKind.nodmail_result:
                 this.ShowMailFilterDialog();
                 return;
             case NodeKind.nodImWait:
@@ -560,7 +561,7 @@ internal partial class MainForm : BaseForm
     private void OnMailViewClick(object sender, EventArgs e)
     {
         // Mail nodes send mail using the current filter; any other node sends SMS.
-        if (this.state.Kind == NodeKind.nodmail_fail || this.state.Kind == NodeKind.nodmail_wait || this.state.Kind == NodeKind.nodmail_succ || this.state.Kind == NodeKind.nodmail_month || this.state.Kind == NodeKind.nodmail_today || this.state.Kind == NodeKind.nodmail_week)
+        if (this.state.Kind == NodeKind.nodmail_fail || this.state.Kind == NodeKind.nodmail_wait || this.state.Kind == NodeKind.nodmail_succ || this.state.Kind == NodeKind.nodmail_month || this.state.Kind == NodeKind.nodmail_today || this.state.Kind == NodeKind.nodmail_week || this.state.Kind == NodeKind.nodmail_result)
         {
             this.SendMailWithFilter();
             return;
@@ -572,7 +573,7 @@ internal partial class MainForm : BaseForm
     {
         // Mail nodes retry mail by state; any other node deletes SMS by filter, which removes
         // data.
-        if (this.state.Kind == NodeKind.nodmail_fail || this.state.Kind == NodeKind.nodmail_wait || this.state.Kind == NodeKind.nodmail_succ || this.state.Kind == NodeKind.nodmail_month || this.state.Kind == NodeKind.nodmail_today || this.state.Kind == NodeKind.nodmail_week)
+        if (this.state.Kind == NodeKind.nodmail_fail || this.state.Kind == NodeKind.nodmail_wait || this.state.Kind == NodeKind.nodmail_succ || this.state.Kind == NodeKind.nodmail_month || this.state.Kind == NodeKind.nodmail_today || this.state.Kind == NodeKind.nodmail_week || this.state.Kind == NodeKind.nodmail_result)
         {
             this.RetryMailByState();
             return;

@@ -966,6 +966,9 @@ internal partial class MainForm : BaseForm
             case NodeKind.nodSms_fail:
                 searchGliSms.State = CESEnum_SmState.Failure;
                 return;
+            case NodeKind.nodSmRecv:
+                searchGliSms.State = CESEnum_SmState.recv;
+                return;
             default:
                 searchGliSms.State = CESEnum_SmState.All;
                 return;

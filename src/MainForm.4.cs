@@ -599,6 +599,7 @@ internal partial class MainForm : BaseForm {
             case NodeKind.nodmail_today:
             case NodeKind.nodmail_week:
             case NodeKind.nodmail_month:
+            case NodeKind.nodmail_result:
             case NodeKind.nodmail_fail: this.ExportMails(filePath); break;
             default: break;
         }
@@ -650,7 +651,8 @@ internal partial class MainForm : BaseForm {
             } else if (state.Kind == NodeKind.nodmail_succ
                 || state.Kind == NodeKind.nodmail_today
                 || state.Kind == NodeKind.nodmail_week
-                || state.Kind == NodeKind.nodmail_month) {
+                || state.Kind == NodeKind.nodmail_month
+                || state.Kind == NodeKind.nodmail_result) {
 
                 CLDBCommon.IESRecordset esrd = QueryMails(CESEnum_mailState.email_succu);
                 this.DoExportData(filePath, esrd);
@@ -731,6 +733,8 @@ internal partial class MainForm : BaseForm {
             } else if (state.Kind == NodeKind.nodmail_month) {
                 filter.startDate = DateTime.Today.AddMonths(-1);
                 filter.endDate = DateTime.Today;
+            } else if (state.Kind == NodeKind.nodmail_result) {
+                filter = mailFilter;
             }
 
             IESRecordset rsd = null;

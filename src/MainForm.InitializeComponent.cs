@@ -77,16 +77,16 @@ internal partial class MainForm
         this.NavMenuItem45 = AddAction("AI模型参数", "Set as default", this.OnRefreshModelClick);
         this.NavMenuItem46 = AddAction("服务器信息", "Export", this.OnNewItemClick);
         this.NavMenuItem47 = AddAction("服务器信息", "Help", this.OnPageLoad);
-        // Items no node title names: they stay hidden.
         this.NavMenuItem48 = AddAction("服务及数据库", "Start", this.OnRefreshClick);
         this.NavMenuItem49 = AddAction("服务及数据库", "Stop", this.OnSaveClick);
-        this.NavMenuItem50 = AddAction("", "", null);
-        this.NavMenuItem51 = AddAction("", "", null);
-        this.NavMenuItem52 = AddAction("", "", null);
-        this.NavMenuItem53 = AddAction("", "", null);
-        this.NavMenuItem54 = AddAction("", "", null);
-        this.NavMenuItem55 = AddAction("", "", null);
-        this.NavMenuItem56 = AddAction("", "", null);
+        this.NavMenuItem50 = AddAction("自建任务", "Delete", this.OnHelpClick);
+        this.NavMenuItem51 = AddAction("AI模型参数", "Delete", this.OnHelpClick);
+        this.NavMenuItem52 = AddAction("短信账号", "Delete", this.OnHelpClick);
+        this.NavMenuItem53 = AddAction("等待发送邮件", "Delete", this.OnHelpClick);
+        this.NavMenuItem54 = AddAction("发送成功邮件", "Delete", this.OnHelpClick);
+        this.NavMenuItem55 = AddAction("部门职务", "Edit department", this.OnEditUserClicked);
+        this.NavMenuItem56 = AddAction("部门职务", "Delete department", this.OnMoveUserClicked);
+        // Items no node title names: they stay hidden.
         this.NavMenuItem57 = AddAction("", "", null);
         this.NavMenuItem58 = AddAction("", "", null);
         this.NavMenuItem59 = AddAction("", "", null);

@@ -775,6 +775,7 @@ internal partial class MainForm : BaseForm
             case MainForm.NodeKind.nodmail_today:
             case MainForm.NodeKind.nodmail_week:
             case MainForm.NodeKind.nodmail_month:
+            case MainForm.NodeKind.nodmail_result:
                 result = "发送成功邮件";
                 break;
             case MainForm.NodeKind.nodmail_fail:

@@ -103,6 +103,7 @@ internal partial class MainForm : BaseForm
             case NodeKind.nodmail_today:
             case NodeKind.nodmail_week:
             case NodeKind.nodmail_month:
+            case NodeKind.nodmail_result:
             case NodeKind.nodmail_fail:
                 result = DeleteMailSend(mailServer, ids);
                 break;
@@ -124,7 +125,7 @@ internal partial class MainForm : BaseForm
         {
             result = ClearMailWait(mailServer);
         }
-        else if (state.Kind == NodeKind.nodmail_succ || state.Kind == NodeKind.nodmail_week || state.Kind == NodeKind.nodmail_today || state.Kind == NodeKind.nodmail_month)
+        else if (state.Kind == NodeKind.nodmail_succ || state.Kind == NodeKind.nodmail_week || state.Kind == NodeKind.nodmail_today || state.Kind == NodeKind.nodmail_month || state.Kind == NodeKind.nodmail_result)
         {
             // The today, week, month and succeeded nodes all clear with the same state argument 1,
             // and failed mail uses 2; both pass 0 as the first argument.
@@ -150,6 +151,7 @@ internal partial class MainForm : BaseForm
         switch (state.Kind)
         {
             case NodeKind.nodmail_succ:
+            case NodeKind.nodmail_result:
                 filter.startDate = DateTime.MinValue;
                 filter.endDate = DateTime.Now.Date;
                 filter.state = CESEnum_mailState.mail_succ;

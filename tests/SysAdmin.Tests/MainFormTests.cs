@@ -29,6 +29,7 @@ public class MainFormTests : IDisposable
     {
         MessageHelper.Report = report;
         MessageHelper.Show = show;
+        Environment.SetEnvironmentVariable("SYSADMIN_SERVICES", null);
     }
 
     /// <summary>Loads the window as the program does, and logs in through the LoginForm it opens, first with a wrong password, then with the right one.</summary>
@@ -225,5 +226,97 @@ public class MainFormTests : IDisposable
         TestDb.Exec("DELETE FROM es_application WHERE app_id = @id", new cESParams().Add("id", app.AppId));
         TestDb.Exec("DROP DATABASE `" + db + "`");
         System.IO.Directory.Delete(folder, true);
+    }
+
+    /// <summary>Clicks the Actions item with that text, which must be shown and enabled on the selected node.</summary>
+    private static void Act(MainForm form, string text)
+    {
+        ToolStripMenuItem menu = FormDriver.Field<ToolStripMenuItem>(form, "aboutMenu");
+        ToolStripItem item = System.Linq.Enumerable.Single(System.Linq.Enumerable.OfType<ToolStripItem>(menu.DropDownItems), i => i.Available && i.Text == text);
+        Assert.True(item.Enabled);
+        item.PerformClick();
+    }
+
+    private static int Count(string sql)
+    {
+        using (IDBAccessor dba = new cDBAccessorCreator().CreateAccessor(TestDb.Connect(), TestDb.Name))
+        {
+            return dba.Query(sql, new cESParams()).get_fieldsInt(0, 0);
+        }
+    }
+
+    /// <summary>What the server's licensed branches (mail, SMS) need, in the test's own rows: the server service installed and feature level 3; SMS and SMTP on.</summary>
+    private static void Licensed()
+    {
+        string file = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllText(file, "#2865200384\tRunning\n");
+        Environment.SetEnvironmentVariable("SYSADMIN_SERVICES", file);
+        TestDb.Exec("REPLACE INTO UDicValue (DicID, DicValue) VALUES ('RadarId', '3')");
+        TestDb.Exec("REPLACE INTO es_sms_setting (id, if_use) VALUES (1, 1)");
+        TestDb.Exec("REPLACE INTO es_sys_setting (setting_key, setting_value) VALUES ('Smtp.UseSmtp', '1')");
+    }
+
+    [Fact]
+    public void ActionsMenuDeletesAPlanAndEditsThenDeletesAnEmptyDepartment()
+    {
+        var plans = new ESBKPlanRepo();
+        plans.Connect(TestDb.Connect());
+        var plan = new cESBKPlan { TaskName = "Plan" + Guid.NewGuid().ToString("N"), Path = "/tmp" };
+        Assert.True(plans.Save(ref plan));
+        TestDb.Exec("REPLACE INTO es_sys_setting (setting_key, setting_value) VALUES ('MaintainUser', '1')");
+        TestDb.Exec("DELETE FROM es_dept WHERE dept_no = 'EMPTY'");
+        TestDb.Exec("INSERT INTO es_dept (dept_no, name, super_id) VALUES ('EMPTY', 'Empty', 1)");
+        int dept = Count("SELECT id FROM es_dept WHERE dept_no = 'EMPTY'");
+        using (MainForm form = LogIn(new MainForm()))
+        {
+            MyGrid grid = Select(form, "6,7");
+            grid.SelectedRow(grid.FindRow(1, plan.TaskName, 0));
+            Answer(Yes);
+            Act(form, "Delete");
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM es_auto_task WHERE id = " + plan.TaskId));
+
+            Select(form, "60," + dept);
+            FormDriver.OnModal(f => f is DeptEditForm, f => { ((DeptEditForm)f).nameTextBox.Text = "Renamed"; FormDriver.Click(f, "okButton_Click"); });
+            Act(form, "Edit department");
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM es_dept WHERE dept_no = 'EMPTY' AND name = 'Renamed'"));
+            Act(form, "Delete department");
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM es_dept WHERE dept_no = 'EMPTY'"));
+        }
+    }
+
+    [Fact]
+    public void DeleteAllOnTheReceivedSmsNodeDeletesOnlyReceivedSms()
+    {
+        TestDb.Exec("DELETE FROM es_sms");
+        Licensed();
+        TestDb.Exec("INSERT INTO es_sms (state, mobile_phone, sm_text, create_time) VALUES (1, '1', 'w', NOW()), (2, '2', 's', NOW()), (3, '3', 'f', NOW()), (4, '4', 'r', NOW())");
+        using (MainForm form = LogIn(new MainForm()))
+        {
+            Select(form, "16,20");
+            Answer(Yes);
+            Act(form, "Delete all");
+        }
+        Assert.Equal(0, Count("SELECT COUNT(*) FROM es_sms WHERE state = 4"));
+        Assert.Equal(3, Count("SELECT COUNT(*) FROM es_sms"));
+        TestDb.Exec("DELETE FROM es_sms");
+    }
+
+    [Fact]
+    public void MailQueryListsTheRecipientsSentMailsOnTheResultNode()
+    {
+        TestDb.Exec("DELETE FROM es_mail_q");
+        Licensed();
+        TestDb.Exec("INSERT INTO es_mail_q (state, mail_to, subject, create_time) VALUES (1, 'a@x', 'sent a', NOW()), (1, 'b@x', 'sent b', NOW()), (0, 'a@x', 'waiting a', NOW())");
+        using (MainForm form = LogIn(new MainForm()))
+        {
+            Select(form, "21,23");
+            FormDriver.OnModal(f => f is FilterDialog, f => { FormDriver.Field<TextBox>(f, "tb_mailTo").Text = "a@x"; FormDriver.Click(f, "btn_ok_Click"); });
+            FormDriver.Click(form, "OnDetailClick");
+            MyGrid grid = FormDriver.Field<MyGrid>(form, "dataGrid");
+            Assert.Equal("21,33", FormDriver.Field<MyTree>(form, "treeView").SelectedNode.Name);
+            Assert.Equal(1, grid.RowCount);
+            Assert.True(Lists(grid, 4, "sent a"));
+        }
+        TestDb.Exec("DELETE FROM es_mail_q");
     }
 }
