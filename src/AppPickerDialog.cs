@@ -97,8 +97,8 @@ internal class AppPickerDialog : BaseForm
     {
         for (int i = 0; i < grd1.RowCount; i++)
         {
-            // Each row's id cell is looked up in the ";"-separated list held in mlAppNameStr.
-            if (Pubfunc.f_itemExists(grd1.get_Text(i, (int)enumCol.appId), mlAppNameStr, ";"))
+            // Each row's id cell is looked up in the ","-separated list held in mlAppNameStr.
+            if (Pubfunc.f_itemExists(grd1.get_Text(i, (int)enumCol.appId), mlAppNameStr, ","))
             {
                 grd1.set_Checked(i, true);
             }
@@ -123,8 +123,8 @@ internal class AppPickerDialog : BaseForm
         {
             if (grd1.get_Checked(i))
             {
-                Pubfunc.f_appItemToList(grd1.get_Text(i, (int)enumCol.appId), ref mlAppNameStr, ";", false);
-                Pubfunc.f_appItemToList(grd1.get_Text(i, (int)enumCol.appName), ref mlAppIdStr, ";", false);
+                Pubfunc.f_appItemToList(grd1.get_Text(i, (int)enumCol.appId), ref mlAppNameStr, ",", false);
+                Pubfunc.f_appItemToList(grd1.get_Text(i, (int)enumCol.appName), ref mlAppIdStr, ",", false);
             }
         }
 

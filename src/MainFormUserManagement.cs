@@ -237,10 +237,10 @@ internal partial class MainForm : BaseForm
             TreeViewEventArgs ev = CreateTreeEventArgs(reselectNode);
             OnNodeSelected(treeView, ev);
         }
-        // The row index was taken before the reload. If the grid now has fewer rows, no cell is
-        // selected; otherwise the same row is kept and the first visible cell becomes current,
-        // because DataGridView refuses a hidden cell as CurrentCell.
-        if (curRow < GetRowCount(dataGrid))
+        // The row index was taken before the reload. If the grid had no current row (-1) or now has
+        // fewer rows, no cell is selected; otherwise the same row is kept and the first visible cell
+        // becomes current, because DataGridView refuses a hidden cell as CurrentCell.
+        if (curRow >= 0 && curRow < GetRowCount(dataGrid))
         {
             for (int count = GetColumnCount(dataGrid), i = 0; i < count; i++)
             {

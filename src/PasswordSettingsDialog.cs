@@ -223,6 +223,7 @@ internal partial class PasswordSettingsDialog : BaseForm
 			this._deletePassword = safe.DelPwd;
 			this._deletePasswordType = safe.DelPwdType;
 			this.CustomPasswordTextBox.Text = this._deletePassword;
+			this.NewPasswordTextBox.Text = this.ConfirmPasswordTextBox.Text = safe.Pwd;
 			// An empty or null stored password selects the no-password option, and the text box is
 			// locked until the other option is picked.
 			this.NoPasswordRadio.Checked = string.IsNullOrEmpty(this._deletePassword);

@@ -6,12 +6,14 @@ internal static class Pubfunc
 {
     internal static bool f_itemExists(string item, string list, string separator)
     {
+        if (separator == "") separator = ",";
         return Array.IndexOf((list ?? "").Split(new[] { separator }, StringSplitOptions.None), item) >= 0;
     }
 
-    /// <summary>Appends item to the separated list; with unique set, an item already there is not added again.</summary>
+    /// <summary>Appends item to the separated list (an empty separator is ","); with unique set, an item already there is not added again.</summary>
     internal static void f_appItemToList(string item, ref string list, string separator, bool unique)
     {
+        if (separator == "") separator = ",";
         if (unique && f_itemExists(item, list, separator)) return;
         list = string.IsNullOrEmpty(list) ? item : list + separator + item;
     }

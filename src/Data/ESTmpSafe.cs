@@ -6,5 +6,7 @@ public class ESTmpSafe
     public bool DelAppNeedPwd { get; set; }
     public bool AllowUnprotect { get; set; }
     public string DelPwd { get; set; } = "";
+    /// <summary>The dialog's other password pair, as saved.</summary>
+    public string Pwd { get; set; } = "";
     public CESEnum_PwdType DelPwdType { get; set; }
 }

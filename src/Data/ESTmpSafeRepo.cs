@@ -3,10 +3,10 @@ using CLDBCommon;
 /// <summary>The temporary-delete protection, one row (id 1) of es_tmp_safe.</summary>
 public class ESTmpSafeRepo : BOSet
 {
-    /// <summary>The stored protection; all off with no delete password when nothing is stored yet; null on failure.</summary>
+    /// <summary>The stored protection; all off with no passwords when nothing is stored yet; null on failure.</summary>
     public ESTmpSafe GetOne()
     {
-        IESRecordset rs = Query("SELECT del_tmp_need_pwd, del_tmp_data_need_pwd, del_app_need_pwd, allow_unprotect, del_pwd_type, del_pwd FROM es_tmp_safe WHERE id = 1");
+        IESRecordset rs = Query("SELECT del_tmp_need_pwd, del_tmp_data_need_pwd, del_app_need_pwd, allow_unprotect, del_pwd_type, del_pwd, pwd FROM es_tmp_safe WHERE id = 1");
         if (rs == null) return null;
         return new ESTmpSafe
         {
@@ -15,7 +15,8 @@ public class ESTmpSafeRepo : BOSet
             DelAppNeedPwd = rs.get_fieldsInt(2, 0) != 0,
             AllowUnprotect = rs.get_fieldsInt(3, 0) != 0,
             DelPwdType = (CESEnum_PwdType)rs.get_fieldsInt(4, 0),
-            DelPwd = rs.get_fieldsText(5, "")
+            DelPwd = rs.get_fieldsText(5, ""),
+            Pwd = rs.get_fieldsText(6, "")
         };
     }
 

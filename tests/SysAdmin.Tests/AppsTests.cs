@@ -108,7 +108,8 @@ public class AppsTests : IDisposable
     public void EditedApplicationIsReadBack()
     {
         cESApplication app = NewApp();
-        // The folder of the applications' icons beside the program, as an installation has it.
+        // The folder of the applications' icons ships beside SysAdmin.exe; the runner's own start folder gets one too.
+        Assert.True(Directory.Exists(Path.Combine(Path.GetDirectoryName(typeof(AppEditForm).Assembly.Location), "Skins")));
         string skins = Path.Combine(Application.StartupPath, "Skins");
         Directory.CreateDirectory(skins);
         using (AppEditForm form = new AppEditForm())

@@ -191,6 +191,28 @@ public class LoginTests : IDisposable
     }
 
     [Fact]
+    public void ManagementPasswordStaysStoredWhenTheDeleteSettingsAreSavedAgain()
+    {
+        TestDb.Exec("DELETE FROM es_tmp_safe");
+        foreach (string typed in new[] { "mgr1", null })
+        {
+            using (PasswordSettingsDialog dialog = new PasswordSettingsDialog())
+            {
+                FormDriver.WhenShown(dialog, f =>
+                {
+                    if (typed != null) dialog.NewPasswordTextBox.Text = dialog.ConfirmPasswordTextBox.Text = typed;
+                    FormDriver.Click(f, "OkButton_Click");
+                });
+                Assert.Equal(DialogResult.OK, dialog.ShowPasswordDialog());
+            }
+        }
+        ESTmpSafeRepo repo = new ESTmpSafeRepo();
+        repo.Connect(AppState.ConnectionState);
+        Assert.Equal("mgr1", repo.GetOne().Pwd);
+        Assert.Empty(messages);
+    }
+
+    [Fact]
     public void AccountPolicyIsSavedAndReadBackAndAnOverlongMinimumIsRefused()
     {
         TestDb.Exec("DELETE FROM es_login_rule");
@@ -274,5 +296,30 @@ public class LoginTests : IDisposable
             });
             Assert.Equal(DialogResult.Cancel, form.ShowEditDialog());
         }
+    }
+
+    [Fact]
+    public void AccessPolicyReadsBackTwoDesignAndViewUsersByName()
+    {
+        TestDb.Exec("DELETE FROM es_acl_rule");
+        TestDb.Exec("DELETE FROM es_user WHERE login IN ('acl1', 'acl2')");
+        TestDb.Exec("INSERT INTO es_user (login, name, ip_list, mac_list) VALUES ('acl1', 'AclAnn', '', ''), ('acl2', 'AclBob', '', '')");
+        ESUserRepo users = new ESUserRepo();
+        users.Connect(AppState.ConnectionState);
+        string ids = string.Join(",", users.GetAll().FindAll(u => u.Login.StartsWith("acl")).ConvertAll(u => u.Id));
+        ESGlobalSafeRepo repo = new ESGlobalSafeRepo();
+        repo.Connect(AppState.ConnectionState);
+        Assert.True(repo.SetAclRule(new CESType_AclRule { DesignAllUserIds = ids, DesignAllViewUserIds = ids }));
+        using (AclRuleEditForm form = new AclRuleEditForm())
+        {
+            FormDriver.WhenShown(form, f =>
+            {
+                Assert.Equal("AclAnn,AclBob", form.UserIdsTextBox.Text);
+                Assert.Equal("AclAnn,AclBob", form.ViewUserIdsTextBox.Text);
+                FormDriver.Click(f, "CancelButton_Click");
+            });
+            form.ShowEditDialog();
+        }
+        TestDb.Exec("DELETE FROM es_user WHERE login IN ('acl1', 'acl2')");
     }
 }

@@ -139,6 +139,31 @@ public class MainFormTests : IDisposable
     }
 
     [Fact]
+    public void FirstPlanIsSavedIntoAnEmptyListAndTheSystemLogIsCleared()
+    {
+        TestDb.Exec("DELETE FROM es_auto_task");
+        using (MainForm form = LogIn(new MainForm()))
+        {
+            Select(form, "6,7");
+            FormDriver.OnModal(f => f is BackUpPlanForm, f =>
+            {
+                FormDriver.Field<TextBox>(f, "txtAppName").Text = "FirstPlan";
+                FormDriver.Field<TextBox>(f, "txtAppInfo").Text = FormDriver.Field<TextBox>(f, "txtPolicyDesc").Text = "set";
+                FormDriver.Click(f, "SaveBKPlan");
+            });
+            FormDriver.Click(form, "OnOpenClick");
+            Assert.True(Lists(FormDriver.Field<MyGrid>(form, "dataGrid"), 1, "FirstPlan"));
+            // The system log's own nodes do not load (their grid layout is built from hidden strings); the command clears it from here.
+            TestDb.Exec("INSERT INTO es_sys_log (log_time, app_no, log_type, source, detail, extra) VALUES (NOW(), 0, 0, 'test', 'old', '')");
+            Answer(Yes);
+            FormDriver.Click(form, "OnTaskExportClick");
+        }
+        Assert.Equal(new[] { -1 }, errors.ToArray());
+        Assert.Equal(0, TestDb.Exec("DELETE FROM es_sys_log WHERE detail = 'old'"));
+        TestDb.Exec("DELETE FROM es_auto_task");
+    }
+
+    [Fact]
     public void DatabaseIsExportedToAScriptFile()
     {
         string file = System.IO.Path.GetTempFileName();

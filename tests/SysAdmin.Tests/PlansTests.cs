@@ -349,6 +349,31 @@ public class PlansTests : IDisposable
     }
 
     [Fact]
+    public void BackupPlanWithTwoPickedApplicationsIsSavedAndOpenedAgainWithBoth()
+    {
+        TestDb.Exec("DELETE FROM es_auto_task");
+        int sales = AddApp("Sales"), stock = AddApp("Stock");
+        var errors = new List<int>();
+        EditPlan<BackUpPlanForm>(0, f =>
+        {
+            C<MetroTextBox>(f, "txtAppName").Text = "Both";
+            PickWeeklySchedule(f, "SelSch");
+            OnNextDialog<AppPickerDialog>(p =>
+            {
+                MyGrid grid = C<MyGrid>(p, "grd1");
+                grid.CurrentCell = null;
+                for (int r = 0; r < grid.RowCount; r++) grid.set_Checked(r, grid.get_Text(r, 1) == "Sales" || grid.get_Text(r, 1) == "Stock");
+                FormDriver.Click(p, "metroButton1_Click");
+            });
+            FormDriver.Click(f, "SelApp");
+        }, "SaveBKPlan", errors);
+        cESBKPlan plan = SavedPlan("Both");
+        Assert.Equal(sales + "," + stock, plan.AppIds);
+        EditPlan<BackUpPlanForm>(plan.TaskId, f => Assert.Equal("Sales、Stock", C<MetroTextBox>(f, "txtAppInfo").Text), "Canel", errors);
+        Assert.Empty(errors);
+    }
+
+    [Fact]
     public void BackupPlanIsEditedUnderItsIdAndANameInUseIsRefused()
     {
         TestDb.Exec("DELETE FROM es_auto_task");
