@@ -158,7 +158,7 @@ internal partial class MainForm
         this.ToolButton04 = MenuItem(new ToolStripButton(), "ToolButton04", "Open log folder", this.OnAiLogOpenClick);
         this.actionToolStrip.Items.AddRange(new ToolStripItem[] { this.ToolButton01, this.ToolButton02, this.ToolButton03, this.ToolButton04 });
 
-        this.dataGrid = new Ocx11.MyGrid { Name = "dataGrid", Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, ReadOnly = true };
+        this.dataGrid = new Ocx11.MyGrid { Name = "dataGrid", Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false };
         this.dataGrid.MouseDown += this.HandleGridMouseDown;
         this.dataGrid.DoubleClick += this.OnItemDoubleClick;
         this.dataGrid.SelectedIndexChanged += this.HandleCellAction;
