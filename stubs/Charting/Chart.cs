@@ -11,7 +11,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public ChartNamedElementCollection<ChartArea> ChartAreas { get; } = new ChartNamedElementCollection<ChartArea>();
         public ChartNamedElementCollection<Legend> Legends { get; } = new ChartNamedElementCollection<Legend>();
-        public ChartNamedElementCollection<Series> Series { get; } = new ChartNamedElementCollection<Series>();
+        public SeriesCollection Series { get; }
         public GradientStyle BackGradientStyle { get; set; }
         public Color BackSecondaryColor { get; set; }
         public Color BorderlineColor { get; set; }
@@ -19,7 +19,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public int BorderlineWidth { get; set; }
         public BorderSkin BorderSkin { get; } = new BorderSkin();
 
-        public Chart() { SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true); }
+        public Chart() { Series = new SeriesCollection(this); SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true); }
         public void BeginInit() { }
         public void EndInit() { Invalidate(); }
 
@@ -64,6 +64,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class ChartNamedElementCollection<T> : Collection<T> where T : ChartNamedElement
     {
         public T this[string name] { get { return this.First(x => x.Name == name); } }
+    }
+
+    /// <summary>The chart's series: a series added here redraws this chart when its points are bound.</summary>
+    public class SeriesCollection : ChartNamedElementCollection<Series>
+    {
+        private readonly Chart chart;
+        internal SeriesCollection(Chart chart) { this.chart = chart; }
+        protected override void InsertItem(int index, Series item) { item.Points.Chart = chart; base.InsertItem(index, item); }
     }
 
     public class BorderSkin

@@ -37,10 +37,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPointCollection : Collection<DataPoint>
     {
+        /// <summary>The chart the series is on (set when it is added to the chart's Series).</summary>
+        internal Chart Chart;
         public void SuspendUpdates() { }
-        public void ResumeUpdates() { }
+        public void ResumeUpdates() { Chart?.Invalidate(); }
 
-        /// <summary>Replaces the points by one point per x value, with the y values at the same position; dates go in as OLE automation dates.</summary>
+        /// <summary>Replaces the points by one point per x value, with the y values at the same position; dates go in as OLE automation dates. The chart then redraws.</summary>
         public void DataBindXY(IEnumerable xValue, params IEnumerable[] yValues)
         {
             Clear();
@@ -52,6 +54,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 for (int i = 0; i < ys.Count; i++) values[i] = ys[i].MoveNext() ? ToDouble(ys[i].Current) : 0;
                 Add(new DataPoint { XValue = ToDouble(x), YValues = values });
             }
+            Chart?.Invalidate();
         }
 
         private static double ToDouble(object value)

@@ -6,7 +6,7 @@ using CLDBCommon;
 using Ocx11;
 using Xunit;
 
-/// <summary>The login statistics chart: its query plots the counts the repository gives.</summary>
+/// <summary>The login statistics chart: its query plots the counts the repository gives and redraws the chart.</summary>
 [Collection("db")]
 public class ChartTests
 {
@@ -31,10 +31,14 @@ public class ChartTests
                 LoginStatsChart chart = new LoginStatsChart { Dock = DockStyle.Fill };
                 form.Controls.Add(chart);
                 form.Show();
+                Chart plot = FormDriver.Field<Chart>(chart, "chart1");
+                bool redrawn = false;
+                plot.Invalidated += (sender, e) => redrawn = true;
                 // Becoming visible fills the system list with its "all systems" entry (the application list itself is read
                 // from a database whose name is a hidden string); choosing that entry runs the query.
                 FormDriver.Field<MyNoEditCbo>(chart, "cboBusiType").SelectedIndex = 0;
-                DataPointCollection points = FormDriver.Field<Chart>(chart, "chart1").Series[0].Points;
+                Assert.True(redrawn);
+                DataPointCollection points = plot.Series[0].Points;
                 Assert.Equal(expected.ConvertAll(s => s.LogTime), points.Select(p => DateTime.FromOADate(p.XValue)).ToList());
                 Assert.Equal(new[] { 1, 2, 3, 2 }, expected.ConvertAll(s => s.SesNumber));
                 Assert.Equal(expected.ConvertAll(s => (double)s.SesNumber), points.Select(p => p.YValues[0]).ToList());
