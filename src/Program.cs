@@ -289,6 +289,14 @@ internal static class Program
     private static void Main()
     {
         System.Windows.Forms.Application.EnableVisualStyles();
+        System.Windows.Forms.Application.ThreadException += ShowThreadException;
         System.Windows.Forms.Application.Run(new MainForm());
+    }
+
+    /// <summary>The .NET Framework's default for an exception a UI-thread handler leaves: its dialog; Continue goes on, Quit ends the program.</summary>
+    private static void ShowThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+    {
+        using (var dialog = new System.Windows.Forms.ThreadExceptionDialog(e.Exception))
+            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.Abort) System.Windows.Forms.Application.Exit();
     }
 }

@@ -344,4 +344,42 @@ public class MainFormTests : IDisposable
         }
         TestDb.Exec("DELETE FROM es_mail_q");
     }
+
+    /// <summary>The start's answer to an exception a handler leaves: its dialog, where Continue goes on and Quit ends the loop.</summary>
+    [Fact]
+    public void AnExceptionAHandlerLeavesShowsTheDialogWhereContinueGoesOnAndQuitEnds()
+    {
+        int thrown = 0;
+        bool ended = true;
+        var answers = new Queue<DialogResult>(new[] { DialogResult.Ignore, DialogResult.Abort });
+        System.Threading.ThreadExceptionEventHandler start = (s, e) => FormDriver.Call(typeof(Program), "ShowThreadException", s, e);
+        Application.ThreadException += start;
+        try
+        {
+            using (var form = new Form())
+            using (var handler = new Timer { Interval = 50 })
+            using (var user = new Timer { Interval = 50 })
+            {
+                var other = new Button();
+                var target = new Button { Top = 40 };
+                form.Controls.AddRange(new Control[] { other, target });
+                target.GotFocus += (s, e) => { thrown++; throw new InvalidOperationException("handler"); };
+                handler.Tick += (s, e) => { handler.Stop(); other.Focus(); target.Focus(); };
+                user.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is ThreadExceptionDialog && f.Visible) { f.DialogResult = answers.Dequeue(); handler.Enabled = answers.Count > 0; return; }
+                    if (answers.Count == 0) { ended = false; form.Close(); }
+                };
+                form.Shown += (s, e) => { handler.Start(); user.Start(); };
+                Application.Run(form);
+            }
+        }
+        finally
+        {
+            Application.ThreadException -= start;
+        }
+        Assert.Equal(2, thrown);
+        Assert.True(ended);
+    }
 }

@@ -349,7 +349,7 @@ public class PlansTests : IDisposable
     }
 
     [Fact]
-    public void BackupPlanWithTwoPickedApplicationsIsSavedAndOpenedAgainWithBoth()
+    public void BackupPlanWithTwoPickedApplicationsKeepsBothWhenThePickerIsOpenedAgain()
     {
         TestDb.Exec("DELETE FROM es_auto_task");
         int sales = AddApp("Sales"), stock = AddApp("Stock");
@@ -361,7 +361,6 @@ public class PlansTests : IDisposable
             OnNextDialog<AppPickerDialog>(p =>
             {
                 MyGrid grid = C<MyGrid>(p, "grd1");
-                grid.CurrentCell = null;
                 for (int r = 0; r < grid.RowCount; r++) grid.set_Checked(r, grid.get_Text(r, 1) == "Sales" || grid.get_Text(r, 1) == "Stock");
                 FormDriver.Click(p, "metroButton1_Click");
             });
@@ -369,7 +368,13 @@ public class PlansTests : IDisposable
         }, "SaveBKPlan", errors);
         cESBKPlan plan = SavedPlan("Both");
         Assert.Equal(sales + "," + stock, plan.AppIds);
-        EditPlan<BackUpPlanForm>(plan.TaskId, f => Assert.Equal("Sales、Stock", C<MetroTextBox>(f, "txtAppInfo").Text), "Canel", errors);
+        EditPlan<BackUpPlanForm>(plan.TaskId, f =>
+        {
+            Assert.Equal("Sales、Stock", C<MetroTextBox>(f, "txtAppInfo").Text);
+            OnNextDialog<AppPickerDialog>(p => FormDriver.Click(p, "metroButton1_Click"));
+            FormDriver.Click(f, "SelApp");
+        }, "SaveBKPlan", errors);
+        Assert.Equal(sales + "," + stock, SavedPlan("Both").AppIds);
         Assert.Empty(errors);
     }
 
