@@ -626,7 +626,7 @@ internal partial class MainForm : BaseForm
     {
         // The service number is read from the column at index state.Page. Only 2, 3 and 4 open a
         // dialog, and any other number does nothing.
-        int iWin32srn = int.Parse(GetGridText(dataGrid, GetCurrentRowIndex(dataGrid), state.Page));
+        int iWin32srn = (int)GetGridValue(dataGrid, GetCurrentRowIndex(dataGrid), state.Page);
         int iWin = iWin32srn;
         switch (iWin)
         {

@@ -208,6 +208,23 @@ public class MainFormTests : IDisposable
     }
 
     [Fact]
+    public void ToolsEditOnTheSmtpServiceRowOpensTheSmtpSettings()
+    {
+        Licensed();
+        using (MainForm form = LogIn(new MainForm()))
+        {
+            MyGrid grid = Select(form, "1,5");
+            grid.SelectedRow(grid.FindRow(1, "smtpService", 0));
+            bool opened = false;
+            FormDriver.OnModal(f => f is SmtpSettingsForm, f => opened = true);
+            ToolStripMenuItem edit = FormDriver.Field<ToolStripMenuItem>(form, "ToolMenuItem04");
+            Assert.True(edit.Enabled);
+            edit.PerformClick();
+            Assert.True(opened);
+        }
+    }
+
+    [Fact]
     public void ApplicationsAreRestoredFromABackupFolderAndShowTheirTaskHistory()
     {
         string db = "mf_" + Guid.NewGuid().ToString("N").Substring(0, 10);
