@@ -115,6 +115,7 @@ internal class AclRuleEditForm : BaseForm
 		if (!SaveAclRule(this.aclRepo, cESType_AclRule))
 		{
 			MessageHelper.OpenErrorDialog(this, GetErrorNumber(this.aclRepo), GetErrorDescription(this.aclRepo), "");
+			return;
 		}
 		else
 		{
@@ -185,6 +186,7 @@ internal class AclRuleEditForm : BaseForm
 		SetEnabled(this.RwDeptCombo, IsRadioChecked(this.RwDeptScopeRadio));
 		SetEnabled(this.RwRoleCheckBox, IsRadioChecked(this.RwDeptScopeRadio));
 		SetCheckBoxChecked(this.RwDesignAuthCheckBox, aclRule.RWHasDesignAuth);
+		SetCheckBoxChecked(this.ExcludeAdminCheckBox, aclRule.ExcludeAdmin);
 		// These fields keep the raw stored id lists. The matching name lists are rebuilt from the
 		// user list below.
 		this.designUserIds = aclRule.DesignAllUserIds;
@@ -229,7 +231,6 @@ internal class AclRuleEditForm : BaseForm
 		// A box is checked only when its stored id list is non-empty.
 		SetCheckBoxChecked(this.AllUsersCheckBox, !IsNullOrEmptyText(this.designUserIds));
 		SetCheckBoxChecked(this.ViewUsersCheckBox, !IsNullOrEmptyText(this.viewUserIds));
-		SetCheckBoxChecked(this.ExcludeAdminCheckBox, aclRule.ExcludeAdmin);
 		SetText(this.ApiUserIdsTextBox, this.apiUserNames);
 		SetCheckBoxChecked(this.ApiUsersCheckBox, !IsNullOrEmptyText(this.apiUserIds));
 	}
