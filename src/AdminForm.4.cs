@@ -393,8 +393,14 @@ internal partial class AdminForm : BaseForm
 		BusyIndicator.nld("", true);
 		global::ESSmsQ smsQueue = jeo();
 		jep(smsQueue, AppContext.nqd, "", "");
-		// The result code is not checked here, and the grid is not refreshed after the delete.
+		// The result code is checked here; the caller refreshes the grid after the delete.
 		jfd(smsQueue, filter);
+		if (iya(smsQueue) != 0)
+		{
+			BusyIndicator.nlf();
+			ErrorReporter.npj(this, iya(smsQueue), iyb(smsQueue), iyc(this));
+			return;
+		}
 		BusyIndicator.nlf();
 	}
 	
