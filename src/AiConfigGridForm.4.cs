@@ -809,8 +809,8 @@ internal partial class AiConfigGridForm : BaseForm
         switch ((ServiceNo)num)
         {
             case ServiceNo.sysService:
-                // The restart maps this row to a different service name than start and stop do.
-                serviceName = "ESEngineDS";
+                // The restart maps this row to the same service name as start and stop do.
+                serviceName = "lsassentry";
                 break;
             case ServiceNo.smsService:
                 serviceName = "MESSAGEENGINE";
