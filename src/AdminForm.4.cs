@@ -623,7 +623,7 @@ internal partial class AdminForm : BaseForm
 			System.Windows.Forms.TreeViewEventArgs args = jfl(node);
 			this.OnTreeNodeSelected(DeptTree, args);
 		}
-		if (currentRow < iyw(dataGrid))
+		if (currentRow >= 0 && currentRow < iyw(dataGrid))
 		{
 			int colCount = jfm(dataGrid);
 			for (int col = 0; col < colCount; col++)

@@ -359,7 +359,7 @@ internal partial class AiConfigGridForm : BaseForm
 		}
 		// The row is restored only if it still exists after the reload. For example, row 12 is
 		// dropped when the reloaded grid has 10 rows.
-		if (row < GetRowCount(grid))
+		if (row >= 0 && row < GetRowCount(grid))
 		{
 			// The first visible cell of the row becomes current, because DataGridView throws when
 			// CurrentCell is set to a cell in a hidden column.
