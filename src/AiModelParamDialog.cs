@@ -212,7 +212,10 @@ internal class AiModelParamDialog : BaseForm
 	/// </summary>
 	private void chkDefault_CheckedChanged(object sender, EventArgs e)
 	{
-		SetIsDefault(this.currentParam, IsChecked(this.chkDefault));
+		if (this.currentParam != null)
+		{
+			SetIsDefault(this.currentParam, IsChecked(this.chkDefault));
+		}
 	}
 
 	private void cboModuleName_SelectedIndexChanged(object sender, EventArgs e)

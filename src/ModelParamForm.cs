@@ -213,7 +213,10 @@ internal class ModelParamForm : BaseForm
 	/// </summary>
 	private void chkDefault_CheckedChanged(object sender, EventArgs e)
 	{
-		SetIsDefault(this.currentParam, IsChecked(this.chkDefault));
+		if (this.currentParam != null)
+		{
+			SetIsDefault(this.currentParam, IsChecked(this.chkDefault));
+		}
 	}
 
 	/// <summary>
