@@ -9,6 +9,7 @@ internal partial class AppCreateForm : BaseForm, System.Windows.Forms.IMessageFi
 	public AppCreateForm()
 	{
 		this.InitializeComponent();
+		this.FormClosed += (s, e) => System.Windows.Forms.Application.RemoveMessageFilter(this);
 	}
 
 	public bool PreFilterMessage(ref System.Windows.Forms.Message msg)
@@ -258,7 +259,7 @@ internal partial class AppCreateForm : BaseForm, System.Windows.Forms.IMessageFi
 			}
 			ESUserRepo eSUserRepo = new ESUserRepo();
 			eSUserRepo.Connect(AppState.CurrentSession, "", "");
-			if (!eSUserRepo.SynchronousUserToThisdb(this.c_Alias.Text.Trim()))
+			if (!eSUserRepo.SynchronousUserToThisdb(this.radSqlLocalDB.Checked ? this.c_Alias.Text.Trim() : this.cboServer.Text))
 			{
 				throw new System.Exception(eSUserRepo.ErrDescription);
 			}
@@ -361,6 +362,7 @@ internal partial class AppCreateForm : BaseForm, System.Windows.Forms.IMessageFi
 		{
 			// The filter is registered only when the panel is about to open, so closed-state
 			// clicks are not routed through PreFilterMessage by this call.
+			System.Windows.Forms.Application.RemoveMessageFilter(this);
 			System.Windows.Forms.Application.AddMessageFilter(this);
 		}
 		this.flpIcon.Visible = !this.flpIcon.Visible;
