@@ -303,7 +303,7 @@ internal class AppEditDialog : BaseForm, IMessageFilter
             }
             ESUserRepo userRepo = new ESUserRepo();
             userRepo.Connect(AppState.ConnectionState, "", "");
-            if (!userRepo.SynchronousUserToThisdb(txtAlias.Text.Trim()))
+            if (!userRepo.SynchronousUserToThisdb(rdoNewDb.Checked ? txtAlias.Text.Trim() : cboDatabase.Text))
             {
                 throw new Exception(userRepo.ErrDescription);
             }
