@@ -377,7 +377,7 @@ internal class AppEditForm : BaseForm, IMessageFilter
 		case "picDefIconLeftMsg":
 			AppEditForm.SetPictureImage(this.appIconPicture, AppEditForm.GetPictureImage(this.leftMsgIconPicture));
 			break;
-		case "picDefIconLeftManage":
+		case "picDefIconLeftSearch":
 			AppEditForm.SetPictureImage(this.appIconPicture, AppEditForm.GetPictureImage(this.leftSearchIconPicture));
 			break;
 		}
