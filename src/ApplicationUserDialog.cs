@@ -139,6 +139,7 @@ internal class ApplicationUserDialog : BaseForm
         catch (Exception ex)
         {
             MessageHelper.OpenErrorDialog(this, -1, ex.Message, this.Text);
+            this.okButton.Enabled = false;
         }
     }
 
