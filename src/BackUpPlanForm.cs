@@ -377,9 +377,9 @@ internal partial class BackUpPlanForm : BaseForm
         obj.Path = this.txtSelTargetDir.Text.Trim();
         obj.Schedule = m_Schedule;
         obj.DelOld = this.chkDelSession.Checked;
-        // A blank count is stored as 0. Any other text goes through int.Parse, which throws a
-        // FormatException on non-numeric input, because nothing in CheckInfo validates this field.
-        obj.DelNum = string.IsNullOrEmpty(this.txtDelSessionNum.Text.Trim()) ? 0 : int.Parse(this.txtDelSessionNum.Text.Trim());
+        // A blank or non-numeric count is stored as 0, because nothing in CheckInfo validates this field.
+        int iDelNum;
+        obj.DelNum = int.TryParse(this.txtDelSessionNum.Text.Trim(), out iDelNum) ? iDelNum : 0;
         obj.DelUnit = this.cboTargetNFS.SelectedIndex;
         obj.AppIds = this.m_sSelectAppIds;
         obj.BkNFSFile = this.chkCopy2NFSDir.Checked;

@@ -285,9 +285,10 @@ internal class PlanEditorForm : BaseForm
         m_data.Path = txtPath.Text.Trim();
         m_data.Schedule = m_objSchedule;
         m_data.DelOld = chkHandleOld.Checked;
-        // An empty count is saved as 0. The count and unit are copied even when chkHandleOld is
-        // unchecked; DelOld tells which applies.
-        m_data.DelNum = (string.IsNullOrEmpty(txtDelNumber.Text.Trim())) ? 0 : int.Parse(txtDelNumber.Text.Trim());
+        // An empty or non-numeric count is saved as 0. The count and unit are copied even when
+        // chkHandleOld is unchecked; DelOld tells which applies.
+        int iDelNum;
+        m_data.DelNum = int.TryParse(txtDelNumber.Text.Trim(), out iDelNum) ? iDelNum : 0;
         // DelUnit is the list index, so the unit items must keep the order they are added in
         // form_Load.
         m_data.DelUnit = cboUnit.SelectedIndex;
