@@ -187,7 +187,7 @@ class BackupAppsForm : BaseForm
         oESRepo.m_oSendName = new ESBackUpRepo.SendDBName(SendName);
         string strErr = "";
         if (!oESRepo.BackupApps(1, strAppIds, m_metroTxtDBPath.Text.Trim(), ref strErr,
-            this.m_metroTxtAppPath.Text.Trim()))
+            this.m_metroChkApp.Checked ? this.m_metroTxtAppPath.Text.Trim() : ""))
         {
             // Both outcomes hide the progress display and restore the cursor and OK button before
             // any message appears.

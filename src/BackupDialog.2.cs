@@ -320,7 +320,7 @@ class BackupDialog : BaseForm
                 // The full comma-separated string goes to the repository, not the split array; the
                 // split is used only to size the progress bar. Both paths are trimmed here,
                 // matching the emptiness check on the source path above.
-                if (!oBackUpRepo.BackupApps(1, appIds, sourcePathTextBox.Text.Trim(), ref subpath, nfsPathTextBox.Text.Trim()))
+                if (!oBackUpRepo.BackupApps(1, appIds, sourcePathTextBox.Text.Trim(), ref subpath, externalNfsCheckBox.Checked ? nfsPathTextBox.Text.Trim() : ""))
                 {
                     //Готовим результат
                     FinishCopy();
