@@ -375,6 +375,7 @@ internal class BackupForm : BaseForm
         }
         catch (Exception)
         {
+            throw;
         }
     }
 
@@ -848,6 +849,7 @@ internal class BackupForm : BaseForm
                 if (double.Parse(remoteDisk.GetAttribute("FreeSize")) < double.Parse(folderElement.GetAttribute("Size")))
                 {
                     ErrorReporter.ShowError(this, 6607, ResourceText.Get(44478, ""), this.Text);
+                    return false;
                 }
             }
         }
@@ -861,7 +863,7 @@ internal class BackupForm : BaseForm
     {
         user = gridFolders.get_Text(row, (int)GridColumn.eGhWinUser);
         pwd = gridFolders.get_Text(row, (int)GridColumn.eGhWinUserPwdInput);
-        if (string.IsNullOrEmpty(user))
+        if (string.IsNullOrEmpty(pwd))
         {
             pwd = gridFolders.get_Text(row, (int)GridColumn.eGhWinUserPwd);
         }
@@ -1007,7 +1009,7 @@ internal class BackupForm : BaseForm
         dialog.FileName = txtFolderPath.Text;
         if (dialog.ShowDialog() == DialogResult.OK)
         {
-            txtFolderPath.Text = dialog.FileName;
+            txtFolderPath.Text = Path.GetDirectoryName(dialog.FileName);
         }
     }
 
