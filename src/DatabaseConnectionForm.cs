@@ -163,7 +163,20 @@ internal class DatabaseConnectionForm : BaseForm
 		ProcessEvents();
 		string password = EncryptPassword(AppState.ServerIniSettings, TrimText(GetText(passwordTextBox)));
 		DBAgent dBAgent = CreateDbAgent();
-		bool flag = CanConnect(dBAgent, ((KeyValuePair<CLDBCommon.DBMSTypes, string>)GetSelectedItem(dbTypeCombo)).Key, TrimText(GetText(dbServerTextBox)), int.Parse(TrimText(GetText(dbPortTextBox))), "", TrimText(GetText(userTextBox)), password, true, (((KeyValuePair<CLDBCommon.DBMSTypes, string>)GetSelectedItem(dbTypeCombo)).Key == CLDBCommon.DBMSTypes.mssql) ? CLDBCommon.EnumDriverType.Driver_ODBC : CLDBCommon.EnumDriverType.Driver_JDBC, ToStringValue(GetSelectedItem(driverCombo)), "", "", GetText(entryDbTextBox));
+		bool flag;
+		try
+		{
+			flag = CanConnect(dBAgent, ((KeyValuePair<CLDBCommon.DBMSTypes, string>)GetSelectedItem(dbTypeCombo)).Key, TrimText(GetText(dbServerTextBox)), int.Parse(TrimText(GetText(dbPortTextBox))), "", TrimText(GetText(userTextBox)), password, true, (((KeyValuePair<CLDBCommon.DBMSTypes, string>)GetSelectedItem(dbTypeCombo)).Key == CLDBCommon.DBMSTypes.mssql) ? CLDBCommon.EnumDriverType.Driver_ODBC : CLDBCommon.EnumDriverType.Driver_JDBC, ToStringValue(GetSelectedItem(driverCombo)), "", "", GetText(entryDbTextBox));
+		}
+		catch (Exception ex)
+		{
+			SetEnabled(testButton, true);
+			SetEnabled(okButton, true);
+			SetCurrentCursor(GetDefaultCursor());
+			SetText(statusLabel, "");
+			MessageHelper.OpenErrorDialog(this, -1, GetExceptionMessage(ex), "");
+			return;
+		}
 		SetEnabled(testButton, true);
 		SetEnabled(okButton, true);
 		SetCurrentCursor(GetDefaultCursor());
