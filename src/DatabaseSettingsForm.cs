@@ -148,6 +148,9 @@ internal class DatabaseSettingsForm : BaseForm
 		SetDisplayMember(cboDbmsType, Module.fo<string>(4157085256u));
 		SetValueMember(cboDbmsType, Module.fp<string>(1489700734u));
 		SetSelectedValue(cboDbmsType, AppContext.nqb.dbmsType);
+		// Selecting the type replaces user and port with defaults, so the saved values are put back.
+		SetText(txtDbUser, AppContext.nqb.dbUid);
+		SetText(txtDbPort, AppContext.nqb.dbPort.ToString());
 		// The repository connects with the connection state as it is now, because nqd is not
 		// changed until Save succeeds.
 		ConnectRepo(settingRepo, AppContext.nqd, "", "");
@@ -182,7 +185,20 @@ internal class DatabaseSettingsForm : BaseForm
 		// The driver type follows the database type: SQLServer2000 uses ADONet_Driver and every
 		// other type uses OLEDB. This rule must match the one in btnOk_Click that assigns
 		// nqb.driverType.
-		bool connected = CanConnect(agent, ((KeyValuePair<DBMSTypes, string>)GetSelectedItem(cboDbmsType)).Key, TrimText(GetText(txtDbServer)), int.Parse(TrimText(GetText(txtDbPort))), "", TrimText(GetText(txtDbUser)), password, true, (((KeyValuePair<DBMSTypes, string>)GetSelectedItem(cboDbmsType)).Key == DBMSTypes.SQLServer2000) ? EnumDriverType.ADONet_Driver : EnumDriverType.OLEDB, GetItemText(GetSelectedItem(cboDriver)), "", "", Module.fp<string>(3460071330u));
+		bool connected;
+		try
+		{
+			connected = CanConnect(agent, ((KeyValuePair<DBMSTypes, string>)GetSelectedItem(cboDbmsType)).Key, TrimText(GetText(txtDbServer)), int.Parse(TrimText(GetText(txtDbPort))), "", TrimText(GetText(txtDbUser)), password, true, (((KeyValuePair<DBMSTypes, string>)GetSelectedItem(cboDbmsType)).Key == DBMSTypes.SQLServer2000) ? EnumDriverType.ADONet_Driver : EnumDriverType.OLEDB, GetItemText(GetSelectedItem(cboDriver)), "", "", Module.fp<string>(3460071330u));
+		}
+		catch (Exception ex)
+		{
+			SetEnabled(btnTestConnection, true);
+			SetEnabled(btnOk, true);
+			SetCurrentCursor(GetDefaultCursor());
+			SetText(lblStatus, "");
+			ErrorReporter.npj(this, -1, GetExceptionMessage(ex), "");
+			return;
+		}
 		SetEnabled(btnTestConnection, true);
 		SetEnabled(btnOk, true);
 		SetCurrentCursor(GetDefaultCursor());
