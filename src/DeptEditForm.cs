@@ -79,6 +79,11 @@ internal partial class DeptEditForm : BaseForm
             if (superId != 0)
             {
                 dept = GetDept(deptRepo, superId, false);
+                if (this.dept == null)
+                {
+                    MessageHelper.OpenErrorDialog(this, GetErrorNumber(deptRepo), GetErrorDescription(deptRepo), GetText(this));
+                    return;
+                }
                 SetText(parentTextBox, GetDeptName(dept));
             }
         }
