@@ -224,7 +224,7 @@ internal class DeptImportDialog : BaseForm
             DataRow row = dt.Rows[i];
 
             //避免重复插入重复主键的部门
-            if (impDepts.FirstOrDefault(delegate(ImportRow o)
+            if (!string.IsNullOrWhiteSpace(row[0].ToString()) && impDepts.FirstOrDefault(delegate(ImportRow o)
             {
                 return o.No == row[0].ToString();
             }) != null)
@@ -233,7 +233,7 @@ internal class DeptImportDialog : BaseForm
             }
 
             //判断该grid行数据是否需要处理
-            short action = Convert.ToInt16(grdData.GetText(i, 4));
+            short action = Convert.ToInt16(grdData.GetText(grdData.Rows.Cast<DataGridViewRow>().First(r => Equals(r.Tag, i)).Index, 4));
             // Column 4 of the grid holds the per-row action the user can change: 1 modify, 2 skip,
             // 3 add. Skipped rows are never passed on, so CompareUpdate only sees 1 and 3 here.
             if (action != 2)
@@ -378,8 +378,8 @@ internal class DeptImportDialog : BaseForm
                         if (curDept.OrdNum == 1)
                         {
                             //移动到新的上级部门
-                            dept.SuperId = superId == 0 ? dept.SuperId : superId;
-                            dept.Name = arr_FullName[arr_FullName.Length - 1];
+                            dept.SuperId = (superId == 0 || string.IsNullOrWhiteSpace(fullName)) ? dept.SuperId : superId;
+                            dept.Name = string.IsNullOrWhiteSpace(fullName) ? dept.Name : arr_FullName[arr_FullName.Length - 1];
                         }
                         else
                         {
@@ -412,10 +412,8 @@ internal class DeptImportDialog : BaseForm
                             });
                     if (parent == null)
                     {
-                        // With no existing parent, the prefix path restarts from the root, so a
-                        // missing ancestor is attached to the root and not to a deeper level found
-                        // earlier.
-                        superId = root.Id;
+                        // With no existing parent, the missing ancestor is attached to the level
+                        // found or created just before it.
                         parent = new ESDept();
                         parent.Id = 0;
                         parent.No = "D" + AppState.GenerateRandomToken(5);
@@ -766,6 +764,7 @@ internal class DeptImportDialog : BaseForm
                 row[LocalizationHelper.TranslateKey(81995, "匹配部门")],
                 row[LocalizationHelper.TranslateKey(80033, "处理方式")]
             });
+            grdData.Rows[rowIndex].Tag = rowIndex;
             rowIndex++;
         }
     }
@@ -782,14 +781,15 @@ internal class DeptImportDialog : BaseForm
             // The sheet is taken by the first-sheet fallback unless a sheet named by the empty
             // string exists. Columns 4 and 5, match and action, are appended after the four
             // template columns.
-            dt = ReadExcelSheet(fileName, "", true);
-            dt.Columns.Add(new DataColumn(LocalizationHelper.TranslateKey(81995, "匹配部门")));
-            dt.Columns.Add(new DataColumn(LocalizationHelper.TranslateKey(80033, "处理方式")));
-            foreach (DataRow row in dt.Rows)
+            DataTable table = ReadExcelSheet(fileName, "", true);
+            table.Columns.Add(new DataColumn(LocalizationHelper.TranslateKey(81995, "匹配部门")));
+            table.Columns.Add(new DataColumn(LocalizationHelper.TranslateKey(80033, "处理方式")));
+            foreach (DataRow row in table.Rows)
             {
                 // The match column starts as a copy of the department number.
                 row[4] = row[0];
             }
+            dt = table;
             return true;
         }
         catch (Exception ex)
