@@ -170,7 +170,10 @@ internal partial class DeptOrderForm : BaseForm
 					}
 				}
 			}
-			DeptOrderForm.CommitTrans(dba);
+			if (!DeptOrderForm.CommitTrans(dba))
+			{
+				throw DeptOrderForm.CreateException(dba.ErrDescription);
+			}
 			DeptOrderForm.SetDialogResult(this, DialogResult.OK);
 			DeptOrderForm.CloseForm(this);
 		}

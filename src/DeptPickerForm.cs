@@ -882,7 +882,10 @@ internal class DeptPickerForm : BaseForm
                     }
                 }
             }
-            CommitTrans(accessor);
+            if (!CommitTrans(accessor))
+            {
+                throw CreateException(accessor.ErrDescription);
+            }
             // The result is set before Close, so ShowDeptPicker returns OK only after the commit
             // step has run.
             SetDialogResult(this, DialogResult.OK);
