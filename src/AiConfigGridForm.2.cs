@@ -423,13 +423,16 @@ internal partial class AiConfigGridForm : BaseForm
 					// The user is loaded before the delete because the sync call below needs the
 					// record after it is gone from the repository.
 					ESUser user = GetUserById(userRepo, userId, null, false, false, false, false, null);
-					// A failed delete is reported, but the loop continues and the sync still runs
+					// A failed delete is reported, and the loop continues; the sync is skipped
 					// for that user.
 					if (!DeleteGlobalUser(userRepo, userId))
 					{
 						ErrorReporter.pfs(this, GetErrNumber(userRepo), GetErrDescription(userRepo), "");
 					}
-					SyncGlobalUserDelete(userRepo, user);
+					else
+					{
+						SyncGlobalUserDelete(userRepo, user);
+					}
 					// The repository is reconnected after each user, so the next delete starts on
 					// a fresh connection.
 					ConnectBoSet(userRepo, AppContext.pgm, "", "");

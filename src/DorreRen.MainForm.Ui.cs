@@ -507,13 +507,15 @@ internal partial class MainForm : BaseForm
                         int userno = ParseInt(ReadGridText(this.dataGrid, GetBandIndex(GetSelectedRow(GetSelectedRows(dataGrid), i)), this.state.Page));
                         ESUser pESU = GetUserOne(userRepo, userno, null, false, false, false, false, null);
                         // A failed delete only shows an error. The loop continues and the sync
-                        // call still runs for that user.
+                        // call is skipped for that user.
                         if (!DeleteGlobalUser(userRepo, userno))
                         {
                             MessageHelper.OpenErrorDialog(this, GetErrNumber(userRepo), GetErrDescription(userRepo), "");
                         }
-
-                        SyncGlobalUserDelete(userRepo, pESU);
+                        else
+                        {
+                            SyncGlobalUserDelete(userRepo, pESU);
+                        }
                         ConnectBoSet(userRepo, AppState.ConnectionState, "", "");
                     }
 
