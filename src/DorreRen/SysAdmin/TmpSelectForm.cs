@@ -371,12 +371,12 @@ namespace DorreRen.SysAdmin
         }
 
         /// <summary>
-        /// A click in column 0 of a data row removes that pick, and unchecks the school in the
+        /// A click in column 1 of a data row removes that pick, and unchecks the school in the
         /// upper grid if it is listed there. Header clicks (row -1) are ignored.
         /// </summary>
         private void SelectedGrid_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (GetColumnIndex(e) != 0 || GetRowIndex(e) < 0)
+            if (GetColumnIndex(e) != (int) TmpGridColumn.Del || GetRowIndex(e) < 0)
             {
                 return;
             }
