@@ -129,6 +129,7 @@ internal class EntryEditDialog : BaseForm
         {
             txtUser.Text = Pubfunc.getNodeAttr(element, Module.GetText<string>(1276303678u), "");
             txtPassword.Text = Pubfunc.getNodeAttr(element, Module.GetMessage<string>(4263884249u), "");
+            passwordEdited = false;
             cboType.SelectedIndex = 5;
             return;
         }
@@ -234,7 +235,7 @@ internal class EntryEditDialog : BaseForm
                     xmlDoc.AppendChild(element);
                     // The password box is filled from the same attribute this case writes, so an
                     // untouched box already holds the stored hash. Hashing it again would store a
-                    // hash of a hash, so only text typed since the dialog opened is hashed.
+                    // hash of a hash, so only text entered since the entry was loaded is hashed.
                     if (passwordEdited)
                     {
                         hash = Pubfunc.MD5_Str(txtPassword.Text).ToLower();
@@ -440,10 +441,9 @@ internal class EntryEditDialog : BaseForm
         LoadSettings(string.Concat(Module.GetLabel<string>(2749860668u), cboType.SelectedIndex + 1, Module.GetText<string>(3421445311u)));
     }
 
-    private void txtPassword_KeyDown(object sender, KeyEventArgs e)
+    private void txtPassword_TextChanged(object sender, EventArgs e)
     {
-        // Any key press counts as an edit, even one that leaves the text unchanged. Once set, the
-        // flag stays set for the rest of the dialog's life.
+        // Any change of the text, typed or pasted, counts as an edit until the entry is reloaded.
         passwordEdited = true;
     }
 
@@ -621,7 +621,7 @@ internal class EntryEditDialog : BaseForm
         this.txtPassword.WaterMarkColor = Color.FromArgb(109, 109, 109);
         this.txtPassword.WaterMarkFont = new Font(Module.GetLabel<string>(776392022u), 12F, FontStyle.Italic, GraphicsUnit.Pixel);
         this.txtPassword.WordWrap = true;
-        this.txtPassword.KeyDown += new KeyEventHandler(this.txtPassword_KeyDown);
+        this.txtPassword.TextChanged += new EventHandler(this.txtPassword_TextChanged);
         // 
         // cboType
         // 
