@@ -526,6 +526,10 @@ class ExpressionEditorForm : EditorFormBase {
 		start = IndexOfText(text, ResourceStrings.nla(1639623521u, ""));
 		while (start > -1)
 		{
+			if (start + 1 >= GetLength(text))
+			{
+				break;
+			}
 			// An occurrence followed by either of these two strings is skipped, and the search
 			// continues one character further on.
 			if (!IsEqual(Substring(text, start + 1, 1), ResourceStrings.nla(2818829179u, "")))
