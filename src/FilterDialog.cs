@@ -28,6 +28,10 @@ partial class FilterDialog : BaseForm
         {
             dtEdate.Value = filter.endDate;
         }
+
+        tb_mailTo.Text = filter.mailTo;
+        tb_subject.Text = filter.subject;
+        tb_mailTxt.Text = filter.body;
     }
 
     //검색옵션 form 이벤트
