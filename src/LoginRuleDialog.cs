@@ -94,6 +94,7 @@ internal class LoginRuleDialog : BaseForm
         else
         {
             MessageHelper.OpenErrorDialog(this, this.repoSafe.ErrNumber, this.repoSafe.ErrDescription, "");
+            return;
         }
 
         this.DialogResult = DialogResult.OK;
@@ -174,6 +175,7 @@ internal class LoginRuleDialog : BaseForm
             this.extraOptionCheck.Checked = false;
             this.awakeManuallyCheck.Checked = false;
             this.ruleTabs.Enabled = false;
+            this.okButton.Enabled = false;
             this.pwdExpireNotLoginCheck.Checked = false;
             this.pwdExpireNotLoginCheck.Enabled = false;
         }
