@@ -34,6 +34,7 @@ public class LoginStatsChart : UserControl
     }
     int maxNum = 1;
     int minNum;
+    DateTime lastAutoDay = DateTime.Now.Date;
     private void btnQuery_Click(object sender, EventArgs e)
     {
         this.StartQuery();
@@ -58,10 +59,11 @@ public class LoginStatsChart : UserControl
 
             // On auto-refresh, once the clock passes midnight the picker moves to today; setting
             // Value raises ValueChanged, which runs StartQuery again before this call goes on.
-            if (now.Date > this.dtpDate.Value)
+            if (now.Date > this.dtpDate.Value && this.dtpDate.Value.Date == this.lastAutoDay)
             {
                 this.dtpDate.Value = DateTime.Now.Date;
             }
+            this.lastAutoDay = now.Date;
         }
 
 
@@ -114,11 +116,13 @@ public class LoginStatsChart : UserControl
             // leaves the series suspended.
             s2.Points.SuspendUpdates();
             s2.Points.Clear();
+            this.maxNum = 0;
+            this.minNum = 0;
 
             foreach (ESLoginStats log in logList)
             {
-                // maxNum and minNum are fields that are never reset between queries, so the Y
-                // range only widens across refreshes, days and systems; minNum starts at 0, so
+                // maxNum and minNum are reset at the start of each query, so the Y range follows
+                // the current list only; minNum starts at 0, so
                 // counts are never below it unless SesNumber is negative.
                 if (this.maxNum < log.SesNumber)
                 {
