@@ -46,6 +46,10 @@ class MailFilterForm : BaseForm
 
         if (mailFilter.endDate != DateTime.MinValue)
             dt종료일자.Value = mailFilter.endDate;
+
+        txt쪽지보낸사람.Text = mailFilter.mailTo ?? "";
+        txt제목.Text = mailFilter.subject ?? "";
+        txt내용.Text = mailFilter.body ?? "";
     }
 
     public DialogResult EditFilter(System.Windows.Forms.Form form, CESType_mailFilter xMailFilter)
