@@ -408,9 +408,8 @@ internal partial class AdminForm : BaseForm
 	/// </summary>
 	private void RefreshView(object sender, EventArgs e)
 	{
-		if (this.CheckLicenseAndSettings())
+		if (this.CheckLicenseAndSettings() && this.LoadSettings())
 		{
-			this.LoadSettings();
 			this.BuildTreeNodes();
 			// Cleared only after the tree has been built, so toolbar logic never sees a connected
 			// state with a half-built tree.

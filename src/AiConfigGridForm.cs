@@ -281,11 +281,10 @@ internal partial class AiConfigGridForm : BaseForm
     /// </summary>
     private void RefreshNavTree(object sender, EventArgs e)
     {
-        if (this.CheckSettingsLoaded())
+        // LoadSystemSettings sets AppContext.SysSetting, which BuildNavNodes reads, so it has
+        // to run first, and BuildNavNodes runs only when it succeeded.
+        if (this.CheckSettingsLoaded() && this.LoadSystemSettings())
         {
-            // LoadSystemSettings sets AppContext.SysSetting, which BuildNavNodes reads, so it has
-            // to run first.
-            this.LoadSystemSettings();
             this.BuildNavNodes();
             this.viewState.IsEnabled = false;
             ExpandTreeNode(GetTreeNode(this.departmentTree, StatusCodes.NodeKey(1)));

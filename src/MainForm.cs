@@ -429,11 +429,10 @@ internal partial class MainForm : BaseForm
     /// </summary>
     private void ReloadTree(object @as, EventArgs by)
     {
-        if (this.CheckStartupConditions())
+        if (this.CheckStartupConditions() && this.LoadSettings())
         {
-            // The return value of LoadSettings is ignored. BuildTreeNodes runs even if
-            // SystemSetting came back null.
-            this.LoadSettings();
+            // BuildTreeNodes runs only after LoadSettings has returned a non-null
+            // SystemSetting.
             this.BuildTreeNodes();
             this.state.IsEnabled = false;
             ExpandNode(GetTreeNode(this.treeView, TextFormatter.FormatMessage(1)));
