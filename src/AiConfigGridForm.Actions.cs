@@ -107,6 +107,12 @@ internal partial class AiConfigGridForm : BaseForm
 		ESSmsQ sqr = CreateSmsQueue();
 		ConnectSmsQueue(sqr, AppContext.pgm, "", "");
 		DeleteSmsByFilter(sqr, filter);
+		if (GetErrNumber(sqr) != 0)
+		{
+			BusyCursor.pbp();
+			ErrorReporter.pfs(this, GetErrNumber(sqr), GetErrDescription(sqr), GetControlText(this));
+			return;
+		}
 		BusyCursor.pbp();
 	}
 

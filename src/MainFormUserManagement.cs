@@ -66,6 +66,12 @@ internal partial class MainForm : BaseForm
         ESSmsQ smsServer = CreateSmsQ();
         ConnectSmsQ(smsServer, AppState.ConnectionState, "", "");
         DeleteSmsByFilter(smsServer, filter);
+        if (GetErrNumber(smsServer) != 0)
+        {
+            WorkerThreadHost.CloseProgress();
+            MessageHelper.OpenErrorDialog(this, GetErrNumber(smsServer), GetErrDescription(smsServer), GetControlText(this));
+            return;
+        }
         WorkerThreadHost.CloseProgress();
     }
 
