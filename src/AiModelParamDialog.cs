@@ -222,7 +222,8 @@ internal class AiModelParamDialog : BaseForm
 	{
 		// Picking a list entry copies its model name and base URL and locks both fields; typing in
 		// the combo box raises TextChanged, which unlocks them again.
-		ESAiModelParam esaiModelParam = GetItemValue(GetSelectedItem(this.cboModuleName) as CboItem) as ESAiModelParam;
+		CboItem selectedItem = GetSelectedItem(this.cboModuleName) as CboItem;
+		ESAiModelParam esaiModelParam = (selectedItem != null) ? GetItemValue(selectedItem) as ESAiModelParam : null;
 		if (esaiModelParam != null)
 		{
 			SetText(this.tbModelName, GetModelName(esaiModelParam));

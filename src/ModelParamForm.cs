@@ -226,7 +226,8 @@ internal class ModelParamForm : BaseForm
 	private void cboName_SelectedIndexChanged(object sender, EventArgs e)
 	{
 		// A typed name has no selected item, so selected stays null and nothing is copied.
-		ESAiModelParam selected = GetCboItemValue(GetSelectedItem(this.cboName) as CboItem) as ESAiModelParam;
+		CboItem selectedItem = GetSelectedItem(this.cboName) as CboItem;
+		ESAiModelParam selected = (selectedItem != null) ? GetCboItemValue(selectedItem) as ESAiModelParam : null;
 		if (selected != null)
 		{
 			SetText(this.txtModelName, GetModelName(selected));
