@@ -149,8 +149,8 @@ internal class NfsDirectoryBrowser : BaseForm
             treeView_Disk.AddNode(strChildDir, childNode.GetAttribute("Desc"), pNode.Name,
                 "", "", false, false, false, -1);
             // Each folder gets a "..." child so the tree shows an expand mark; its key is the
-            // folder key plus "1" so it never equals a real folder key.
-            treeView_Disk.AddNode(strChildDir + "1", "...", strChildDir, "", "", false, false, false, -1);
+            // folder key plus a NUL character, which no path contains, so it never equals a real folder key.
+            treeView_Disk.AddNode(strChildDir + "\0", "...", strChildDir, "", "", false, false, false, -1);
         }
     }
     /// <summary>

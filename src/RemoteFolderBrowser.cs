@@ -148,7 +148,9 @@ internal class RemoteFolderBrowser : BaseForm
             szGUID = nodeXml.GetAttribute("guid");
             szPath = nodeXml.GetAttribute("caption");
             tvNetPath.AddNode(szGUID, szPath, node.Name, "", "", false, false, false, -1);
-            tvNetPath.AddNode(szGUID + "T", nodePlaceholder, szGUID, "", "", false, false, false, -1);
+            // The placeholder's key is the folder key plus a NUL character, which no path contains,
+            // so it never equals a sibling folder's key.
+            tvNetPath.AddNode(szGUID + "\0", nodePlaceholder, szGUID, "", "", false, false, false, -1);
         }
     }
     private void tvNetPath_AfterExpand(object sender, TreeViewEventArgs e)
