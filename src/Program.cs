@@ -233,6 +233,7 @@ public class Logger
             }
         }
         entry = entry + message;
+        Trace.WriteLine(entry);
     }
 
     public static void WriteToFile(string message = "", string fileName = "ces_cax_log.txt", bool withTime = true, string tag = "")
