@@ -368,7 +368,7 @@ internal partial class ScheduleEditForm : BaseForm
         }
         
         m_esSchedule.StartTime = startTime;
-        m_esSchedule.Interval = Int32.Parse(m_txtName.Text.Trim());
+        m_esSchedule.Interval = m_txtName.Text.Trim() == "" ? 0 : Int32.Parse(m_txtName.Text.Trim());
         m_esSchedule.ValUnit = m_cboIntervalUnit.SelectedIndex;
         // The run count is saved only in interval mode with stop-after-count checked. Otherwise it
         // is stored as 0.
