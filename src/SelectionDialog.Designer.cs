@@ -91,6 +91,7 @@ internal class SelectionDialog : BaseForm {
             selectedMode = 1;
             return;
         }
+        selectedMode = 0;
         if (categoryRadio1.Checked) {
             foreach (System.Windows.Forms.RadioButton option in firstOptionsGroup.Controls) {
                 if (option.Checked) {
