@@ -35,7 +35,11 @@ internal class ServerSettingsForm : BaseForm
 			return;
 		}
 		ServerSettingsForm.SetIpList(setting, ServerSettingsForm.GetControlText(this.ipListTextBox));
-		ServerSettingsForm.SaveSysSetting(this.settingRepo, setting);
+		if (!ServerSettingsForm.SaveSysSetting(this.settingRepo, setting))
+		{
+			MessageHelper.OpenErrorDialog(this, ServerSettingsForm.GetErrorNumber(this.settingRepo), ServerSettingsForm.GetErrorDescription(this.settingRepo), "");
+			return;
+		}
 		ServerSettingsForm.SetDialogResult(this, System.Windows.Forms.DialogResult.OK);
 		ServerSettingsForm.CloseForm(this);
 	}
