@@ -52,7 +52,11 @@ internal partial class SettingsDialog : BaseForm
             return;
         }
         setting.IpList = this.IpList.Text;
-        repo.SetOption(setting);
+        if (!repo.SetOption(setting))
+        {
+            ErrorReporter.ShowError(this, repo.ErrNumber, repo.ErrDescription, "");
+            return;
+        }
         this.DialogResult = DialogResult.OK;
         this.Close();
     }
