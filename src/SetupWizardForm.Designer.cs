@@ -153,7 +153,7 @@ partial class SetupWizardForm
         this.txt_RegName.WaterMarkColor = System.Drawing.Color.FromArgb(((int)(((byte)(109)))), ((int)(((byte)(109)))), ((int)(((byte)(109)))));
         this.txt_RegName.WaterMarkFont = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Italic, System.Drawing.GraphicsUnit.Pixel);
         this.txt_RegName.WordWrap = true;
-        this.txt_RegName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_RegName_KeyDown);
+        this.txt_RegName.TextChanged += new System.EventHandler(this.txt_RegName_TextChanged);
         // 
         // cboType
         // 

@@ -82,7 +82,7 @@ internal partial class SetupWizardForm : BaseForm
             return;
         }
         lxXmlDom.LoadXml(psDesktop);
-        XmlElement lxTypeXml = (XmlElement)lxXmlDom.SelectSingleNode("register");
+        XmlElement lxTypeXml = lxXmlDom.DocumentElement;
         int ln_Type = Pubfunc.getNodeAttr(lxTypeXml, "Type", 0);
         if (ln_Type == 5)
         {
@@ -99,6 +99,7 @@ internal partial class SetupWizardForm : BaseForm
         {
             this.txt_RegPath.Text = Pubfunc.getNodeAttr(lxTypeXml, "RegPath", "");
             this.txt_RegName.Text = Pubfunc.getNodeAttr(lxTypeXml, "RegName", "");
+            lbFristShow = false;
             this.cboType.SelectedIndex = 5;
             return;
         }
@@ -206,7 +207,7 @@ internal partial class SetupWizardForm : BaseForm
                 case 5:
                     lxXmlRegister = lxXmlDom.CreateElement("register");
                     lxXmlDom.AppendChild(lxXmlRegister);
-                    // The key is hashed lower-case only after a key was pressed in txt_RegName.
+                    // The key is hashed lower-case only after the text of txt_RegName was changed.
                     // Otherwise the text loaded from an existing record is saved as is rather than
                     // hashed a second time.
                     if (lbFristShow)
@@ -394,7 +395,7 @@ internal partial class SetupWizardForm : BaseForm
             return;
         }
         lxXmlDom.LoadXml(lsSysRegType);
-        XmlElement lxTypeXml = (XmlElement)lxXmlDom.SelectSingleNode("desktop");
+        XmlElement lxTypeXml = lxXmlDom.DocumentElement;
         int ln_Type = Pubfunc.getNodeAttr(lxTypeXml, "Type", 0);
         // If the stored record is of the newly selected type, its values are reloaded. Otherwise a
         // stub carrying only the new Type is passed instead.
@@ -407,10 +408,10 @@ internal partial class SetupWizardForm : BaseForm
     }
 
     /// <summary>
-    /// Any key press marks the key as newly typed, which makes btnOk_Click hash it for the Mobile
-    /// type.
+    /// Any change of the text, typed or pasted, marks the key as newly entered until the record is
+    /// reloaded, which makes btnOk_Click hash it for the Mobile type.
     /// </summary>
-    private void txt_RegName_KeyDown(object sender, KeyEventArgs e)
+    private void txt_RegName_TextChanged(object sender, EventArgs e)
     {
         lbFristShow = true;
     }
