@@ -105,7 +105,7 @@ internal partial class ShareDocSettingsForm : BaseForm
                 // The stop and start calls run through delegate BeginInvoke so the UI thread is
                 // not blocked. The dialog closes only later, from OnServiceTaskCompleted.
                 Action<string> stopTask = new Action<string>(BackgroundTasks.StopShareDocService);
-                stopTask.BeginInvoke(Module.GetCaption<string>(2002737407u), new AsyncCallback(OnServiceTaskCompleted), null);
+                stopTask.BeginInvoke(Module.GetCaption<string>(2002737407u), new AsyncCallback(OnServiceTaskCompleted), stopTask);
             }
             else
             {
@@ -113,7 +113,7 @@ internal partial class ShareDocSettingsForm : BaseForm
                 // the service is still starting.
                 ErrorReporter.ShowWarning(ResourceText.ComposeText(Module.GetCaption<string>(581723910u), Module.GetHint<string>(81511054u)), false, "");
                 Action<string> startTask = new Action<string>(BackgroundTasks.StartShareDocService);
-                startTask.BeginInvoke(Module.GetCaption<string>(2002737407u), new AsyncCallback(OnServiceTaskCompleted), null);
+                startTask.BeginInvoke(Module.GetCaption<string>(2002737407u), new AsyncCallback(OnServiceTaskCompleted), startTask);
             }
         }
         catch (Exception ex)
@@ -137,7 +137,8 @@ internal partial class ShareDocSettingsForm : BaseForm
     {
         if (chkUseSvr.Checked)
         {
-            if (string.IsNullOrEmpty(txtSvrPort.Text))
+            int svrPort;
+            if (!int.TryParse(txtSvrPort.Text.Trim(), out svrPort))
             {
                 ErrorReporter.ShowError(this, -1, ResourceText.ComposeText(Module.GetCaption<string>(573425832u), Module.GetHint<string>(3441836040u)), this.Text);
                 txtSvrPort.Focus();
@@ -145,7 +146,8 @@ internal partial class ShareDocSettingsForm : BaseForm
             }
             if (chkUseSSL.Checked)
             {
-                if (string.IsNullOrEmpty(txtSSLPort.Text))
+                int sslPort;
+                if (!int.TryParse(txtSSLPort.Text.Trim(), out sslPort))
                 {
                     ErrorReporter.ShowError(this, -1, ResourceText.ComposeText(Module.GetHint<string>(2408024688u), Module.GetLabel<string>(93685275u)), this.Text);
                     txtSSLPort.Focus();
@@ -182,6 +184,16 @@ internal partial class ShareDocSettingsForm : BaseForm
 
     private void OnServiceTaskCompleted(IAsyncResult result)
     {
+        try
+        {
+            ((Action<string>)result.AsyncState).EndInvoke(result);
+        }
+        catch (Exception ex)
+        {
+            string message = ex.Message;
+            btnOk.BeginInvoke(new Action(() => ErrorReporter.ShowError(this, -1, message, this.Text)));
+            return;
+        }
         if (result.IsCompleted)
         {
             if (btnOk.InvokeRequired)

@@ -176,7 +176,8 @@ internal class ShareDocSettingsForm : BaseForm
 	{
 		if (chkUseShareDoc.Checked)
 		{
-			if (string.IsNullOrEmpty(txtListenPort.Text))
+			int listenPort;
+			if (!int.TryParse(txtListenPort.Text.Trim(), out listenPort))
 			{
 				MessageHelper.OpenErrorDialog(this, -1, LocalizationHelper.TranslateKey(Module.fx<string>(2440680555u), Module.fy<string>(2358945717u)), Text);
 				txtListenPort.Focus();
@@ -184,7 +185,8 @@ internal class ShareDocSettingsForm : BaseForm
 			}
 			if (chkUseSSL.Checked)
 			{
-				if (string.IsNullOrEmpty(txtSSLPort.Text))
+				int sslPort;
+				if (!int.TryParse(txtSSLPort.Text.Trim(), out sslPort))
 				{
 					MessageHelper.OpenErrorDialog(this, -1, LocalizationHelper.TranslateKey(Module.fx<string>(232559142u), Module.fx<string>(4264055749u)), Text);
 					txtSSLPort.Focus();
