@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 
 internal class ShareDocSettingsForm : BaseForm
@@ -223,6 +224,23 @@ internal class ShareDocSettingsForm : BaseForm
 
 	private void OnServiceActionCompleted(IAsyncResult asyncResult)
 	{
+		try
+		{
+			((Action<string>)((AsyncResult)asyncResult).AsyncDelegate).EndInvoke(asyncResult);
+		}
+		catch (Exception ex)
+		{
+			Action showError = () => MessageHelper.OpenErrorDialog(this, -1, ex.Message, Text);
+			if (btnOK.InvokeRequired)
+			{
+				btnOK.BeginInvoke(showError);
+			}
+			else
+			{
+				showError();
+			}
+			return;
+		}
 		if (asyncResult.IsCompleted)
 		{
 			// The callback normally arrives on the worker thread, so closing is marshalled back to
