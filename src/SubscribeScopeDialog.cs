@@ -142,8 +142,8 @@ internal class SubscribeScopeDialog : BaseForm
             AppendItemToList(GetCellText(this.grdScopes, i, (int)ScopeColumn.RtName), ref rtNames, Module.fy<string>(1644338719u), false);
         }
 
-        // This snapshot is taken before the selector can change rtIds. It is later used to tell
-        // newly chosen IDs from ones already shown.
+        // This snapshot is taken before the selector can change rtIds. The rows left in the grid
+        // after the removals below tell newly chosen IDs from ones already shown.
         string oldRtIds = rtIds;
 
         TmpSelectForm selector = new TmpSelectForm();
@@ -153,9 +153,9 @@ internal class SubscribeScopeDialog : BaseForm
             // still to be checked.
             for (int row = GetRowCount(this.grdScopes) - 1; row >= 0; row--)
             {
-                // A substring test on the returned ID list. A row is removed only when its RtId
-                // appears nowhere in that text.
-                if (IndexOfText(rtIds, GetCellText(this.grdScopes, row, (int)ScopeColumn.RtId)) == -1)
+                // An exact test against the split returned ID list. A row is removed only when its
+                // RtId is none of those IDs.
+                if (System.Array.IndexOf(SplitText(rtIds, new char[]{','}), GetCellText(this.grdScopes, row, (int)ScopeColumn.RtId)) == -1)
                 {
                     // 表示中の対象リストに含まれていないIDが含まれていたら表示から削除する
                     RemoveRowAt(GetRows(this.grdScopes), row);
@@ -165,8 +165,8 @@ internal class SubscribeScopeDialog : BaseForm
             string idText = rtIds;
             // 表示にないIDを表示する
             string[] ids;
-            // An empty ID string splits into one empty element. IndexOf with "" returns 0, so that
-            // element is treated as already present and adds no row.
+            // An empty ID string splits into one empty element. That element is skipped and adds
+            // no row.
             ids = SplitText(idText, new char[]{','});
 
             string[] names;
@@ -176,9 +176,9 @@ internal class SubscribeScopeDialog : BaseForm
             for (int j = 0; j < ids.Length; j++)
             {
                 // Only IDs that were not in the grid before the selector opened get a new row.
-                // Existing rows keep their filter and direction. IndexOf is a substring test on
-                // the joined list, so an ID that is part of a longer ID counts as already present.
-                if (IndexOfText(oldRtIds, ids[j]) < 0)
+                // Existing rows keep their filter and direction. An ID counts as present only when
+                // a row's RtId equals it exactly.
+                if (ids[j] != "" && !GridHasRtId(ids[j]))
                 {
                     SetRowCount(this.grdScopes, GetRowCount(this.grdScopes) + 1);
                     // The values follow ScopeColumn order, starting at RtName. The filter is
@@ -188,6 +188,19 @@ internal class SubscribeScopeDialog : BaseForm
                 }
             }
         }
+    }
+
+    // グリッドに同じRtIdの行があるか
+    private bool GridHasRtId(string rtId)
+    {
+        for (int i = 0; i < GetRowCount(this.grdScopes); i++)
+        {
+            if (GetCellText(this.grdScopes, i, (int)ScopeColumn.RtId) == rtId)
+            {
+                return true;
+            }
+        }
+        return false;
     }
 
     // 「購読削除」クリック時の処理
