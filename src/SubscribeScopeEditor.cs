@@ -136,7 +136,7 @@ internal class SubscribeScopeEditor : BaseForm
 			// Walks backwards so that removing a row does not shift the rows still to be checked.
 			for (index = GetRowCount(scopeGrid) - 1; index >= 0; index--)
 			{
-				if (IndexOfText(rtIds, GetCellText(scopeGrid, index, 7)) == -1)
+				if (!ListContainsItem(rtIds, ",", GetCellText(scopeGrid, index, 7)))
 				{
 					RemoveRow(GetRows(scopeGrid), index);
 				}
@@ -158,7 +158,7 @@ internal class SubscribeScopeEditor : BaseForm
 			{
 				// Only ids absent from the snapshot become new rows, so existing rows are never
 				// duplicated.
-				if (IndexOfText(oldRtIds, ids[i]) < 0)
+				if (!ListContainsItem(oldRtIds, Module.GetMessage<string>(1567829020u), ids[i]))
 				{
 					SetRowCount(scopeGrid, GetRowCount(scopeGrid) + 1);
 					MyGrid grid = scopeGrid;
@@ -691,6 +691,11 @@ internal class SubscribeScopeEditor : BaseForm
 	internal static int IndexOfText(string text, string value)
 	{
 		return text.IndexOf(value);
+	}
+
+	private static bool ListContainsItem(string list, string separator, string item)
+	{
+		return Array.IndexOf(list.Split(new string[] { separator }, StringSplitOptions.None), item) >= 0;
 	}
 
 	internal static DataGridViewRowCollection GetRows(DataGridView grid)
