@@ -53,6 +53,10 @@ internal class SysLogFilterForm : BaseForm
 			{
 				SetDescription(this.m_filter, TrimText(GetText(this.txtDesc)));
 			}
+			else
+			{
+				SetDescription(this.m_filter, "");
+			}
 		}
 		else
 		{
