@@ -91,6 +91,7 @@ public class WorkerThreadHost
         // The dialog gets its own STA background thread with its own message loop, so it keeps
         // painting while the caller's thread is busy. Being a background thread, it does not keep
         // the process alive.
+        _handleReady.Reset();
         Thread thread = new Thread(new ThreadStart(RunProgressDialog));
         thread.IsBackground = true;
         thread.SetApartmentState(ApartmentState.STA);
@@ -114,6 +115,7 @@ public class WorkerThreadHost
         // TopMost is always set to true here. The caller's flag reaches the dialog only through
         // ShowWithMessage.
         EsProgressfrm.TopMost = true;
+        EsProgressfrm.HandleCreated += delegate { _handleReady.Set(); };
         EsProgressfrm.ShowWithMessage(_caption, _TopMost);
     }
     /// <summary>
@@ -121,8 +123,9 @@ public class WorkerThreadHost
     /// </summary>
     public static void CloseProgress()
     {
-        // The field is set on the dialog thread, so a close right after ShowProgress may still
-        // find it null and leave the dialog open.
+        // The field is set on the dialog thread, so a close right after ShowProgress waits until
+        // the dialog's window handle exists.
+        _handleReady.WaitOne();
         System.Threading.Thread.Sleep(50);
 
         if (EsProgressfrm != null)
@@ -150,4 +153,5 @@ public class WorkerThreadHost
     private delegate void CloseCallback();
 
     static readonly object _lockObj = new object();//对象锁，避免多线程进入
+    static readonly ManualResetEvent _handleReady = new ManualResetEvent(true);
 }
