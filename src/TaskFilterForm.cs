@@ -108,8 +108,8 @@ partial class TaskFilterForm : BaseForm
             this.dtpendDate.Value = this.m_filter.EndDate;
         }
         // Task values skip 1 and 9, so the index is the value minus 1 only for values 2 to 8
-        // (value 5 gives index 4). For values 10 to 14 this gives a row one too far.
-        this.cboTask.SelectedIndex = (int)m_filter.TaskType > 0 ? (int)m_filter.TaskType - 1 : (int)m_filter.TaskType;
+        // (value 5 gives index 4). Values 10 to 14 come after both gaps, so their index is the value minus 2.
+        this.cboTask.SelectedIndex = (int)m_filter.TaskType >= 10 ? (int)m_filter.TaskType - 2 : (int)m_filter.TaskType > 0 ? (int)m_filter.TaskType - 1 : (int)m_filter.TaskType;
 
         // State values -1, 0 and 1 were added in that order, so index = State + 1 (State -1 gives
         // index 0).
