@@ -390,6 +390,8 @@ internal class UserEditForm : BaseForm
 				return;
 			}
 			txtDept.Text = depName;
+			this.deptNo = arr[3];
+			this.deptFullName = arr[2];
 			deptId = System.Convert.ToInt32(depNo);
 		}
 
@@ -514,6 +516,8 @@ internal class UserEditForm : BaseForm
 					this.txtDispName.Text = user.DispName == "" ? user.Name : user.DispName;
 					this.txtDept.Text = user.DeptName;
 					this.deptId = user.DeptId;
+					this.deptNo = user.DeptNo;
+					this.deptFullName = user.DeptFullName;
 					this.txtLogin.Text = user.Login;
 					this.txtMobilePhone.Text = user.MobilePhone;
 					this.txtEmail.Text = user.Email;
