@@ -353,7 +353,7 @@ internal class UserImportForm : BaseForm
 			short num2 = ToInt16Value(GetGridText(userGrid, j, 17));
 			if (num2 != 2)
 			{
-				DataRow dataRow = GetRowAt(GetRowCollection(importTable), j);
+				DataRow dataRow = GetRowAt(GetRowCollection(importTable), (int)userGrid.Rows[j].Tag);
 				// The matched user id, or 0 when the row did not match.
 				int num3 = IsEmptyText(ToText(GetRowValue(dataRow, Module.fx<string>(59050350u)))) ? 0 : ToInt32Value(ToText(GetRowValue(dataRow, Module.fx<string>(59050350u))));
 				// Grid column 16 is the editable user name, so a name changed in the preview takes
@@ -485,14 +485,16 @@ internal class UserImportForm : BaseForm
 			List<ESDept> list3 = LoadDepartments("");
 			string deptNo = GetDeptNo(par);
 			string fullName = GetDeptFullName(par);
+			par.DeptNo = deptNo;
 			ESDept org = null;
 			switch (iBindType)
 			{
 				case 0:
-					// A key seen before skips this DeptRow entirely, leaving its ParentDeptNo
-					// unset.
+					// A key seen before skips this DeptRow, which takes the ParentDeptNo of the
+					// earlier row with the same path.
 					if (list.Contains(fullName))
 					{
+						par.ParentDeptNo = lstPara.First(m => m.ParentDeptNo != null && TextEquals(GetDeptFullName(m), fullName)).ParentDeptNo;
 						continue;
 					}
 					org = list3.FirstOrDefault(m => TextEquals(GetDeptFullName(m), fullName));
@@ -511,7 +513,6 @@ internal class UserImportForm : BaseForm
 			// any chain built below.
 			ESDept root = list3.FirstOrDefault(m => TextEquals(GetDeptNo(m), Module.fw<string>(2568998154u)));
 			int num = GetDeptId(root);
-			par.DeptNo = deptNo;
 			// Two reserved numbers are attached directly to the root and never created or updated.
 			if (TextEquals(GetDeptNo(par), Module.fz<string>(1543233402u)) || TextEquals(GetDeptNo(par), Module.fv<string>(2775243181u)))
 			{
@@ -953,6 +954,7 @@ internal class UserImportForm : BaseForm
 			array[15] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(81995, Module.fv<string>(713811133u)));
 			array[16] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(80033, Module.fw<string>(3788263726u)));
 			SetGridRow(userGrid, num, array);
+			userGrid.Rows[num].Tag = num;
 			num++;
 		}
 	}
@@ -966,15 +968,20 @@ internal class UserImportForm : BaseForm
 		bool result;
 		try
 		{
-			importTable = ReadExcelSheet(filePath, "", true);
-			AddColumn(GetColumns(importTable), CreateDataColumn(LocalizationHelper.TranslateKey(81995, Module.fw<string>(3846295834u))));
-			AddColumn(GetColumns(importTable), CreateDataColumn(LocalizationHelper.TranslateKey(80033, Module.fw<string>(3788263726u))));
-			AddColumn(GetColumns(importTable), CreateDataColumn(Module.fx<string>(59050350u)));
-			foreach (DataRow dataRow in GetRowCollection(importTable))
+			DataTable dataTable = ReadExcelSheet(filePath, "", true);
+			if (dataTable == null)
+			{
+				return false;
+			}
+			AddColumn(GetColumns(dataTable), CreateDataColumn(LocalizationHelper.TranslateKey(81995, Module.fw<string>(3846295834u))));
+			AddColumn(GetColumns(dataTable), CreateDataColumn(LocalizationHelper.TranslateKey(80033, Module.fw<string>(3788263726u))));
+			AddColumn(GetColumns(dataTable), CreateDataColumn(Module.fx<string>(59050350u)));
+			foreach (DataRow dataRow in GetRowCollection(dataTable))
 			{
 				// Column 24 starts as a copy of the user name in column 0.
 				SetRowCellByIndex(dataRow, 24, GetCellValue(dataRow, 0));
 			}
+			importTable = dataTable;
 			result = true;
 		}
 		catch (Exception ex)
