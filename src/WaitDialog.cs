@@ -25,6 +25,10 @@ internal class WaitDialog : Form
 
 	private Stopwatch stopwatch;
 
+	private readonly object closeLock = new object();
+
+	private bool closePending;
+
 	public WaitDialog()
 	{
 		InitializeComponent();
@@ -100,6 +104,14 @@ internal class WaitDialog : Form
 	{
 		// Called from a worker thread, the dispose is marshalled to the UI thread, since a control
 		// may only be disposed on the thread that created it.
+		lock (closeLock)
+		{
+			if (!IsHandleCreated && !IsDisposed)
+			{
+				closePending = true;
+				return;
+			}
+		}
 		if (InvokeRequired)
 		{
 			Invoke(new InvokeAction(CloseWhenReady));
@@ -108,6 +120,19 @@ internal class WaitDialog : Form
 		if (!IsDisposed)
 		{
 			Dispose();
+		}
+	}
+
+	protected override void OnHandleCreated(EventArgs e)
+	{
+		base.OnHandleCreated(e);
+		lock (closeLock)
+		{
+			if (closePending)
+			{
+				closePending = false;
+				BeginInvoke(new InvokeAction(CloseForm));
+			}
 		}
 	}
 
