@@ -73,6 +73,11 @@ public class AppsTests : IDisposable
         // The folder the dialog sweeps after creating (named by a hidden string), as an installation has it.
         string swept = Application.StartupPath + Module.fx<string>(2577015545u);
         Directory.CreateDirectory(swept);
+        // With one account for all applications, the users are copied into the chosen database.
+        ESSysSettingRepo settings = new ESSysSettingRepo();
+        settings.Connect(AppState.ConnectionState, "", "");
+        settings.SetOption(new cESSysSetting { ConsolidatedAccount = true });
+        TestDb.Exec("INSERT INTO es_user (dept_id, login, name, ip_list, mac_list) VALUES (1, @db, 'U', '', '')", new cESParams().Add("db", db));
         using (AppEditDialog dialog = new AppEditDialog())
         {
             FormDriver.Call(dialog, "AppEditDialog_Load", dialog, EventArgs.Empty);
@@ -84,6 +89,9 @@ public class AppsTests : IDisposable
             Assert.Equal(DialogResult.OK, dialog.DialogResult);
         }
         Directory.Delete(swept);
+        settings.SetOption(new cESSysSetting());
+        TestDb.Exec("DELETE FROM es_user WHERE login = @db", new cESParams().Add("db", db));
+        Assert.Equal(1, TestDb.Exec("DELETE FROM `" + db + "`.es_user WHERE login = @db", new cESParams().Add("db", db)));
         cESApplication app = ListApps().Single(a => a.Db == db);
         Assert.Equal("App " + db, app.AppName);
         Assert.Equal(db, app.Alias);

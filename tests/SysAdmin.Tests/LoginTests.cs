@@ -255,6 +255,17 @@ public class LoginTests : IDisposable
             });
             Assert.Equal(DialogResult.Cancel, dialog.ShowAndGetResult());
         }
+        // Without the right to maintain users the policy cannot be saved over.
+        AppState.SystemSetting = new cESSysSetting { MaintainUser = false };
+        using (LoginRuleDialog dialog = new LoginRuleDialog())
+        {
+            FormDriver.WhenShown(dialog, f =>
+            {
+                Assert.False(FormDriver.Field<Control>(f, "okButton").Enabled);
+                FormDriver.Click(f, "cancelButton_Click");
+            });
+            Assert.Equal(DialogResult.Cancel, dialog.ShowAndGetResult());
+        }
     }
 
     [Fact]

@@ -240,6 +240,11 @@ public class PlansTests : IDisposable
         Assert.Equal(new[] { 0, 0, -2147215764 }, errors.ToArray());
         Assert.Equal(DialogResult.OK, result);
         Assert.Equal(12, schedule.Interval);
+
+        // A once-a-day schedule shows its interval of 0 as an empty box and stores it as 0 again.
+        var once = new ESSchedule { Interval = 0 };
+        Assert.Equal(DialogResult.OK, EditSchedule(once, f => Assert.Equal("", C<MetroTextBox>(f, "m_txtName").Text), new List<int>()));
+        Assert.Equal(0, once.Interval);
     }
 
     [Fact]
@@ -373,8 +378,11 @@ public class PlansTests : IDisposable
             Assert.Equal("Sales、Stock", C<MetroTextBox>(f, "txtAppInfo").Text);
             OnNextDialog<AppPickerDialog>(p => FormDriver.Click(p, "metroButton1_Click"));
             FormDriver.Click(f, "SelApp");
+            // A count that is not a number is stored as 0.
+            C<MetroTextBox>(f, "txtDelSessionNum").Text = "abc";
         }, "SaveBKPlan", errors);
         Assert.Equal(sales + "," + stock, SavedPlan("Both").AppIds);
+        Assert.Equal(0, SavedPlan("Both").DelNum);
         Assert.Empty(errors);
     }
 

@@ -194,6 +194,13 @@ public class RestScreensTests : IDisposable
                 drivers.Items.Add("MySqlConnector");
                 drivers.SelectedIndex = 0;
                 MetroLabel label = Field<MetroLabel>(form, "statusLabel");
+                // An empty port is reported and leaves both buttons usable.
+                Field<MetroTextBox>(form, "dbPortTextBox").Text = "";
+                FormDriver.Click(form, "OnTestClick");
+                Assert.Equal(1, messages.Count);
+                Assert.True(Field<MetroButton>(form, "testButton").Enabled && Field<MetroButton>(form, "okButton").Enabled);
+                messages.Clear();
+                Field<MetroTextBox>(form, "dbPortTextBox").Text = "3306";
                 FormDriver.Click(form, "OnTestClick");
                 status.Add(label.Text);
                 FormDriver.Click(form, "OnOkClick");

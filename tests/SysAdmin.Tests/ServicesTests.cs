@@ -161,6 +161,11 @@ public class ServicesTests
         Assert.Single(Reports(() => FormDriver.Click(form, "btnOK_Click")));
         Assert.False(Settings().GetShareDocSetting().UseShareDoc);
         Text(form, "txtCertFile", cert);
+        // A port that is not a number is refused as well.
+        Text(form, "txtListenPort", "80a");
+        Assert.Single(Reports(() => FormDriver.Click(form, "btnOK_Click")));
+        Assert.False(Settings().GetShareDocSetting().UseShareDoc);
+        Text(form, "txtListenPort", "8090");
         Assert.Empty(Reports(() => FormDriver.Click(form, "btnOK_Click")));
         ESShareDocSetting saved = Settings().GetShareDocSetting();
         Assert.True(saved.UseShareDoc && saved.ShareDocUseSSL);

@@ -178,6 +178,15 @@ public class SyncTests : IDisposable
                     grid.CurrentCell = grid.Rows[row].Cells[1];
                     grid.set_Checked(row, true);
                     FormDriver.Call(p, "Grid_CellContentClick", grid, new DataGridViewCellEventArgs(0, row));
+                    // A pick is taken back with the delete image of its row below.
+                    int other = grid.FindRow(3, "t2", 0);
+                    grid.CurrentCell = grid.Rows[other].Cells[1];
+                    grid.set_Checked(other, true);
+                    FormDriver.Call(p, "Grid_CellContentClick", grid, new DataGridViewCellEventArgs(0, other));
+                    MyGrid picked = Set<MyGrid>(p, "SelectedGrid");
+                    FormDriver.Call(p, "SelectedGrid_CellClick", picked, new DataGridViewCellEventArgs(1, 1));
+                    Assert.Equal(1, picked.RowCount);
+                    Assert.False(grid.get_Checked(other));
                     FormDriver.Click(p, "OkButton_Click");
                 });
                 FormDriver.Click(d, "btnAddScope_Click");

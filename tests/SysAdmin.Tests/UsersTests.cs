@@ -206,6 +206,24 @@ public class UsersTests : IDisposable
             }));
         }
         Assert.Contains(reported, m => m.StartsWith("[Bad]"));
+
+        // Rows without a number are all imported, and each missing parent is made under the one above it.
+        sheet.Rows.Clear();
+        sheet.Rows.Add("", "Api", "", "Ops-Tools-Api");
+        sheet.Rows.Add("", "Db", "", "Ops-Db");
+        new ExcelOperator().Export(sheet, file);
+        using (DeptImportDialog dialog = new DeptImportDialog())
+        {
+            Assert.Equal(DialogResult.OK, Drive(dialog, () => dialog.ShowAsDialog(null), f =>
+            {
+                Assert.True((bool)FormDriver.Call(f, "LoadExcel", file));
+                dialog.FilePathBox.Text = file;
+                for (int i = 0; i < 3; i++) FormDriver.Click(f, "btnNext_Click");
+            }));
+        }
+        depts = repo.GetList(-1, "");
+        Assert.NotNull(depts.Find(d => d.FullName == "Ops-Tools-Api"));
+        Assert.NotNull(depts.Find(d => d.FullName == "Ops-Db"));
         File.Delete(file);
     }
 
