@@ -75,18 +75,18 @@ internal partial class MainForm : BaseForm
         state.Count = 1;
         if (state.Kind == NodeKind.nodStatsLogin)
         {
-            SetControlVisible(ey, true);
-            SetDock(ey, DockStyle.Fill);
+            SetControlVisible(loginStatsChart, true);
+            SetDock(loginStatsChart, DockStyle.Fill);
             SetControlVisible(configPanel, false);
-            SetControlVisible(ex, false);
+            SetControlVisible(loginLogView, false);
         }
         else if (state.Kind == NodeKind.nodAiCozeParam || state.Kind == NodeKind.nodAiModelParam || state.Kind == NodeKind.nodAiLog)
         {
             SetControlVisible(configPanel, true);
             SetDock(configPanel, DockStyle.Fill);
             SetControlVisible(pageView, false);
-            SetControlVisible(ey, false);
-            SetControlVisible(ex, false);
+            SetControlVisible(loginStatsChart, false);
+            SetControlVisible(loginLogView, false);
 
             if (state.Kind == NodeKind.nodAiLog)
             {
@@ -99,17 +99,17 @@ internal partial class MainForm : BaseForm
         }
         else if (state.Kind == NodeKind.nodLoginLog)
         {
-            SetControlVisible(ex, true);
-            SetDock(ex, DockStyle.Fill);
+            SetControlVisible(loginLogView, true);
+            SetDock(loginLogView, DockStyle.Fill);
             SetControlVisible(configPanel, false);
-            SetControlVisible(ey, false);
+            SetControlVisible(loginStatsChart, false);
         }
         else
         {
-            SetControlVisible(ey, false);
+            SetControlVisible(loginStatsChart, false);
             SetControlVisible(configPanel, true);
             SetDock(configPanel, DockStyle.Fill);
-            SetControlVisible(ex, false);
+            SetControlVisible(loginLogView, false);
             // Only these list kinds get the pager. Every other kind that falls to this branch
             // hides it.
             switch (state.Kind)

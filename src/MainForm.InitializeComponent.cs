@@ -167,12 +167,12 @@ internal partial class MainForm
         this.configPanel = new MetroFramework.Controls.MetroPanel { Name = "configPanel", Dock = DockStyle.Fill };
         this.configPanel.Controls.Add(this.dataGrid);
         this.configPanel.Controls.Add(this.pageView);
-        this.ey = new LoginStatsChart { Name = "ey", Dock = DockStyle.Fill, Visible = false };
-        this.ex = new LoginLogView { Name = "ex", Dock = DockStyle.Fill, Visible = false };
+        this.loginStatsChart = new LoginStatsChart { Name = "loginStatsChart", Dock = DockStyle.Fill, Visible = false };
+        this.loginLogView = new LoginLogView { Name = "loginLogView", Dock = DockStyle.Fill, Visible = false };
         this.panel2 = new MetroFramework.Controls.MetroPanel { Name = "panel2", Visible = false };
         this.panel3 = new MetroFramework.Controls.MetroPanel { Name = "panel3", Visible = false };
         this.panel1 = new MetroFramework.Controls.MetroPanel { Name = "panel1", Dock = DockStyle.Fill };
-        this.panel1.Controls.AddRange(new Control[] { this.configPanel, this.ey, this.ex, this.panel2, this.panel3, this.actionToolStrip });
+        this.panel1.Controls.AddRange(new Control[] { this.configPanel, this.loginStatsChart, this.loginLogView, this.panel2, this.panel3, this.actionToolStrip });
 
         this.mainSplitContainer = new SplitContainer { Name = "mainSplitContainer", Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1, Size = new Size(1000, 590), SplitterDistance = 240 };
         this.mainSplitContainer.Panel1.Controls.Add(this.treeView);

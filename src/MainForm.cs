@@ -229,9 +229,9 @@ internal partial class MainForm : BaseForm
 
     private MetroFramework.Controls.MetroPanel configPanel;
 
-    private LoginStatsChart ey;
+    private LoginStatsChart loginStatsChart;
 
-    private LoginLogView ex;
+    private LoginLogView loginLogView;
 
     private System.Windows.Forms.ToolStripMenuItem ToolMenuItem01;
 
