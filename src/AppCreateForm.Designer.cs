@@ -102,7 +102,7 @@ internal partial class AppCreateForm
 		this.SuspendLayout();
 		this.picIcon.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
 		this.picIcon.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-		this.picIcon.Image = IconImages.qfd;
+		this.picIcon.Image = IconImages.TopMenuIcon;
 		this.picIcon.Location = new System.Drawing.Point(438, 25);
 		this.picIcon.Name = "picIcon";
 		this.picIcon.Size = new System.Drawing.Size(64, 64);
@@ -205,7 +205,7 @@ internal partial class AppCreateForm
 		this.flpIcon.TabIndex = 109;
 		this.flpIcon.Visible = false;
 		this.picIcon1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-		this.picIcon1.Image = IconImages.qfd;
+		this.picIcon1.Image = IconImages.TopMenuIcon;
 		this.picIcon1.Location = new System.Drawing.Point(5, 5);
 		this.picIcon1.Name = "picIcon1";
 		this.picIcon1.Size = new System.Drawing.Size(30, 30);
@@ -213,7 +213,7 @@ internal partial class AppCreateForm
 		this.picIcon1.TabIndex = 98;
 		this.picIcon1.TabStop = false;
 		this.picIcon1.Click += new System.EventHandler(this.radIcon_Click);
-		this.picIcon2.Image = IconImages.qfe;
+		this.picIcon2.Image = IconImages.TopMessageIcon;
 		this.picIcon2.InitialImage = (System.Drawing.Image)componentResourceManager.GetObject("picIcon2.InitialImage");
 		this.picIcon2.Location = new System.Drawing.Point(41, 5);
 		this.picIcon2.Name = "picIcon2";
@@ -222,8 +222,8 @@ internal partial class AppCreateForm
 		this.picIcon2.TabIndex = 99;
 		this.picIcon2.TabStop = false;
 		this.picIcon2.Click += new System.EventHandler(this.radIcon_Click);
-		this.picIcon3.ErrorImage = IconImages.qff;
-		this.picIcon3.Image = IconImages.qff;
+		this.picIcon3.ErrorImage = IconImages.TopManageIcon;
+		this.picIcon3.Image = IconImages.TopManageIcon;
 		this.picIcon3.Location = new System.Drawing.Point(77, 5);
 		this.picIcon3.Name = "picIcon3";
 		this.picIcon3.Size = new System.Drawing.Size(30, 30);
@@ -231,7 +231,7 @@ internal partial class AppCreateForm
 		this.picIcon3.TabIndex = 100;
 		this.picIcon3.TabStop = false;
 		this.picIcon3.Click += new System.EventHandler(this.radIcon_Click);
-		this.picIcon4.Image = IconImages.qfg;
+		this.picIcon4.Image = IconImages.TopReportIcon;
 		this.picIcon4.Location = new System.Drawing.Point(113, 5);
 		this.picIcon4.Name = "picIcon4";
 		this.picIcon4.Size = new System.Drawing.Size(30, 30);
@@ -239,7 +239,7 @@ internal partial class AppCreateForm
 		this.picIcon4.TabIndex = 101;
 		this.picIcon4.TabStop = false;
 		this.picIcon4.Click += new System.EventHandler(this.radIcon_Click);
-		this.picIcon5.Image = IconImages.qfh;
+		this.picIcon5.Image = IconImages.LeftMenuIcon;
 		this.picIcon5.Location = new System.Drawing.Point(5, 41);
 		this.picIcon5.Name = "picIcon5";
 		this.picIcon5.Size = new System.Drawing.Size(30, 30);
@@ -247,7 +247,7 @@ internal partial class AppCreateForm
 		this.picIcon5.TabIndex = 102;
 		this.picIcon5.TabStop = false;
 		this.picIcon5.Click += new System.EventHandler(this.radIcon_Click);
-		this.picIcon6.Image = IconImages.qfi;
+		this.picIcon6.Image = IconImages.LeftMessageIcon;
 		this.picIcon6.Location = new System.Drawing.Point(41, 41);
 		this.picIcon6.Name = "picIcon6";
 		this.picIcon6.Size = new System.Drawing.Size(30, 30);
@@ -255,7 +255,7 @@ internal partial class AppCreateForm
 		this.picIcon6.TabIndex = 103;
 		this.picIcon6.TabStop = false;
 		this.picIcon6.Click += new System.EventHandler(this.radIcon_Click);
-		this.picIcon7.Image = IconImages.qfj;
+		this.picIcon7.Image = IconImages.LeftSearchIcon;
 		this.picIcon7.Location = new System.Drawing.Point(77, 41);
 		this.picIcon7.Name = "picIcon7";
 		this.picIcon7.Size = new System.Drawing.Size(30, 30);
@@ -263,7 +263,7 @@ internal partial class AppCreateForm
 		this.picIcon7.TabIndex = 104;
 		this.picIcon7.TabStop = false;
 		this.picIcon7.Click += new System.EventHandler(this.radIcon_Click);
-		this.picIcon8.Image = IconImages.qfk;
+		this.picIcon8.Image = IconImages.BrowseIcon;
 		this.picIcon8.Location = new System.Drawing.Point(113, 41);
 		this.picIcon8.Name = "picIcon8";
 		this.picIcon8.Padding = new System.Windows.Forms.Padding(10);

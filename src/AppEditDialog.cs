@@ -560,7 +560,7 @@ internal class AppEditDialog : BaseForm, IMessageFilter
         // 
         this.picIcon.BackgroundImageLayout = ImageLayout.None;
         this.picIcon.BorderStyle = BorderStyle.FixedSingle;
-        this.picIcon.Image = IconImages.qfd;
+        this.picIcon.Image = IconImages.TopMenuIcon;
         this.picIcon.Location = new Point(438, 25);
         this.picIcon.Name = Module.fy<string>(4229879113u);
         this.picIcon.Size = new Size(64, 64);
@@ -690,7 +690,7 @@ internal class AppEditDialog : BaseForm, IMessageFilter
         // picIcon1
         // 
         this.picIcon1.BackgroundImageLayout = ImageLayout.None;
-        this.picIcon1.Image = IconImages.qfd;
+        this.picIcon1.Image = IconImages.TopMenuIcon;
         this.picIcon1.Location = new Point(5, 5);
         this.picIcon1.Name = Module.fx<string>(3367427612u);
         this.picIcon1.Size = new Size(30, 30);
@@ -701,7 +701,7 @@ internal class AppEditDialog : BaseForm, IMessageFilter
         // 
         // picIcon2
         // 
-        this.picIcon2.Image = IconImages.qfe;
+        this.picIcon2.Image = IconImages.TopMessageIcon;
         this.picIcon2.InitialImage = ((Image)(resources.GetObject(Module.fy<string>(1354449300u))));
         this.picIcon2.Location = new Point(41, 5);
         this.picIcon2.Name = Module.fy<string>(633414388u);
@@ -713,8 +713,8 @@ internal class AppEditDialog : BaseForm, IMessageFilter
         // 
         // picIcon3
         // 
-        this.picIcon3.ErrorImage = IconImages.qff;
-        this.picIcon3.Image = IconImages.qff;
+        this.picIcon3.ErrorImage = IconImages.TopManageIcon;
+        this.picIcon3.Image = IconImages.TopManageIcon;
         this.picIcon3.Location = new Point(77, 5);
         this.picIcon3.Name = Module.fz<string>(2806565531u);
         this.picIcon3.Size = new Size(30, 30);
@@ -725,7 +725,7 @@ internal class AppEditDialog : BaseForm, IMessageFilter
         // 
         // picIcon4
         // 
-        this.picIcon4.Image = IconImages.qfg;
+        this.picIcon4.Image = IconImages.TopReportIcon;
         this.picIcon4.Location = new Point(113, 5);
         this.picIcon4.Name = Module.fx<string>(3630898301u);
         this.picIcon4.Size = new Size(30, 30);
@@ -736,7 +736,7 @@ internal class AppEditDialog : BaseForm, IMessageFilter
         // 
         // picIcon5
         // 
-        this.picIcon5.Image = IconImages.qfh;
+        this.picIcon5.Image = IconImages.LeftMenuIcon;
         this.picIcon5.Location = new Point(5, 41);
         this.picIcon5.Name = Module.fw<string>(1764235594u);
         this.picIcon5.Size = new Size(30, 30);
@@ -747,7 +747,7 @@ internal class AppEditDialog : BaseForm, IMessageFilter
         // 
         // picIcon6
         // 
-        this.picIcon6.Image = IconImages.qfi;
+        this.picIcon6.Image = IconImages.LeftMessageIcon;
         this.picIcon6.Location = new Point(41, 41);
         this.picIcon6.Name = Module.fy<string>(903802480u);
         this.picIcon6.Size = new Size(30, 30);
@@ -758,7 +758,7 @@ internal class AppEditDialog : BaseForm, IMessageFilter
         // 
         // picIcon7
         // 
-        this.picIcon7.Image = IconImages.qfj;
+        this.picIcon7.Image = IconImages.LeftSearchIcon;
         this.picIcon7.Location = new Point(77, 41);
         this.picIcon7.Name = Module.fw<string>(1735219540u);
         this.picIcon7.Size = new Size(30, 30);
@@ -769,7 +769,7 @@ internal class AppEditDialog : BaseForm, IMessageFilter
         // 
         // picCustomIcon
         // 
-        this.picCustomIcon.Image = IconImages.qfk;
+        this.picCustomIcon.Image = IconImages.BrowseIcon;
         this.picCustomIcon.Location = new Point(113, 41);
         this.picCustomIcon.Name = Module.fx<string>(1870281994u);
         this.picCustomIcon.Padding = new Padding(10);

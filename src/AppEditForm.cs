@@ -545,7 +545,7 @@ internal class AppEditForm : BaseForm, IMessageFilter
 		AppEditForm.SetText(this.appTabPage, "基本信息");
 		AppEditForm.SetBackgroundImageLayout(this.appIconPicture, ImageLayout.None);
 		AppEditForm.SetPictureBorderStyle(this.appIconPicture, BorderStyle.FixedSingle);
-		AppEditForm.SetPictureImage(this.appIconPicture, IconImages.qfd);
+		AppEditForm.SetPictureImage(this.appIconPicture, IconImages.TopMenuIcon);
 		AppEditForm.SetLocation(this.appIconPicture, new Point(454, 19));
 		AppEditForm.SetName(this.appIconPicture, "picAppIcon");
 		AppEditForm.SetSize(this.appIconPicture, new Size(60, 60));
@@ -571,7 +571,7 @@ internal class AppEditForm : BaseForm, IMessageFilter
 		AppEditForm.SetTabIndex(this.defaultIconPanel, 108);
 		AppEditForm.SetVisible(this.defaultIconPanel, false);
 		AppEditForm.SetBackgroundImageLayout(this.topMenuIconPicture, ImageLayout.None);
-		AppEditForm.SetPictureImage(this.topMenuIconPicture, IconImages.qfd);
+		AppEditForm.SetPictureImage(this.topMenuIconPicture, IconImages.TopMenuIcon);
 		AppEditForm.SetLocation(this.topMenuIconPicture, new Point(5, 5));
 		AppEditForm.SetName(this.topMenuIconPicture, "picDefIconTopMenu");
 		AppEditForm.SetSize(this.topMenuIconPicture, new Size(30, 30));
@@ -579,7 +579,7 @@ internal class AppEditForm : BaseForm, IMessageFilter
 		AppEditForm.SetPictureTabIndex(this.topMenuIconPicture, 98);
 		AppEditForm.SetPictureTabStop(this.topMenuIconPicture, false);
 		AppEditForm.AddClickHandler(this.topMenuIconPicture, new EventHandler(this.OnDefaultIconClick));
-		AppEditForm.SetPictureImage(this.topMsgIconPicture, IconImages.qfe);
+		AppEditForm.SetPictureImage(this.topMsgIconPicture, IconImages.TopMessageIcon);
 		AppEditForm.SetInitialImage(this.topMsgIconPicture, (Image)AppEditForm.GetResourceObject(resources, "picDefIconTopMenu.InitialImage"));
 		AppEditForm.SetLocation(this.topMsgIconPicture, new Point(41, 5));
 		AppEditForm.SetName(this.topMsgIconPicture, "picDefIconTopMsg");
@@ -588,8 +588,8 @@ internal class AppEditForm : BaseForm, IMessageFilter
 		AppEditForm.SetPictureTabIndex(this.topMsgIconPicture, 99);
 		AppEditForm.SetPictureTabStop(this.topMsgIconPicture, false);
 		AppEditForm.AddClickHandler(this.topMsgIconPicture, new EventHandler(this.OnDefaultIconClick));
-		AppEditForm.SetErrorImage(this.topManageIconPicture, IconImages.qff);
-		AppEditForm.SetPictureImage(this.topManageIconPicture, IconImages.qff);
+		AppEditForm.SetErrorImage(this.topManageIconPicture, IconImages.TopManageIcon);
+		AppEditForm.SetPictureImage(this.topManageIconPicture, IconImages.TopManageIcon);
 		AppEditForm.SetLocation(this.topManageIconPicture, new Point(77, 5));
 		AppEditForm.SetName(this.topManageIconPicture, "picDefIconTopManage");
 		AppEditForm.SetSize(this.topManageIconPicture, new Size(30, 30));
@@ -597,7 +597,7 @@ internal class AppEditForm : BaseForm, IMessageFilter
 		AppEditForm.SetPictureTabIndex(this.topManageIconPicture, 100);
 		AppEditForm.SetPictureTabStop(this.topManageIconPicture, false);
 		AppEditForm.AddClickHandler(this.topManageIconPicture, new EventHandler(this.OnDefaultIconClick));
-		AppEditForm.SetPictureImage(this.topReportIconPicture, IconImages.qfg);
+		AppEditForm.SetPictureImage(this.topReportIconPicture, IconImages.TopReportIcon);
 		AppEditForm.SetLocation(this.topReportIconPicture, new Point(113, 5));
 		AppEditForm.SetName(this.topReportIconPicture, "picDefIconTopReport");
 		AppEditForm.SetSize(this.topReportIconPicture, new Size(30, 30));
@@ -605,7 +605,7 @@ internal class AppEditForm : BaseForm, IMessageFilter
 		AppEditForm.SetPictureTabIndex(this.topReportIconPicture, 101);
 		AppEditForm.SetPictureTabStop(this.topReportIconPicture, false);
 		AppEditForm.AddClickHandler(this.topReportIconPicture, new EventHandler(this.OnDefaultIconClick));
-		AppEditForm.SetPictureImage(this.leftMenuIconPicture, IconImages.qfh);
+		AppEditForm.SetPictureImage(this.leftMenuIconPicture, IconImages.LeftMenuIcon);
 		AppEditForm.SetLocation(this.leftMenuIconPicture, new Point(5, 41));
 		AppEditForm.SetName(this.leftMenuIconPicture, "picDefIconLeftMenu");
 		AppEditForm.SetSize(this.leftMenuIconPicture, new Size(30, 30));
@@ -613,7 +613,7 @@ internal class AppEditForm : BaseForm, IMessageFilter
 		AppEditForm.SetPictureTabIndex(this.leftMenuIconPicture, 102);
 		AppEditForm.SetPictureTabStop(this.leftMenuIconPicture, false);
 		AppEditForm.AddClickHandler(this.leftMenuIconPicture, new EventHandler(this.OnDefaultIconClick));
-		AppEditForm.SetPictureImage(this.leftMsgIconPicture, IconImages.qfi);
+		AppEditForm.SetPictureImage(this.leftMsgIconPicture, IconImages.LeftMessageIcon);
 		AppEditForm.SetLocation(this.leftMsgIconPicture, new Point(41, 41));
 		AppEditForm.SetName(this.leftMsgIconPicture, "picDefIconLeftMsg");
 		AppEditForm.SetSize(this.leftMsgIconPicture, new Size(30, 30));
@@ -621,7 +621,7 @@ internal class AppEditForm : BaseForm, IMessageFilter
 		AppEditForm.SetPictureTabIndex(this.leftMsgIconPicture, 103);
 		AppEditForm.SetPictureTabStop(this.leftMsgIconPicture, false);
 		AppEditForm.AddClickHandler(this.leftMsgIconPicture, new EventHandler(this.OnDefaultIconClick));
-		AppEditForm.SetPictureImage(this.leftSearchIconPicture, IconImages.qfj);
+		AppEditForm.SetPictureImage(this.leftSearchIconPicture, IconImages.LeftSearchIcon);
 		AppEditForm.SetLocation(this.leftSearchIconPicture, new Point(77, 41));
 		AppEditForm.SetName(this.leftSearchIconPicture, "picDefIconLeftSearch");
 		AppEditForm.SetSize(this.leftSearchIconPicture, new Size(30, 30));
@@ -629,7 +629,7 @@ internal class AppEditForm : BaseForm, IMessageFilter
 		AppEditForm.SetPictureTabIndex(this.leftSearchIconPicture, 104);
 		AppEditForm.SetPictureTabStop(this.leftSearchIconPicture, false);
 		AppEditForm.AddClickHandler(this.leftSearchIconPicture, new EventHandler(this.OnDefaultIconClick));
-		AppEditForm.SetPictureImage(this.browseIconPicture, IconImages.qfk);
+		AppEditForm.SetPictureImage(this.browseIconPicture, IconImages.BrowseIcon);
 		AppEditForm.SetLocation(this.browseIconPicture, new Point(113, 41));
 		AppEditForm.SetName(this.browseIconPicture, "picDefIconLeftManage");
 		AppEditForm.SetPadding(this.browseIconPicture, new Padding(10));

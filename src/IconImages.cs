@@ -32,7 +32,7 @@ internal class IconImages {
             IconImages.resourceCulture = value;
         }
     }
-    internal static System.Drawing.Bitmap qfd {
+    internal static System.Drawing.Bitmap TopMenuIcon {
         get {
             // GetObject gives null when no resource has this name, so the getter returns null, and
             // a resource of another type makes the cast throw.
@@ -41,15 +41,15 @@ internal class IconImages {
         }
     }
     /// <summary>
-    /// Each getter below follows the same lookup and cast rules as qfd.
+    /// Each getter below follows the same lookup and cast rules as TopMenuIcon.
     /// </summary>
-    internal static System.Drawing.Bitmap qfe {
+    internal static System.Drawing.Bitmap TopMessageIcon {
         get {
             object obj = IconImages.ResourceManager.GetObject(Module.fy<string>(3963088185u), IconImages.resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
         }
     }
-    internal static System.Drawing.Bitmap qff {
+    internal static System.Drawing.Bitmap TopManageIcon {
         get {
             object obj = IconImages.ResourceManager.GetObject(Module.fy<string>(2020194188u), IconImages.resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
@@ -58,7 +58,7 @@ internal class IconImages {
     /// <summary>
     ///   查找 System.Drawing.Bitmap 类型的本地化资源。
     /// </summary>
-    internal static System.Drawing.Bitmap qfg {
+    internal static System.Drawing.Bitmap TopReportIcon {
         get {
             object obj = IconImages.ResourceManager.GetObject(Module.fv<string>(3139535099u), IconImages.resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
@@ -67,7 +67,7 @@ internal class IconImages {
     /// <summary>
     ///   查找 System.Drawing.Bitmap 类型的本地化资源。
     /// </summary>
-    internal static System.Drawing.Bitmap qfh {
+    internal static System.Drawing.Bitmap LeftMenuIcon {
         get {
             object obj = IconImages.ResourceManager.GetObject(Module.fz<string>(2787528048u), IconImages.resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
@@ -76,7 +76,7 @@ internal class IconImages {
     /// <summary>
     ///   查找 System.Drawing.Bitmap 类型的本地化资源。
     /// </summary>
-    internal static System.Drawing.Bitmap qfi {
+    internal static System.Drawing.Bitmap LeftMessageIcon {
         get {
             object obj = IconImages.ResourceManager.GetObject(Module.fx<string>(2377630077u), IconImages.resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
@@ -85,7 +85,7 @@ internal class IconImages {
     /// <summary>
     ///   查找 System.Drawing.Bitmap 类型的本地化资源。
     /// </summary>
-    internal static System.Drawing.Bitmap qfj {
+    internal static System.Drawing.Bitmap LeftSearchIcon {
         get {
             object obj = IconImages.ResourceManager.GetObject(Module.fy<string>(3123529804u), IconImages.resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
@@ -94,7 +94,7 @@ internal class IconImages {
     /// <summary>
     ///   查找 System.Drawing.Bitmap 类型的本地化资源。
     /// </summary>
-    internal static System.Drawing.Bitmap qfk {
+    internal static System.Drawing.Bitmap BrowseIcon {
         get {
             object obj = IconImages.ResourceManager.GetObject(Module.fy<string>(574910407u), IconImages.resourceCulture);
             return ((System.Drawing.Bitmap)(obj));
