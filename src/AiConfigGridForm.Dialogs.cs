@@ -324,7 +324,7 @@ internal partial class AiConfigGridForm : BaseForm
 
 	private void ShowHelpTopic()
 	{
-		HelpService.pbg("", this);
+		HelpService.OpenHelp("", this);
 	}
 
 	private void DeleteSelected()

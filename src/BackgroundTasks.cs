@@ -2,7 +2,7 @@
 public static class BackgroundTasks
 {
     /// <summary>Starts the named service when it is stopped, without waiting for it.</summary>
-    public static void pkq(string serviceName)
+    public static void StartServiceIfStopped(string serviceName)
     {
         ServiceHelper.StartService(serviceName, false);
     }

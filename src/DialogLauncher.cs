@@ -4,7 +4,7 @@ using System.Windows.Forms;
 public static class DialogLauncher
 {
     /// <summary>Opens the help on the topic, as the other dialogs' help buttons do.</summary>
-    public static void pbg(string topic, Form owner)
+    public static void OpenHelp(string topic, Form owner)
     {
         ProcessLauncher.OpenHelp(topic, owner);
     }

@@ -367,7 +367,7 @@ internal class ExportDialog : BaseForm
 
     private void HelpButton_Click(object sender, System.EventArgs e) 
     {
-        DialogLauncher.pbg("", this);
+        DialogLauncher.OpenHelp("", this);
     }
 
     private void CloseButton_Click(object sender, System.EventArgs e) 
@@ -458,8 +458,8 @@ internal class ExportDialog : BaseForm
                         service.Start();
                         service.WaitForStatus(ServiceControllerStatus.Running, timeout);
                         //wake up the task quickly
-                        Action<string> wakeUp = new Action<string>(BackgroundTasks.pkq);
-                        // BeginInvoke runs BackgroundTasks.pkq on a thread-pool thread without
+                        Action<string> wakeUp = new Action<string>(BackgroundTasks.StartServiceIfStopped);
+                        // BeginInvoke runs BackgroundTasks.StartServiceIfStopped on a thread-pool thread without
                         // waiting. The dialog closes without waiting for it, and its result is
                         // never collected.
                         wakeUp.BeginInvoke(Module.GetMessage<string>(154336005u), (AsyncCallback)null, null);
