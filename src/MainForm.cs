@@ -325,7 +325,7 @@ internal partial class MainForm : BaseForm
     /// The license mode is set before any settings are read. IsEnabled starts true, meaning not
     /// logged in, until ReloadTree succeeds.
     /// </summary>
-    private void OnFormLoad(object @as, EventArgs by)
+    private void OnFormLoad(object sender, EventArgs e)
     {
         LocalizationHelper.LocalizeControls(this.contextMenu, false);
         this.UpdateLicenseState();
@@ -427,7 +427,7 @@ internal partial class MainForm : BaseForm
     /// IsEnabled stays true after a failed or cancelled login, which makes the root title ask for
     /// login.
     /// </summary>
-    private void ReloadTree(object @as, EventArgs by)
+    private void ReloadTree(object sender, EventArgs e)
     {
         if (this.CheckStartupConditions() && this.LoadSettings())
         {
