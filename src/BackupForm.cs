@@ -353,29 +353,22 @@ internal class BackupForm : BaseForm
     /// </summary>
     private void SyncUsers()
     {
-        try
+        ESSysSettingRepo settingRepo = new ESSysSettingRepo();
+        settingRepo.Connect(AppState.ConnectionState, "", "");
+        cESSysSetting setting = settingRepo.GetOption(false);
+        if (setting == null)
         {
-            ESSysSettingRepo settingRepo = new ESSysSettingRepo();
-            settingRepo.Connect(AppState.ConnectionState, "", "");
-            cESSysSetting setting = settingRepo.GetOption(false);
-            if (setting == null)
-            {
-                return;
-            }
-            if (!setting.ConsolidatedAccount)
-            {
-                return;
-            }
-            ESUserRepo userRepo = new ESUserRepo();
-            userRepo.Connect(AppState.ConnectionState, "", "");
-            if (!userRepo.SynchronousUserToOtherdb(""))
-            {
-                throw new Exception(userRepo.ErrDescription);
-            }
+            return;
         }
-        catch (Exception)
+        if (!setting.ConsolidatedAccount)
         {
-            throw;
+            return;
+        }
+        ESUserRepo userRepo = new ESUserRepo();
+        userRepo.Connect(AppState.ConnectionState, "", "");
+        if (!userRepo.SynchronousUserToOtherdb(""))
+        {
+            throw new Exception(userRepo.ErrDescription);
         }
     }
 
