@@ -178,17 +178,17 @@ internal class UserImportForm : BaseForm
 	/// </summary>
 	private void MatchUsers()
 	{
-		ESUserRepo eSUserRepo = CreateUserRepo();
-		ConnectRepo(eSUserRepo, AppState.ConnectionState, "", "");
+		ESUserRepo userRepo = CreateUserRepo();
+		ConnectRepo(userRepo, AppState.ConnectionState, "", "");
 		// Loads every existing user once, and every row is compared against this snapshot.
-		ESUsers eSUsers = QueryUsers(eSUserRepo, "", 0, -1, "", false, "", false, 0, false, true, false);
+		ESUsers existingUsers = QueryUsers(userRepo, "", 0, -1, "", false, "", false, 0, false, true, false);
 		DataRowCollection rows = GetRowCollection(importTable);
 		int i = 0;
 		while (i < GetRowCount(rows))
 		{
-			ESUser eSUser = null;
+			ESUser matchedUser = null;
 			// Status 3 (add new) unless a match below changes it.
-			int num = 3;
+			int status = 3;
 			// The combo indices follow the order in UserImportForm_Load. 0 matches on mobile
 			// (column 6), 1 on email (column 7), 2 on mobile and email together, 3 on user name
 			// (column 0) and 4 on login (column 2).
@@ -199,13 +199,13 @@ internal class UserImportForm : BaseForm
 				case 0:
 					if (!IsBlank(ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 6))))
 					{
-						eSUser = eSUsers.FirstOrDefault(u => TextEquals(GetMobilePhone(u), ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 6))));
+						matchedUser = existingUsers.FirstOrDefault(u => TextEquals(GetMobilePhone(u), ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 6))));
 					}
 					break;
 				case 1:
 					if (!IsBlank(ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 7))))
 					{
-						eSUser = eSUsers.FirstOrDefault(u => TextEquals(GetEmail(u), ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 7))));
+						matchedUser = existingUsers.FirstOrDefault(u => TextEquals(GetEmail(u), ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 7))));
 					}
 					break;
 				case 2:
@@ -213,34 +213,34 @@ internal class UserImportForm : BaseForm
 					// string, e.g. mobile "138" plus email "a@b" gives "138a@b".
 					if (!IsBlank(ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 6))) || !IsBlank(ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 7))))
 					{
-						eSUser = eSUsers.FirstOrDefault(u => TextEquals(ConcatText(GetMobilePhone(u), GetEmail(u)), ConcatText(ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 6)), ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 7)))));
+						matchedUser = existingUsers.FirstOrDefault(u => TextEquals(ConcatText(GetMobilePhone(u), GetEmail(u)), ConcatText(ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 6)), ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 7)))));
 					}
 					break;
 				case 3:
 					// Name and login matching apply no blank check, so an empty cell matches a
 					// user whose value is also empty.
-					eSUser = eSUsers.FirstOrDefault(u => TextEquals(GetUserName(u), ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 0))));
+					matchedUser = existingUsers.FirstOrDefault(u => TextEquals(GetUserName(u), ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 0))));
 					break;
 				case 4:
-					eSUser = eSUsers.FirstOrDefault(u => TextEquals(GetLogin(u), ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 2))));
+					matchedUser = existingUsers.FirstOrDefault(u => TextEquals(GetLogin(u), ToText(GetCellValue(GetRowAt(GetRowCollection(importTable), i), 2))));
 					break;
 			}
 			// The id is written only for a match. Unmatched rows keep whatever column 26 already
 			// held, which is empty for freshly loaded rows.
-			if (eSUser != null)
+			if (matchedUser != null)
 			{
-				SetRowCellByName(GetRowAt(GetRowCollection(importTable), i), Module.fv<string>(3102132319u), GetUserId(eSUser));
+				SetRowCellByName(GetRowAt(GetRowCollection(importTable), i), Module.fv<string>(3102132319u), GetUserId(matchedUser));
 				if (IsChecked(userUpdateRadio))
 				{
-					num = 1;
+					status = 1;
 				}
 				else if (IsChecked(userSkipRadio))
 				{
-					num = 2;
+					status = 2;
 				}
 			}
 			// Column 25 is the status that FillGrid shows in the editable combo column.
-			SetRowCellByIndex(GetRowAt(GetRowCollection(importTable), i), 25, num);
+			SetRowCellByIndex(GetRowAt(GetRowCollection(importTable), i), 25, status);
 			i++;
 		}
 		// The grid gets a copy, so edits in the grid do not flow back into importTable.
@@ -256,23 +256,23 @@ internal class UserImportForm : BaseForm
 	/// </summary>
 	private void ImportUsers()
 	{
-		ESDeptRepo eSDeptRepo = CreateDeptRepo();
-		ConnectRepo(eSDeptRepo, AppState.ConnectionState, "", "");
-		List<ESDept> list = QueryDepts(eSDeptRepo, "").ToList();
-		List<DeptRow> list2 = new List<DeptRow>();
+		ESDeptRepo deptRepo = CreateDeptRepo();
+		ConnectRepo(deptRepo, AppState.ConnectionState, "", "");
+		List<ESDept> depts = QueryDepts(deptRepo, "").ToList();
+		List<DeptRow> deptRows = new List<DeptRow>();
 		// Department mode: 1 update, 2 keep, 3 add new. The designer checks "keep" by default.
-		int num = 1;
+		int deptMode = 1;
 		if (IsChecked(deptUpdateRadio))
 		{
-			num = 1;
+			deptMode = 1;
 		}
 		else if (IsChecked(deptKeepRadio))
 		{
-			num = 2;
+			deptMode = 2;
 		}
 		else if (IsChecked(deptAddNewRadio))
 		{
-			num = 3;
+			deptMode = 3;
 		}
 		DataRowCollection rows = GetRowCollection(importTable);
 		for (int i = 0; i < GetRowCount(rows); i++)
@@ -280,169 +280,169 @@ internal class UserImportForm : BaseForm
 			DataRow row = rows[i];
 			// Only the first row for each department number (column 4) creates a DeptRow. Later
 			// rows with the same number reuse it even if their full name in column 12 differs.
-			if (list2.FirstOrDefault(m => TextEquals(GetDeptNo(m), ToText(GetCellValue(row, 4)))) == null)
+			if (deptRows.FirstOrDefault(m => TextEquals(GetDeptNo(m), ToText(GetCellValue(row, 4)))) == null)
 			{
 				// Column 12 is the dash-separated department path. The last segment is the name,
 				// e.g. "Head-Sales-East" gives "East".
 				string[] parts = SplitText(ToText(GetCellValue(row, 12)), new char[] { '-' });
-				ESDept eSDept = null;
-				ESDept eSDept2 = CreateDept();
-				SetDeptId(eSDept2, 0);
-				SetDeptNo(eSDept2, ToText(GetCellValue(row, 4)));
-				SetDeptName(eSDept2, parts[parts.Length - 1]);
-				SetDeptFullName(eSDept2, ToText(GetCellValue(row, 12)));
+				ESDept matchedDept = null;
+				ESDept rowDept = CreateDept();
+				SetDeptId(rowDept, 0);
+				SetDeptNo(rowDept, ToText(GetCellValue(row, 4)));
+				SetDeptName(rowDept, parts[parts.Length - 1]);
+				SetDeptFullName(rowDept, ToText(GetCellValue(row, 12)));
 				// The order field carries the mode code, not a sort order. 3 means no existing
 				// department was found, so SyncDepartments adds one.
-				SetDeptOrder(eSDept2, 3);
+				SetDeptOrder(rowDept, 3);
 				switch (GetSelectedIndex(deptMatchCombo))
 				{
 					// Department match 0 uses the full path. A blank path aborts the whole import
 					// before anything is saved.
 					case 0:
-						if (IsBlank(GetDeptFullName(eSDept2)))
+						if (IsBlank(GetDeptFullName(rowDept)))
 						{
 							MessageHelper.OpenErrorDialog(this, -1, LocalizationHelper.TranslateKey(Module.fv<string>(2431728845u), Module.fx<string>(2381712351u)), "");
 							return;
 						}
-						eSDept = list.FirstOrDefault(m => TextEquals(GetDeptFullName(m), GetDeptFullName(eSDept2)));
+						matchedDept = depts.FirstOrDefault(m => TextEquals(GetDeptFullName(m), GetDeptFullName(rowDept)));
 						break;
 					case 1:
 						// Department match 1 uses the department number. A blank number shows the
 						// error, but the loop carries on and matches against the blank number.
-						if (IsBlank(GetDeptNo(eSDept2)))
+						if (IsBlank(GetDeptNo(rowDept)))
 						{
 							MessageHelper.OpenErrorDialog(this, -1, LocalizationHelper.TranslateKey(Module.fx<string>(3820341326u), Module.fy<string>(1757566574u)), "");
 						}
-						eSDept = list.FirstOrDefault(m => TextEquals(GetDeptNo(m), GetDeptNo(eSDept2)));
+						matchedDept = depts.FirstOrDefault(m => TextEquals(GetDeptNo(m), GetDeptNo(rowDept)));
 						break;
 				}
 				// A matched department takes the mode the user chose. An unmatched one stays at 3
 				// (add) whatever the radio says.
-				if (eSDept != null)
+				if (matchedDept != null)
 				{
-					SetDeptId(eSDept2, GetDeptId(eSDept));
-					SetDeptOrder(eSDept2, num);
+					SetDeptId(rowDept, GetDeptId(matchedDept));
+					SetDeptOrder(rowDept, deptMode);
 				}
 				// Only the number, path and mode are carried forward. SyncDepartments fills
 				// ParentDeptNo, which the user step then uses to resolve the department id.
 				DeptRow deptRow = new DeptRow();
 				SetDeptNo(deptRow, ToText(GetCellValue(row, 4)));
 				SetDeptFullName(deptRow, ToText(GetCellValue(row, 12)));
-				SetDeptOrder(deptRow, GetDeptOrder(eSDept2));
-				list2.Add(deptRow);
+				SetDeptOrder(deptRow, GetDeptOrder(rowDept));
+				deptRows.Add(deptRow);
 			}
 		}
 		// Must run before the department list is reloaded below, so that departments it creates
 		// are found by number.
-		SyncDepartments(IsCheckBoxChecked(createDeptCheckBox), GetSelectedIndex(deptMatchCombo), num, ref list2);
-		ESApplicationRepo eSApplicationRepo = CreateAppRepo();
-		ConnectAppRepo(eSApplicationRepo, AppState.ConnectionState, "", "");
-		GetAllApps(eSApplicationRepo);
+		SyncDepartments(IsCheckBoxChecked(createDeptCheckBox), GetSelectedIndex(deptMatchCombo), deptMode, ref deptRows);
+		ESApplicationRepo appRepo = CreateAppRepo();
+		ConnectAppRepo(appRepo, AppState.ConnectionState, "", "");
+		GetAllApps(appRepo);
 		// Reloaded after the sync so newly saved departments have their ids. On a load error this
 		// returns null after showing a message.
-		list = LoadDepartments("");
-		ESUserRepo eSUserRepo = CreateUserRepo();
-		ConnectRepo(eSUserRepo, AppState.ConnectionState, "", "");
+		depts = LoadDepartments("");
+		ESUserRepo userRepo = CreateUserRepo();
+		ConnectRepo(userRepo, AppState.ConnectionState, "", "");
 		// A fresh user snapshot, used to detect name and login clashes for rows being added.
-		ESUsers eSUsers = QueryUsers(eSUserRepo, "", 0, -1, "", false, "", false, 0, false, true, false);
-		ESUsers eSUsers2 = CreateUserList();
+		ESUsers existingUsers = QueryUsers(userRepo, "", 0, -1, "", false, "", false, 0, false, true, false);
+		ESUsers usersToSave = CreateUserList();
 		for (int j = 0; j < GetRowCount(rows); j++)
 		{
 			// Grid column 17 holds the row status as text (1, 2 or 3). It must parse as a short,
 			// and 2 means the row is skipped.
-			short num2 = ToInt16Value(GetGridText(userGrid, j, 17));
-			if (num2 != 2)
+			short rowStatus = ToInt16Value(GetGridText(userGrid, j, 17));
+			if (rowStatus != 2)
 			{
 				DataRow dataRow = GetRowAt(GetRowCollection(importTable), (int)userGrid.Rows[j].Tag);
 				// The matched user id, or 0 when the row did not match.
-				int num3 = IsEmptyText(ToText(GetRowValue(dataRow, Module.fx<string>(59050350u)))) ? 0 : ToInt32Value(ToText(GetRowValue(dataRow, Module.fx<string>(59050350u))));
+				int matchedUserId = IsEmptyText(ToText(GetRowValue(dataRow, Module.fx<string>(59050350u)))) ? 0 : ToInt32Value(ToText(GetRowValue(dataRow, Module.fx<string>(59050350u))));
 				// Grid column 16 is the editable user name, so a name changed in the preview takes
 				// effect here.
 				string userName = GetGridText(userGrid, j, 16);
-				string item = ToText(GetCellValue(dataRow, 1));
+				string displayName = ToText(GetCellValue(dataRow, 1));
 				string login = ToText(GetCellValue(dataRow, 2));
 				string deptNo = ToText(GetCellValue(dataRow, 4));
-				string item2 = ToText(GetCellValue(dataRow, 5));
-				ESUser eSUser = CreateUser();
+				string password = ToText(GetCellValue(dataRow, 5));
+				ESUser user = CreateUser();
 				// Id 0 marks a new user. It is only replaced when an existing user is loaded
 				// below.
-				SetUserId(eSUser, 0);
-				if (num3 > 0)
+				SetUserId(user, 0);
+				if (matchedUserId > 0)
 				{
 					// For an update the stored user is loaded and the fields below are written
 					// over it, so unlisted properties keep their stored values.
-					if (num2 == 1)
+					if (rowStatus == 1)
 					{
-						eSUser = GetUserById(eSUserRepo, num3, null, false, false, false, false, null);
+						user = GetUserById(userRepo, matchedUserId, null, false, false, false, false, null);
 					}
-					else if (num2 == 3)
+					else if (rowStatus == 3)
 					{
-						string text = ConcatText(Module.fz<string>(844174945u), AppState.GenerateRandomToken(5));
-						if (eSUsers.FirstOrDefault(u => TextEquals(GetUserName(u), userName)) == null)
+						string suffix = ConcatText(Module.fz<string>(844174945u), AppState.GenerateRandomToken(5));
+						if (existingUsers.FirstOrDefault(u => TextEquals(GetUserName(u), userName)) == null)
 						{
-							text = "";
+							suffix = "";
 						}
-						userName = ConcatText(userName, text);
-						item = ConcatText(item, text);
-						text = ConcatText(Module.fv<string>(1059401661u), AppState.GenerateRandomToken(5));
-						if (eSUsers.FirstOrDefault(u => TextEquals(GetLogin(u), login)) == null)
+						userName = ConcatText(userName, suffix);
+						displayName = ConcatText(displayName, suffix);
+						suffix = ConcatText(Module.fv<string>(1059401661u), AppState.GenerateRandomToken(5));
+						if (existingUsers.FirstOrDefault(u => TextEquals(GetLogin(u), login)) == null)
 						{
-							text = "";
+							suffix = "";
 						}
-						login = ConcatText(login, text);
+						login = ConcatText(login, suffix);
 					}
 				}
 				// A blank password cell leaves the password as loaded or as the default.
-				if (!IsBlank(item2))
+				if (!IsBlank(password))
 				{
-					SetUserPassword(eSUser, item2);
+					SetUserPassword(user, password);
 				}
 				// deptNo is the row's department number (column 4). Its DeptRow's ParentDeptNo is
 				// the number of the department the user is placed in. That number resolves to an
 				// id, or to 0 and an empty name when it is not in the reloaded list.
-				DeptRow parentRow = list2.FirstOrDefault(m => TextEquals(m.DeptNo, deptNo));
-				ESDept eSDept3 = list.FirstOrDefault(m => TextEquals(GetDeptNo(m), parentRow.ParentDeptNo));
-				SetUserDeptId(eSUser, (eSDept3 == null) ? 0 : GetDeptId(eSDept3));
-				SetUserDeptName(eSUser, (eSDept3 == null) ? "" : GetDeptNameOf(eSDept3));
-				SetUserName(eSUser, userName);
-				SetUserDisplayName(eSUser, item);
-				SetUserLogin(eSUser, login);
-				SetUserMobile(eSUser, ToText(GetCellValue(dataRow, 6)));
-				SetUserEmail(eSUser, ToText(GetCellValue(dataRow, 7)));
-				SetUserWeChat(eSUser, ToText(GetCellValue(dataRow, 8)));
-				SetUserType(eSUser, CESEnum_UserType.Normal);
-				SetUserIpList(eSUser, ToText(GetCellValue(dataRow, 13)));
+				DeptRow parentRow = deptRows.FirstOrDefault(m => TextEquals(m.DeptNo, deptNo));
+				ESDept userDept = depts.FirstOrDefault(m => TextEquals(GetDeptNo(m), parentRow.ParentDeptNo));
+				SetUserDeptId(user, (userDept == null) ? 0 : GetDeptId(userDept));
+				SetUserDeptName(user, (userDept == null) ? "" : GetDeptNameOf(userDept));
+				SetUserName(user, userName);
+				SetUserDisplayName(user, displayName);
+				SetUserLogin(user, login);
+				SetUserMobile(user, ToText(GetCellValue(dataRow, 6)));
+				SetUserEmail(user, ToText(GetCellValue(dataRow, 7)));
+				SetUserWeChat(user, ToText(GetCellValue(dataRow, 8)));
+				SetUserType(user, CESEnum_UserType.Normal);
+				SetUserIpList(user, ToText(GetCellValue(dataRow, 13)));
 				// Column 14 stores the inverse of the sync-login flag. Any text other than the
 				// matching translated word counts as true. LoadAppUsers writes the negated flag
 				// for the same reason.
-				SetUserSynLogin(eSUser, TextNotEquals(LocalizationHelper.TranslateKey(Module.fy<string>(3996795225u), Module.fv<string>(3069927850u)), ToText(GetCellValue(dataRow, 14))));
+				SetUserSynLogin(user, TextNotEquals(LocalizationHelper.TranslateKey(Module.fy<string>(3996795225u), Module.fv<string>(3069927850u)), ToText(GetCellValue(dataRow, 14))));
 				// Column 15 counts only when column 14 also holds the same word that turns the
 				// sync flag off.
-				SetUserExitOnNewLogin(eSUser, TextEquals(LocalizationHelper.TranslateKey(Module.fz<string>(4145666991u), Module.fv<string>(3069927850u)), ToText(GetCellValue(dataRow, 14))) && TextEquals(LocalizationHelper.TranslateKey(Module.fv<string>(1684789651u), Module.fy<string>(4109456930u)), ToText(GetCellValue(dataRow, 15))));
-				SetUserPwdNoChange(eSUser, TextEquals(LocalizationHelper.TranslateKey(Module.fx<string>(707267258u), Module.fw<string>(3286987125u)), ToText(GetCellValue(dataRow, 16))));
-				SetUserNoAgent(eSUser, TextEquals(LocalizationHelper.TranslateKey(Module.fy<string>(3996795225u), Module.fw<string>(3286987125u)), ToText(GetCellValue(dataRow, 17))));
-				SetUserSmsVerify(eSUser, TextEquals(LocalizationHelper.TranslateKey(Module.fz<string>(4145666991u), Module.fz<string>(3825074588u)), ToText(GetCellValue(dataRow, 18))));
-				SetUserWxId(eSUser, ToText(GetCellValue(dataRow, 19)));
-				SetUserDingId(eSUser, ToText(GetCellValue(dataRow, 20)));
-				SetUserFsId(eSUser, ToText(GetCellValue(dataRow, 21)));
-				SetUserEmailVerify(eSUser, TextEquals(LocalizationHelper.TranslateKey(Module.fw<string>(3127398828u), Module.fv<string>(3069927850u)), ToText(GetCellValue(dataRow, 22))));
-				eSUsers2.Add(eSUser);
+				SetUserExitOnNewLogin(user, TextEquals(LocalizationHelper.TranslateKey(Module.fz<string>(4145666991u), Module.fv<string>(3069927850u)), ToText(GetCellValue(dataRow, 14))) && TextEquals(LocalizationHelper.TranslateKey(Module.fv<string>(1684789651u), Module.fy<string>(4109456930u)), ToText(GetCellValue(dataRow, 15))));
+				SetUserPwdNoChange(user, TextEquals(LocalizationHelper.TranslateKey(Module.fx<string>(707267258u), Module.fw<string>(3286987125u)), ToText(GetCellValue(dataRow, 16))));
+				SetUserNoAgent(user, TextEquals(LocalizationHelper.TranslateKey(Module.fy<string>(3996795225u), Module.fw<string>(3286987125u)), ToText(GetCellValue(dataRow, 17))));
+				SetUserSmsVerify(user, TextEquals(LocalizationHelper.TranslateKey(Module.fz<string>(4145666991u), Module.fz<string>(3825074588u)), ToText(GetCellValue(dataRow, 18))));
+				SetUserWxId(user, ToText(GetCellValue(dataRow, 19)));
+				SetUserDingId(user, ToText(GetCellValue(dataRow, 20)));
+				SetUserFsId(user, ToText(GetCellValue(dataRow, 21)));
+				SetUserEmailVerify(user, TextEquals(LocalizationHelper.TranslateKey(Module.fw<string>(3127398828u), Module.fv<string>(3069927850u)), ToText(GetCellValue(dataRow, 22))));
+				usersToSave.Add(user);
 			}
 		}
 		// All users are saved in one call. On failure the repository's error text is shown and the
 		// form stays open on the preview.
-		if (!ImportGlobalUsers(eSUserRepo, eSUsers2))
+		if (!ImportGlobalUsers(userRepo, usersToSave))
 		{
-			MessageHelper.OpenErrorDialog(this, -1, GetErrorDescription(eSUserRepo), "");
+			MessageHelper.OpenErrorDialog(this, -1, GetErrorDescription(userRepo), "");
 		}
 		else
 		{
 			string msg = LocalizationHelper.TranslateKey(Module.fw<string>(3199938963u), Module.fz<string>(2773725687u));
-			object[] array = new object[1];
-			array[0] = eSUsers2.Count;
+			object[] formatArgs = new object[1];
+			formatArgs[0] = usersToSave.Count;
 			// Reports the number of users submitted, including updates, and then closes the dialog
 			// with OK.
-			MessageHelper.ShowWarning(MessageHelper.FormatString(msg, array), false, "");
+			MessageHelper.ShowWarning(MessageHelper.FormatString(msg, formatArgs), false, "");
 			SetDialogResult(this, DialogResult.OK);
 			CloseForm(this);
 		}
@@ -454,15 +454,15 @@ internal class UserImportForm : BaseForm
 	/// </summary>
 	public List<ESDept> LoadDepartments(string s = "")
 	{
-		ESDeptRepo eSDeptRepo = CreateDeptRepo();
-		ConnectRepo(eSDeptRepo, AppState.ConnectionState, "", "");
-		List<ESDept> list = GetDeptsByParent(eSDeptRepo, -1, "");
-		if (list == null)
+		ESDeptRepo deptRepo = CreateDeptRepo();
+		ConnectRepo(deptRepo, AppState.ConnectionState, "", "");
+		List<ESDept> depts = GetDeptsByParent(deptRepo, -1, "");
+		if (depts == null)
 		{
-			MessageHelper.OpenErrorDialog(this, -1, GetErrorDescription(eSDeptRepo), "");
+			MessageHelper.OpenErrorDialog(this, -1, GetErrorDescription(deptRepo), "");
 			return null;
 		}
-		return list.ToList<ESDept>();
+		return depts.ToList<ESDept>();
 	}
 
 	/// <summary>
@@ -475,14 +475,14 @@ internal class UserImportForm : BaseForm
 	{
 		// Keys (full path or number) already processed in this call. They stop a department being
 		// created or copied twice when several DeptRows resolve to it.
-		List<string> list = new List<string>();
-		ESDeptRepo eSDeptRepo = CreateDeptRepo();
-		ConnectRepo(eSDeptRepo, AppState.ConnectionState, "", "");
+		List<string> processedKeys = new List<string>();
+		ESDeptRepo deptRepo = CreateDeptRepo();
+		ConnectRepo(deptRepo, AppState.ConnectionState, "", "");
 		foreach (DeptRow par in lstPara)
 		{
 			// Reloaded on every pass so that departments saved by earlier passes are visible to
 			// the lookups.
-			List<ESDept> list3 = LoadDepartments("");
+			List<ESDept> depts = LoadDepartments("");
 			string deptNo = GetDeptNo(par);
 			string fullName = GetDeptFullName(par);
 			par.DeptNo = deptNo;
@@ -492,27 +492,27 @@ internal class UserImportForm : BaseForm
 				case 0:
 					// A key seen before skips this DeptRow, which takes the ParentDeptNo of the
 					// earlier row with the same path.
-					if (list.Contains(fullName))
+					if (processedKeys.Contains(fullName))
 					{
 						par.ParentDeptNo = lstPara.First(m => m.ParentDeptNo != null && TextEquals(GetDeptFullName(m), fullName)).ParentDeptNo;
 						continue;
 					}
-					org = list3.FirstOrDefault(m => TextEquals(GetDeptFullName(m), fullName));
+					org = depts.FirstOrDefault(m => TextEquals(GetDeptFullName(m), fullName));
 					break;
 				case 1:
-					if (list.Contains(deptNo))
+					if (processedKeys.Contains(deptNo))
 					{
 						continue;
 					}
-					org = list3.FirstOrDefault(m => TextEquals(GetDeptNo(m), deptNo));
+					org = depts.FirstOrDefault(m => TextEquals(GetDeptNo(m), deptNo));
 					break;
 			}
 			// Path segments. Every segment except the last is a parent level.
-			string[] array = SplitText(fullName, new char[] { '-' });
+			string[] segments = SplitText(fullName, new char[] { '-' });
 			// The root department is found by a fixed number. Its id is the starting parent for
 			// any chain built below.
-			ESDept root = list3.FirstOrDefault(m => TextEquals(GetDeptNo(m), Module.fw<string>(2568998154u)));
-			int num = GetDeptId(root);
+			ESDept root = depts.FirstOrDefault(m => TextEquals(GetDeptNo(m), Module.fw<string>(2568998154u)));
+			int parentId = GetDeptId(root);
 			// Two reserved numbers are attached directly to the root and never created or updated.
 			if (TextEquals(GetDeptNo(par), Module.fz<string>(1543233402u)) || TextEquals(GetDeptNo(par), Module.fv<string>(2775243181u)))
 			{
@@ -529,54 +529,54 @@ internal class UserImportForm : BaseForm
 					case 1:
 					case 3:
 					{
-						string text = "";
+						string prefix = "";
 						// Walks the parent levels by path prefix. For "A-B-C" it looks up "A" and
-						// then "A-B", creating each missing one under the previous level, so num
+						// then "A-B", creating each missing one under the previous level, so parentId
 						// ends as the id of the direct parent.
-						for (int i = 0; i < array.Length - 1; i++)
+						for (int i = 0; i < segments.Length - 1; i++)
 						{
-							string a = array[i];
-							text = ConcatThree(text, a, Module.fv<string>(3099364063u));
+							string segment = segments[i];
+							prefix = ConcatThree(prefix, segment, Module.fv<string>(3099364063u));
 							string token = AppState.GenerateRandomToken(5);
-							ESDept eSDept = list3.FirstOrDefault(m => TextEquals(GetDeptFullName(m), text.Trim(new char[] { '-' })));
-							if (eSDept == null)
+							ESDept levelDept = depts.FirstOrDefault(m => TextEquals(GetDeptFullName(m), prefix.Trim(new char[] { '-' })));
+							if (levelDept == null)
 							{
-								eSDept = CreateDept();
-								SetDeptId(eSDept, 0);
-								SetDeptNo(eSDept, ConcatText(Module.fz<string>(3757111294u), token));
-								SetDeptName(eSDept, a);
-								SetSuperId(eSDept, num);
-								SaveDept(eSDeptRepo, eSDept, null, null);
+								levelDept = CreateDept();
+								SetDeptId(levelDept, 0);
+								SetDeptNo(levelDept, ConcatText(Module.fz<string>(3757111294u), token));
+								SetDeptName(levelDept, segment);
+								SetSuperId(levelDept, parentId);
+								SaveDept(deptRepo, levelDept, null, null);
 							}
-							num = GetDeptId(eSDept);
+							parentId = GetDeptId(levelDept);
 						}
 						if (GetDeptOrder(par) == 1)
 						{
 							// Update keeps the department. It moves it under the built parent, or
-							// keeps its old parent when num is 0, and renames it to the last
+							// keeps its old parent when parentId is 0, and renames it to the last
 							// segment.
-							SetSuperId(org, (num == 0) ? GetSuperId(org) : num);
-							SetDeptName(org, array[array.Length - 1]);
+							SetSuperId(org, (parentId == 0) ? GetSuperId(org) : parentId);
+							SetDeptName(org, segments[segments.Length - 1]);
 						}
 						else
 						{
 							// Add-new saves a copy with id 0. The number and name get a random
 							// suffix so they do not clash with the matched department.
 							SetDeptId(org, 0);
-							SetSuperId(org, (num == 0) ? GetSuperId(org) : num);
+							SetSuperId(org, (parentId == 0) ? GetSuperId(org) : parentId);
 							SetDeptNo(org, ConcatThree(GetDeptNo(org), Module.fx<string>(3643916624u), AppState.GenerateRandomToken(5)));
-							SetDeptName(org, ConcatThree(array[array.Length - 1], Module.fw<string>(4074876442u), AppState.GenerateRandomToken(5)));
+							SetDeptName(org, ConcatThree(segments[segments.Length - 1], Module.fw<string>(4074876442u), AppState.GenerateRandomToken(5)));
 						}
-						SaveDept(eSDeptRepo, org, null, null);
+						SaveDept(deptRepo, org, null, null);
 						// Users join the saved department, whose number may now carry the suffix.
 						par.ParentDeptNo = GetDeptNo(org);
 						if (iBindType == 0)
 						{
-							list.Add(fullName);
+							processedKeys.Add(fullName);
 						}
 						else if (iBindType == 1)
 						{
-							list.Add(deptNo);
+							processedKeys.Add(deptNo);
 						}
 						continue;
 					}
@@ -591,33 +591,33 @@ internal class UserImportForm : BaseForm
 			// creation is enabled.
 			if (chkBatchBind)
 			{
-				string text = "";
-				for (int i = 0; i < array.Length - 1; i++)
+				string prefix = "";
+				for (int i = 0; i < segments.Length - 1; i++)
 				{
-					string a = array[i];
-					text = ConcatThree(text, a, Module.fx<string>(4007743214u));
-					ESDept eSDept = list3.FirstOrDefault(m => TextEquals(GetDeptFullName(m), text.Trim(new char[] { '-' })));
-					if (eSDept == null)
+					string segment = segments[i];
+					prefix = ConcatThree(prefix, segment, Module.fx<string>(4007743214u));
+					ESDept levelDept = depts.FirstOrDefault(m => TextEquals(GetDeptFullName(m), prefix.Trim(new char[] { '-' })));
+					if (levelDept == null)
 					{
-						eSDept = CreateDept();
-						SetDeptId(eSDept, 0);
-						SetDeptNo(eSDept, ConcatText(Module.fw<string>(2525474073u), AppState.GenerateRandomToken(5)));
-						SetDeptName(eSDept, a);
-						SetSuperId(eSDept, num);
-						SaveDept(eSDeptRepo, eSDept, null, null);
+						levelDept = CreateDept();
+						SetDeptId(levelDept, 0);
+						SetDeptNo(levelDept, ConcatText(Module.fw<string>(2525474073u), AppState.GenerateRandomToken(5)));
+						SetDeptName(levelDept, segment);
+						SetSuperId(levelDept, parentId);
+						SaveDept(deptRepo, levelDept, null, null);
 					}
-					num = GetDeptId(eSDept);
+					parentId = GetDeptId(levelDept);
 				}
 				org = CreateDept();
 				SetDeptId(org, 0);
 				SetDeptNo(org, ConcatText(Module.fx<string>(1490944383u), AppState.GenerateRandomToken(5)));
-				SetDeptName(org, array[array.Length - 1]);
-				SetSuperId(org, num);
-				SaveDept(eSDeptRepo, org, null, null);
+				SetDeptName(org, segments[segments.Length - 1]);
+				SetSuperId(org, parentId);
+				SaveDept(deptRepo, org, null, null);
 				par.ParentDeptNo = GetDeptNo(org);
 				// Records the path even in number mode, so in number mode this entry never
 				// triggers the skip check above.
-				list.Add(fullName);
+				processedKeys.Add(fullName);
 			}
 			else
 			{
@@ -671,14 +671,14 @@ internal class UserImportForm : BaseForm
 		AddComboItem(userMatchCombo, 3, LocalizationHelper.TranslateKey(Module.fw<string>(1096275048u), Module.fv<string>(1051435094u)), true);
 		AddComboItem(userMatchCombo, 4, LocalizationHelper.TranslateKey(Module.fz<string>(1656316497u), Module.fy<string>(3225582960u)), true);
 		SetComboIndex(userMatchCombo, 4);
-		ESApplicationRepo eSApplicationRepo = CreateAppRepo();
-		ConnectAppRepo(eSApplicationRepo, AppState.ConnectionState, "", "");
+		ESApplicationRepo appRepo = CreateAppRepo();
+		ConnectAppRepo(appRepo, AppState.ConnectionState, "", "");
 		// Each application's database value is stored as the item data. LoadAppUsers passes it as
 		// the connection.
-		cESApplications cESApplications = GetAllApps(eSApplicationRepo);
-		foreach (cESApplication cESApplication in cESApplications)
+		cESApplications apps = GetAllApps(appRepo);
+		foreach (cESApplication app in apps)
 		{
-			AddComboItem(appCombo, cESApplication.Db, cESApplication.AppName, true);
+			AddComboItem(appCombo, app.Db, app.AppName, true);
 		}
 		SetComboIndex(appCombo, 0);
 	}
@@ -699,95 +699,95 @@ internal class UserImportForm : BaseForm
 	/// </summary>
 	public DataTable ReadExcelSheet(string filePath, string sheetName, bool colIsTitle)
 	{
-		ISheet iSheet = null;
+		ISheet sheet = null;
 		DataTable dataTable = CreateTable();
-		int num = 0;
+		int firstDataRow = 0;
 		DataTable result;
 		try
 		{
 			FileStream fileStream = OpenFileStream(filePath, FileMode.Open, FileAccess.Read);
 			IWorkbook workbook = null;
-			bool flag = EndsWithText(ToLowerText(filePath), Module.fw<string>(1959661020u));
-			if (flag)
+			bool useXssf = EndsWithText(ToLowerText(filePath), Module.fw<string>(1959661020u));
+			if (useXssf)
 			{
 				workbook = CreateXssfWorkbook(fileStream);
 			}
 			else
 			{
-				bool flag2 = EndsWithText(ToLowerText(filePath), Module.fx<string>(2423551609u));
-				if (flag2)
+				bool useHssf = EndsWithText(ToLowerText(filePath), Module.fx<string>(2423551609u));
+				if (useHssf)
 				{
 					workbook = CreateHssfWorkbook(fileStream);
 				}
 			}
 			// A named sheet falls back to the first sheet when no sheet has that name.
-			bool flag3 = sheetName != null;
-			if (flag3)
+			bool hasSheetName = sheetName != null;
+			if (hasSheetName)
 			{
-				iSheet = GetSheetByName(workbook, sheetName);
-				bool flag4 = iSheet == null;
-				if (flag4)
+				sheet = GetSheetByName(workbook, sheetName);
+				bool sheetMissing = sheet == null;
+				if (sheetMissing)
 				{
-					iSheet = GetSheetAt(workbook, 0);
+					sheet = GetSheetAt(workbook, 0);
 				}
 			}
 			else
 			{
-				iSheet = GetSheetAt(workbook, 0);
+				sheet = GetSheetAt(workbook, 0);
 			}
-			bool flag5 = iSheet != null;
-			if (flag5)
+			bool hasSheet = sheet != null;
+			if (hasSheet)
 			{
-				IRow row = GetExcelRow(iSheet, 0);
+				IRow headerRow = GetExcelRow(sheet, 0);
 				// The header row's last cell bounds every data row. Cells to the right of the
 				// header are ignored.
-				int num2 = GetLastCellNum(row);
-				bool flag6 = colIsTitle;
-				if (flag6)
+				int lastCellNum = GetLastCellNum(headerRow);
+				bool readHeaders = colIsTitle;
+				if (readHeaders)
 				{
-					for (short num3 = GetFirstCellNum(row); num3 < num2; num3 += 1)
+					for (short cellIndex = GetFirstCellNum(headerRow); cellIndex < lastCellNum; cellIndex += 1)
 					{
-						ICell ic = GetExcelCell(row, num3);
-						bool flag7 = ic != null;
-						if (flag7)
+						ICell ic = GetExcelCell(headerRow, cellIndex);
+						bool hasHeaderCell = ic != null;
+						if (hasHeaderCell)
 						{
-							string text = GetCellString(ic);
+							string headerText = GetCellString(ic);
 							// Header cells that are missing or hold no string add no column. The
 							// data below is then placed by cell index and can shift out of step
 							// with the headers.
-							bool flag8 = text != null;
-							if (flag8)
+							bool hasHeaderText = headerText != null;
+							if (hasHeaderText)
 							{
-								DataColumn column = CreateDataColumn(text);
+								DataColumn column = CreateDataColumn(headerText);
 								AddColumn(GetColumns(dataTable), column);
 							}
 						}
 					}
 					// Both branches start one row below the first row, so with colIsTitle false
 					// the first data row is still skipped.
-					num = GetFirstRowNum(iSheet) + 1;
+					firstDataRow = GetFirstRowNum(sheet) + 1;
 				}
 				else
 				{
-					num = GetFirstRowNum(iSheet) + 1;
+					firstDataRow = GetFirstRowNum(sheet) + 1;
 				}
-				int num4 = GetLastRowNum(iSheet);
-				for (int i = num; i <= num4; i++)
+				int lastRowNum = GetLastRowNum(sheet);
+				for (int i = firstDataRow; i <= lastRowNum; i++)
 				{
-					IRow row2 = GetExcelRow(iSheet, i);
+					IRow sheetRow = GetExcelRow(sheet, i);
 					// Blank sheet rows have no row object and produce no table row.
-					bool flag9 = row2 != null;
-					if (flag9)
+					bool hasRow = sheetRow != null;
+					if (hasRow)
 					{
 						DataRow dataRow = NewDataRow(dataTable);
-						for (int j = GetFirstCellNum(row2); j < num2; j++)
+						for (int j = GetFirstCellNum(sheetRow); j < lastCellNum; j++)
 						{
-							bool flag10 = GetExcelCell(row2, j) != null;
-							if (flag10)
+							bool hasCell = GetExcelCell(sheetRow, j) != null;
+							if (hasCell)
 							{
 								// Cells are stored by position, so the workbook columns must
 								// follow the template order.
-								SetRowCellByIndex(dataRow, j, ToText(GetExcelCell(row2, j)));
+								SetRowCellByIndex(dataRow, j, ToText(GetExcelCell(sheetRow, j)));
 							}
 						}
 						AddDataRow(GetRowCollection(dataTable), dataRow);
@@ -811,15 +811,15 @@ internal class UserImportForm : BaseForm
 	private void LoadAppUsers()
 	{
 		string connection = ToStringValue(GetItemData(appCombo));
-		ESUserRepo eSUserRepo = CreateUserRepo();
-		ConnectRepo(eSUserRepo, AppState.ConnectionState, connection, "");
-		ESUsers source = QueryUsers(eSUserRepo, "", 0, -1, "", false, "", false, 0, false, true, false);
+		ESUserRepo userRepo = CreateUserRepo();
+		ConnectRepo(userRepo, AppState.ConnectionState, connection, "");
+		ESUsers source = QueryUsers(userRepo, "", 0, -1, "", false, "", false, 0, false, true, false);
 		// Only users with LinkId 0 are taken.
-		IEnumerable<ESUser> enumerable = source.Where(u => GetLinkId(u) == 0);
+		IEnumerable<ESUser> unlinkedUsers = source.Where(u => GetLinkId(u) == 0);
 		importTable = CreateTable();
 		// Column names in template order. The last, untranslated name is the id column that
 		// MatchUsers fills.
-		string[] array = new string[]
+		string[] columnNames = new string[]
 		{
 			LocalizationHelper.TranslateKey(Module.fy<string>(2594677412u), Module.fw<string>(1023734913u)),
 			LocalizationHelper.TranslateKey(Module.fv<string>(2415103647u), Module.fz<string>(3796708664u)),
@@ -849,21 +849,21 @@ internal class UserImportForm : BaseForm
 			LocalizationHelper.TranslateKey(80033, Module.fz<string>(4228481157u)),
 			Module.fv<string>(3102132319u)
 		};
-		foreach (string text in array)
+		foreach (string columnName in columnNames)
 		{
 			DataColumnCollection dataColumns = GetColumns(importTable);
-			DataColumn dataColumn2 = CreateEmptyColumn();
-			SetCaption(dataColumn2, text);
-			SetColumnName(dataColumn2, text);
+			DataColumn column = CreateEmptyColumn();
+			SetCaption(column, columnName);
+			SetColumnName(column, columnName);
 			// Every column gets the same type, resolved by name, and allows nulls.
-			SetDataType(dataColumn2, GetTypeByName(Module.fz<string>(805719378u)));
-			SetAllowNull(dataColumn2, true);
-			AddColumn(dataColumns, dataColumn2);
+			SetDataType(column, GetTypeByName(Module.fz<string>(805719378u)));
+			SetAllowNull(column, true);
+			AddColumn(dataColumns, column);
 		}
-		foreach (ESUser user in enumerable)
+		foreach (ESUser user in unlinkedUsers)
 		{
 			DataRowCollection rows = GetRowCollection(importTable);
-			object[] array2 = new object[]
+			object[] rowValues = new object[]
 			{
 				GetUserName(user),
 				GetDisplayName(user),
@@ -893,7 +893,7 @@ internal class UserImportForm : BaseForm
 				"",
 				""
 			};
-			AddRowValues(rows, array2);
+			AddRowValues(rows, rowValues);
 		}
 	}
 
@@ -922,40 +922,40 @@ internal class UserImportForm : BaseForm
 		AddGridColumn(userGrid, LocalizationHelper.TranslateKey(Module.fv<string>(1889097320u), Module.fy<string>(3577390581u)), 120, MyGrid.CESEnum_GridColEditStyle.None, MyGrid.CESEnum_GridColDataType.Text, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
 		AddGridColumn(userGrid, LocalizationHelper.TranslateKey(81995, Module.fv<string>(713811133u)), 120, MyGrid.CESEnum_GridColEditStyle.TextBox, MyGrid.CESEnum_GridColDataType.Text, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
 		AddGridColumn(userGrid, LocalizationHelper.TranslateKey(80033, Module.fv<string>(3591435761u)), 120, MyGrid.CESEnum_GridColEditStyle.ComboBox, MyGrid.CESEnum_GridColDataType.Text, DataGridViewContentAlignment.MiddleCenter, -1, DataGridViewColumnSortMode.Automatic, false, true, false, "", DataGridViewImageCellLayout.Normal, false, 0);
-		ArrayList arrayList = CreateArrayList();
+		ArrayList statusItems = CreateArrayList();
 		// Combo values are the status codes that ImportUsers reads back from the grid.
-		AddArrayItem(arrayList, CreateCboItem(LocalizationHelper.TranslateKey(80858, Module.fy<string>(1388339283u)), Module.fx<string>(298525530u)));
-		AddArrayItem(arrayList, CreateCboItem(LocalizationHelper.TranslateKey(80227, Module.fy<string>(1501000988u)), Module.fz<string>(263815306u)));
-		AddArrayItem(arrayList, CreateCboItem(LocalizationHelper.TranslateKey(80361, Module.fz<string>(1946639971u)), Module.fw<string>(3006604180u)));
-		SetDropDownItems(userGrid, LocalizationHelper.TranslateKey(80033, Module.fw<string>(3788263726u)), ref arrayList);
+		AddArrayItem(statusItems, CreateCboItem(LocalizationHelper.TranslateKey(80858, Module.fy<string>(1388339283u)), Module.fx<string>(298525530u)));
+		AddArrayItem(statusItems, CreateCboItem(LocalizationHelper.TranslateKey(80227, Module.fy<string>(1501000988u)), Module.fz<string>(263815306u)));
+		AddArrayItem(statusItems, CreateCboItem(LocalizationHelper.TranslateKey(80361, Module.fz<string>(1946639971u)), Module.fw<string>(3006604180u)));
+		SetDropDownItems(userGrid, LocalizationHelper.TranslateKey(80033, Module.fw<string>(3788263726u)), ref statusItems);
 		// Rows are sized up front and then filled by index.
 		SetRowCount(userGrid, GetRowCount(GetRowCollection(dtSelection)));
-		int num = 0;
+		int rowIndex = 0;
 		foreach (DataRow dataRow in GetRowCollection(dtSelection))
 		{
 			// Values are looked up by translated column name, so they depend on the translations
 			// matching the names the columns were created with.
-			object[] array = new object[17];
-			array[0] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fy<string>(2594677412u), Module.fy<string>(3000259550u)));
-			array[1] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fx<string>(364360297u), Module.fz<string>(3476116261u)));
-			array[2] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(51814, Module.fx<string>(3377078464u)));
-			array[3] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fw<string>(573986076u), Module.fv<string>(3757302554u)));
-			array[4] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fw<string>(661034238u), Module.fy<string>(3383309347u)));
-			array[5] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fv<string>(3773235688u), Module.fx<string>(3582032510u)));
-			array[6] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fy<string>(327620806u), Module.fz<string>(1477173113u)));
-			array[7] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fx<string>(406199555u), Module.fy<string>(4149408941u)));
-			array[8] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fy<string>(3743826803u), Module.fv<string>(1115844032u)));
-			array[9] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fz<string>(3051769204u), Module.fz<string>(1269663805u)));
-			array[10] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fz<string>(2410584398u), Module.fz<string>(628478999u)));
-			array[11] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fz<string>(1180092113u), Module.fx<string>(1865748159u)));
-			array[12] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fy<string>(3960440378u), Module.fw<string>(2750781430u)));
-			array[13] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fv<string>(1921301789u), Module.fz<string>(1217786478u)));
-			array[14] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fv<string>(1889097320u), Module.fv<string>(1899832143u)));
-			array[15] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(81995, Module.fv<string>(713811133u)));
-			array[16] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(80033, Module.fw<string>(3788263726u)));
-			SetGridRow(userGrid, num, array);
-			userGrid.Rows[num].Tag = num;
-			num++;
+			object[] cellValues = new object[17];
+			cellValues[0] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fy<string>(2594677412u), Module.fy<string>(3000259550u)));
+			cellValues[1] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fx<string>(364360297u), Module.fz<string>(3476116261u)));
+			cellValues[2] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(51814, Module.fx<string>(3377078464u)));
+			cellValues[3] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fw<string>(573986076u), Module.fv<string>(3757302554u)));
+			cellValues[4] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fw<string>(661034238u), Module.fy<string>(3383309347u)));
+			cellValues[5] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fv<string>(3773235688u), Module.fx<string>(3582032510u)));
+			cellValues[6] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fy<string>(327620806u), Module.fz<string>(1477173113u)));
+			cellValues[7] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fx<string>(406199555u), Module.fy<string>(4149408941u)));
+			cellValues[8] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fy<string>(3743826803u), Module.fv<string>(1115844032u)));
+			cellValues[9] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fz<string>(3051769204u), Module.fz<string>(1269663805u)));
+			cellValues[10] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fz<string>(2410584398u), Module.fz<string>(628478999u)));
+			cellValues[11] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fz<string>(1180092113u), Module.fx<string>(1865748159u)));
+			cellValues[12] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fy<string>(3960440378u), Module.fw<string>(2750781430u)));
+			cellValues[13] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fv<string>(1921301789u), Module.fz<string>(1217786478u)));
+			cellValues[14] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(Module.fv<string>(1889097320u), Module.fv<string>(1899832143u)));
+			cellValues[15] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(81995, Module.fv<string>(713811133u)));
+			cellValues[16] = GetRowValue(dataRow, LocalizationHelper.TranslateKey(80033, Module.fw<string>(3788263726u)));
+			SetGridRow(userGrid, rowIndex, cellValues);
+			userGrid.Rows[rowIndex].Tag = rowIndex;
+			rowIndex++;
 		}
 	}
 
@@ -1001,11 +1001,11 @@ internal class UserImportForm : BaseForm
 		OpenFileDialog openFileDialog = CreateOpenDialog();
 		SetMultiselect(openFileDialog, false);
 		SetFilter(openFileDialog, Module.fx<string>(2181000549u));
-		bool flag = ShowOpenDialog(openFileDialog) == DialogResult.OK && !IsBlank(GetFileName(openFileDialog));
-		if (flag)
+		bool fileChosen = ShowOpenDialog(openFileDialog) == DialogResult.OK && !IsBlank(GetFileName(openFileDialog));
+		if (fileChosen)
 		{
-			bool flag2 = this.LoadExcelFile(GetFileName(openFileDialog));
-			if (flag2)
+			bool loaded = this.LoadExcelFile(GetFileName(openFileDialog));
+			if (loaded)
 			{
 				SetText(FilePathTextBox, GetFileName(openFileDialog));
 			}
@@ -1021,10 +1021,10 @@ internal class UserImportForm : BaseForm
 		SetFilter(saveFileDialog, LocalizationHelper.TranslateKey(Module.fx<string>(3619629524u), Module.fy<string>(1140483532u)));
 		SetFilterIndex(saveFileDialog, 0);
 		// Any result other than Cancel counts as confirmed.
-		bool flag = ShowSaveDialog(saveFileDialog, this) == DialogResult.Cancel;
-		if (!flag)
+		bool cancelled = ShowSaveDialog(saveFileDialog, this) == DialogResult.Cancel;
+		if (!cancelled)
 		{
-			string text = GetFileName(saveFileDialog);
+			string filePath = GetFileName(saveFileDialog);
 			DataTable dataTable = CreateTable();
 			SetTableName(dataTable, LocalizationHelper.TranslateKey(Module.fx<string>(2413609166u), Module.fz<string>(2603910744u)));
 			AddTypedColumn(GetColumns(dataTable), LocalizationHelper.TranslateKey(Module.fy<string>(2031368887u), Module.fx<string>(606911357u)), GetTypeByName(Module.fw<string>(3947852023u)));
@@ -1054,7 +1054,7 @@ internal class UserImportForm : BaseForm
 			try
 			{
 				ExcelOperator excelOperator = CreateExcelOperator();
-				ExportTable(excelOperator, dataTable, text);
+				ExportTable(excelOperator, dataTable, filePath);
 				ShowMessage(LocalizationHelper.TranslateKey(Module.fy<string>(802498417u), Module.fv<string>(3838336690u)));
 			}
 			catch (Exception ex)
@@ -1069,8 +1069,8 @@ internal class UserImportForm : BaseForm
 	/// </summary>
 	protected override void Dispose(bool disposing)
 	{
-		bool flag = disposing && this.components != null;
-		if (flag)
+		bool hasComponents = disposing && this.components != null;
+		if (hasComponents)
 		{
 			components.Dispose();
 		}
@@ -1079,10 +1079,10 @@ internal class UserImportForm : BaseForm
 
 	private void InitializeComponent()
 	{
-		DataGridViewCellStyle dataGridViewCellStyle = CreateCellStyle();
-		DataGridViewCellStyle dataGridViewCellStyle2 = CreateCellStyle();
-		DataGridViewCellStyle dataGridViewCellStyle3 = CreateCellStyle();
-		DataGridViewCellStyle dataGridViewCellStyle4 = CreateCellStyle();
+		DataGridViewCellStyle alternatingRowStyle = CreateCellStyle();
+		DataGridViewCellStyle columnHeaderStyle = CreateCellStyle();
+		DataGridViewCellStyle defaultCellStyle = CreateCellStyle();
+		DataGridViewCellStyle rowHeaderStyle = CreateCellStyle();
 		sourcePanel = CreatePanel();
 		sourceTypeCombo = CreateNoEditCombo();
 		sourceLabel = CreateLabel();
@@ -1453,29 +1453,29 @@ internal class UserImportForm : BaseForm
 		SetPanelTabStop(previewPanel, true);
 		SetAllowAddRows(userGrid, false);
 		SetAllowDeleteRows(userGrid, false);
-		SetCellBackColor(dataGridViewCellStyle, Color.FromArgb(247, 247, 248));
-		SetAlternatingRowStyle(userGrid, dataGridViewCellStyle);
+		SetCellBackColor(alternatingRowStyle, Color.FromArgb(247, 247, 248));
+		SetAlternatingRowStyle(userGrid, alternatingRowStyle);
 		SetAutoSort(userGrid, true);
 		SetGridBackColor(userGrid, WindowColor());
 		SetGridBorderStyle(userGrid, BorderStyle.Fixed3D);
 		SetChkMultiSelect(userGrid, false);
 		SetClipboardCopyMode(userGrid, DataGridViewClipboardCopyMode.Disable);
-		SetCellAlignment(dataGridViewCellStyle2, DataGridViewContentAlignment.MiddleCenter);
-		SetCellBackColor(dataGridViewCellStyle2, Color.FromArgb(239, 239, 240));
-		SetCellFont(dataGridViewCellStyle2, CreateFontSized(Module.fx<string>(2109465583u), 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134));
-		SetCellForeColor(dataGridViewCellStyle2, WindowTextColor());
-		SetSelectionBackColor(dataGridViewCellStyle2, HighlightColor());
-		SetSelectionForeColor(dataGridViewCellStyle2, HighlightTextColor());
-		SetColumnHeaderStyle(userGrid, dataGridViewCellStyle2);
+		SetCellAlignment(columnHeaderStyle, DataGridViewContentAlignment.MiddleCenter);
+		SetCellBackColor(columnHeaderStyle, Color.FromArgb(239, 239, 240));
+		SetCellFont(columnHeaderStyle, CreateFontSized(Module.fx<string>(2109465583u), 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134));
+		SetCellForeColor(columnHeaderStyle, WindowTextColor());
+		SetSelectionBackColor(columnHeaderStyle, HighlightColor());
+		SetSelectionForeColor(columnHeaderStyle, HighlightTextColor());
+		SetColumnHeaderStyle(userGrid, columnHeaderStyle);
 		SetColumnHeaderSizeMode(userGrid, DataGridViewColumnHeadersHeightSizeMode.AutoSize);
-		SetCellAlignment(dataGridViewCellStyle3, DataGridViewContentAlignment.MiddleLeft);
-		SetCellBackColor(dataGridViewCellStyle3, WindowColor());
-		SetCellFont(dataGridViewCellStyle3, CreateFontSized(Module.fv<string>(3818251172u), 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134));
-		SetCellForeColor(dataGridViewCellStyle3, ControlTextColor());
-		SetSelectionBackColor(dataGridViewCellStyle3, Color.FromArgb(204, 232, 255));
-		SetSelectionForeColor(dataGridViewCellStyle3, WindowTextColor());
-		SetWrapMode(dataGridViewCellStyle3, DataGridViewTriState.False);
-		SetDefaultCellStyle(userGrid, dataGridViewCellStyle3);
+		SetCellAlignment(defaultCellStyle, DataGridViewContentAlignment.MiddleLeft);
+		SetCellBackColor(defaultCellStyle, WindowColor());
+		SetCellFont(defaultCellStyle, CreateFontSized(Module.fv<string>(3818251172u), 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134));
+		SetCellForeColor(defaultCellStyle, ControlTextColor());
+		SetSelectionBackColor(defaultCellStyle, Color.FromArgb(204, 232, 255));
+		SetSelectionForeColor(defaultCellStyle, WindowTextColor());
+		SetWrapMode(defaultCellStyle, DataGridViewTriState.False);
+		SetDefaultCellStyle(userGrid, defaultCellStyle);
 		SetDock(userGrid, DockStyle.Fill);
 		SetEditMode(userGrid, DataGridViewEditMode.EditOnEnter);
 		SetGridColor(userGrid, SystemControlColor());
@@ -1483,12 +1483,12 @@ internal class UserImportForm : BaseForm
 		SetLocation(userGrid, new Point(0, 0));
 		SetMultiSelectChecked(userGrid, false);
 		SetControlName(userGrid, Module.fw<string>(2431013532u));
-		SetCellBackColor(dataGridViewCellStyle4, Color.FromArgb(239, 239, 240));
-		SetCellFont(dataGridViewCellStyle4, CreateFontSized(Module.fx<string>(2109465583u), 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134));
-		SetCellForeColor(dataGridViewCellStyle4, WindowTextColor());
-		SetSelectionBackColor(dataGridViewCellStyle4, HighlightColor());
-		SetSelectionForeColor(dataGridViewCellStyle4, HighlightTextColor());
-		SetRowHeaderStyle(userGrid, dataGridViewCellStyle4);
+		SetCellBackColor(rowHeaderStyle, Color.FromArgb(239, 239, 240));
+		SetCellFont(rowHeaderStyle, CreateFontSized(Module.fx<string>(2109465583u), 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134));
+		SetCellForeColor(rowHeaderStyle, WindowTextColor());
+		SetSelectionBackColor(rowHeaderStyle, HighlightColor());
+		SetSelectionForeColor(rowHeaderStyle, HighlightTextColor());
+		SetRowHeaderStyle(userGrid, rowHeaderStyle);
 		SetRowHeadersWidth(userGrid, 30);
 		SetRowHeight(GetRowTemplate(userGrid), 23);
 		SetResizable(GetRowTemplate(userGrid), DataGridViewTriState.False);
