@@ -378,22 +378,22 @@ internal class AdEditorForm : BaseForm
     {
         int version = 0;
         Microsoft.Win32.RegistryKey registryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(Module.fw<string>(1726349980u), Microsoft.Win32.RegistryKeyPermissionCheck.ReadSubTree, System.Security.AccessControl.RegistryRights.QueryValues);
-        object version2;
+        object versionValue;
         try
         {
-            version2 = registryKey.GetValue(Module.fw<string>(2916008194u));
-            if (version2 == null)
+            versionValue = registryKey.GetValue(Module.fw<string>(2916008194u));
+            if (versionValue == null)
             {
-                version2 = registryKey.GetValue(Module.fz<string>(2253430013u));
-                if (version2 == null)
+                versionValue = registryKey.GetValue(Module.fz<string>(2253430013u));
+                if (versionValue == null)
                 {
                     return;
                 }
             }
-            string text = version2.ToString();
+            string versionText = versionValue.ToString();
             // Only the part before the first dot is parsed. If it is not a number, version stays 0
             // and no value is written.
-            int.TryParse(text.Split(new char[]
+            int.TryParse(versionText.Split(new char[]
 			{
 				'.'
 			})[0], out version);
@@ -411,18 +411,18 @@ internal class AdEditorForm : BaseForm
         }
         // The values are keyed by the running executable's file name, so they affect only this
         // process's embedded browser.
-        string text2 = System.IO.Path.GetFileName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName);
+        string exeName = System.IO.Path.GetFileName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName);
         // Browser versions from 7 up to 10 map to version times 1000, for example 9 becomes 9000.
         // Version 11 and above is capped at 11000. Below 7 the method returned earlier and nothing
         // is written.
-        uint num = 11000u;
+        uint emulationMode = 11000u;
         if (version < 11)
         {
-            num = (uint)(version * 1000);
+            emulationMode = (uint)(version * 1000);
         }
-        string text3 = Module.fw<string>(3017564383u);
-        Microsoft.Win32.Registry.SetValue(text3 + Module.fy<string>(2408356656u), text2, num, Microsoft.Win32.RegistryValueKind.DWord);
-        Microsoft.Win32.Registry.SetValue(text3 + Module.fx<string>(3564771943u), text2, 1, Microsoft.Win32.RegistryValueKind.DWord);
+        string keyPrefix = Module.fw<string>(3017564383u);
+        Microsoft.Win32.Registry.SetValue(keyPrefix + Module.fy<string>(2408356656u), exeName, emulationMode, Microsoft.Win32.RegistryValueKind.DWord);
+        Microsoft.Win32.Registry.SetValue(keyPrefix + Module.fx<string>(3564771943u), exeName, 1, Microsoft.Win32.RegistryValueKind.DWord);
     }
 
     private void previewButton_Click(object sender, EventArgs e)
@@ -464,11 +464,11 @@ internal class AdEditorForm : BaseForm
     {
         fontCombo.Items.Clear();
         fontCombo.Items.Add("");
-        string[] array = LocalizationHelper.TranslateKey(70826, Module.fx<string>(2795279505u)).Split(new char[]
+        string[] fontNames = LocalizationHelper.TranslateKey(70826, Module.fx<string>(2795279505u)).Split(new char[]
 		{
 			','
 		});
-        foreach (string font in array)
+        foreach (string font in fontNames)
         {
             fontCombo.Items.Add(font);
         }
@@ -525,34 +525,34 @@ internal class AdEditorForm : BaseForm
         {
             titleStyle = Module.fv<string>(1251936411u);
         }
-        Dictionary<string, string> dictionary = Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, string>>(titleStyle);
+        Dictionary<string, string> styleValues = Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, string>>(titleStyle);
         // Every control is reset before its key is read, so settings from a previously edited
         // entry do not carry over.
         fontCombo.Text = "";
-        if (dictionary.ContainsKey(Module.fv<string>(1659859685u)))
+        if (styleValues.ContainsKey(Module.fv<string>(1659859685u)))
         {
-            fontCombo.Text = dictionary[Module.fw<string>(1058980738u)];
+            fontCombo.Text = styleValues[Module.fw<string>(1058980738u)];
         }
         sizeCombo.Text = "";
-        if (dictionary.ContainsKey(Module.fy<string>(2628567395u)))
+        if (styleValues.ContainsKey(Module.fy<string>(2628567395u)))
         {
-            sizeCombo.Text = dictionary[Module.fy<string>(2628567395u)];
+            sizeCombo.Text = styleValues[Module.fy<string>(2628567395u)];
         }
         colorCheck.Checked = false;
-        if (dictionary.ContainsKey(Module.fx<string>(4154472208u)))
+        if (styleValues.ContainsKey(Module.fx<string>(4154472208u)))
         {
             colorCheck.Checked = true;
-            colorCombo.BackColor = Color.FromArgb(ParseColor(dictionary[Module.fv<string>(199577725u)]));
+            colorCombo.BackColor = Color.FromArgb(ParseColor(styleValues[Module.fv<string>(199577725u)]));
         }
         primaryCheck.Checked = false;
-        if (dictionary.ContainsKey(Module.fw<string>(1102504819u)))
+        if (styleValues.ContainsKey(Module.fw<string>(1102504819u)))
         {
-            primaryCheck.Checked = (dictionary[Module.fz<string>(2918126222u)] == Module.fw<string>(1276601143u));
+            primaryCheck.Checked = (styleValues[Module.fz<string>(2918126222u)] == Module.fw<string>(1276601143u));
         }
         secondaryCheck.Checked = false;
-        if (dictionary.ContainsKey(Module.fw<string>(1305617197u)))
+        if (styleValues.ContainsKey(Module.fw<string>(1305617197u)))
         {
-            secondaryCheck.Checked = (dictionary[Module.fx<string>(122975601u)] == Module.fy<string>(2245517598u));
+            secondaryCheck.Checked = (styleValues[Module.fx<string>(122975601u)] == Module.fy<string>(2245517598u));
         }
         this.styleGroup.Visible = true;
         this.detailGroup.Visible = false;
@@ -576,37 +576,37 @@ internal class AdEditorForm : BaseForm
 
     private void saveOptionsButton_Click(object sender, EventArgs e)
     {
-        Dictionary<string, string> dictionary = new Dictionary<string, string>();
+        Dictionary<string, string> styleValues = new Dictionary<string, string>();
         if (!string.IsNullOrEmpty(this.fontCombo.Text))
         {
-            dictionary.Add(Module.fz<string>(315692633u), this.fontCombo.Text);
+            styleValues.Add(Module.fz<string>(315692633u), this.fontCombo.Text);
         }
         if (!string.IsNullOrEmpty(this.sizeCombo.Text))
         {
-            dictionary.Add(Module.fy<string>(2628567395u), this.sizeCombo.Text);
+            styleValues.Add(Module.fy<string>(2628567395u), this.sizeCombo.Text);
         }
         if (this.colorCheck.Checked)
         {
             Color color = this.colorCombo.BackColor;
-            dictionary.Add(Module.fy<string>(2718696759u), Module.fy<string>(172542226u) + color.R.ToString(Module.fz<string>(1687633937u)) + color.G.ToString(Module.fw<string>(1407173386u)) + color.B.ToString(Module.fy<string>(2358179303u)));
+            styleValues.Add(Module.fy<string>(2718696759u), Module.fy<string>(172542226u) + color.R.ToString(Module.fz<string>(1687633937u)) + color.G.ToString(Module.fw<string>(1407173386u)) + color.B.ToString(Module.fy<string>(2358179303u)));
         }
         if (this.primaryCheck.Checked)
         {
-            dictionary.Add(Module.fw<string>(1102504819u), Module.fz<string>(1277469842u));
+            styleValues.Add(Module.fw<string>(1102504819u), Module.fz<string>(1277469842u));
         }
         if (this.secondaryCheck.Checked)
         {
-            dictionary.Add(Module.fy<string>(2155388234u), Module.fv<string>(188842902u));
+            styleValues.Add(Module.fy<string>(2155388234u), Module.fv<string>(188842902u));
         }
         // With nothing chosen the style is stored as an empty string rather than an empty object,
         // so loading it again falls back to the default.
-        if (dictionary.Count == 0)
+        if (styleValues.Count == 0)
         {
             this.titleStyle = "";
         }
         else
         {
-            titleStyle = Newtonsoft.Json.JsonConvert.SerializeObject(dictionary);
+            titleStyle = Newtonsoft.Json.JsonConvert.SerializeObject(styleValues);
         }
         this.detailGroup.Visible = true;
         this.styleGroup.Visible = false;
@@ -1049,49 +1049,49 @@ internal class AdEditorForm : BaseForm
         this.adGrid.AllowDrop = true;
         this.adGrid.AllowUserToAddRows = false;
         this.adGrid.AllowUserToDeleteRows = false;
-        System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
-        dataGridViewCellStyle.BackColor = System.Drawing.Color.FromArgb(247, 247, 248);
-        this.adGrid.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle;
+        System.Windows.Forms.DataGridViewCellStyle alternatingRowStyle = new System.Windows.Forms.DataGridViewCellStyle();
+        alternatingRowStyle.BackColor = System.Drawing.Color.FromArgb(247, 247, 248);
+        this.adGrid.AlternatingRowsDefaultCellStyle = alternatingRowStyle;
         this.adGrid.AutoSort = true;
         this.adGrid.BackgroundColor = System.Drawing.SystemColors.Window;
         this.adGrid.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
         this.adGrid.ChkMultiSelect = false;
         this.adGrid.ClipboardCopyMode = System.Windows.Forms.DataGridViewClipboardCopyMode.Disable;
-        System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
-        dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
-        dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(204, 232, 255);
-        dataGridViewCellStyle2.Font = new System.Drawing.Font(Module.fw<string>(2611930931u), 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 134);
-        dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.WindowText;
-        dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-        dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-        this.adGrid.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+        System.Windows.Forms.DataGridViewCellStyle columnHeaderStyle = new System.Windows.Forms.DataGridViewCellStyle();
+        columnHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+        columnHeaderStyle.BackColor = System.Drawing.Color.FromArgb(204, 232, 255);
+        columnHeaderStyle.Font = new System.Drawing.Font(Module.fw<string>(2611930931u), 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 134);
+        columnHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+        columnHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+        columnHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+        this.adGrid.ColumnHeadersDefaultCellStyle = columnHeaderStyle;
         this.adGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-        System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
-        dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-        dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Window;
-        dataGridViewCellStyle3.Font = new System.Drawing.Font(Module.fy<string>(2800116288u), 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 134);
-        dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.ControlText;
-        dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.FromArgb(204, 232, 255);
-        dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.WindowText;
-        dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-        this.adGrid.DefaultCellStyle = dataGridViewCellStyle3;
+        System.Windows.Forms.DataGridViewCellStyle defaultCellStyle = new System.Windows.Forms.DataGridViewCellStyle();
+        defaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+        defaultCellStyle.BackColor = System.Drawing.SystemColors.Window;
+        defaultCellStyle.Font = new System.Drawing.Font(Module.fy<string>(2800116288u), 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 134);
+        defaultCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
+        defaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(204, 232, 255);
+        defaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.WindowText;
+        defaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+        this.adGrid.DefaultCellStyle = defaultCellStyle;
         this.adGrid.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
         this.adGrid.GridColor = System.Drawing.SystemColors.Control;
         this.adGrid.ImageValue = null;
         this.adGrid.Location = new System.Drawing.Point(13, 47);
         this.adGrid.MultiSelectChecked = false;
         this.adGrid.Name = Module.fw<string>(3698259044u);
-        System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
-        dataGridViewCellStyle4.BackColor = System.Drawing.Color.FromArgb(204, 232, 255);
-        dataGridViewCellStyle4.Font = new System.Drawing.Font(Module.fx<string>(2109465583u), 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 134);
-        dataGridViewCellStyle4.ForeColor = System.Drawing.SystemColors.WindowText;
-        dataGridViewCellStyle4.SelectionBackColor = System.Drawing.SystemColors.Highlight;
-        dataGridViewCellStyle4.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
-        this.adGrid.RowHeadersDefaultCellStyle = dataGridViewCellStyle4;
+        System.Windows.Forms.DataGridViewCellStyle rowHeaderStyle = new System.Windows.Forms.DataGridViewCellStyle();
+        rowHeaderStyle.BackColor = System.Drawing.Color.FromArgb(204, 232, 255);
+        rowHeaderStyle.Font = new System.Drawing.Font(Module.fx<string>(2109465583u), 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel, 134);
+        rowHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+        rowHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+        rowHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
+        this.adGrid.RowHeadersDefaultCellStyle = rowHeaderStyle;
         this.adGrid.RowHeadersWidth = 30;
-        System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
-        dataGridViewCellStyle5.BackColor = System.Drawing.SystemColors.Window;
-        this.adGrid.RowsDefaultCellStyle = dataGridViewCellStyle5;
+        System.Windows.Forms.DataGridViewCellStyle rowStyle = new System.Windows.Forms.DataGridViewCellStyle();
+        rowStyle.BackColor = System.Drawing.SystemColors.Window;
+        this.adGrid.RowsDefaultCellStyle = rowStyle;
         this.adGrid.RowTemplate.Height = 23;
         this.adGrid.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
         this.adGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;

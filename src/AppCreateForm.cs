@@ -86,40 +86,40 @@ internal partial class AppCreateForm : BaseForm, System.Windows.Forms.IMessageFi
 		// database's text is used, and Db always mirrors Alias.
 		cESApplication.Alias = (this.radSqlLocalDB.Checked ? this.c_Alias.Text.Trim() : this.cboServer.Text);
 		cESApplication.Db = cESApplication.Alias;
-		string text = this.txtPath.Text.Trim();
+		string dbPath = this.txtPath.Text.Trim();
 		if (AppState.CurrentSession.dbmsType != DBMSTypes.DBMSDefault)
 		{
 			// With a non-default DBMS the path box is hidden, so the startup folder stands in as
 			// DbPath.
-			text = System.Windows.Forms.Application.StartupPath;
+			dbPath = System.Windows.Forms.Application.StartupPath;
 		}
 		else
 		{
 			// Only one trailing backslash is removed, for example "C:\Apps\" becomes "C:\Apps".
-			if (text.EndsWith("\\"))
+			if (dbPath.EndsWith("\\"))
 			{
-				text = text.Substring(0, text.Length - 1);
+				dbPath = dbPath.Substring(0, dbPath.Length - 1);
 			}
 			// The folder is created only in the mobile version, and only when a path was given.
-			if (text != "" && !System.IO.Directory.Exists(text) && AppState.IsMobileVersion)
+			if (dbPath != "" && !System.IO.Directory.Exists(dbPath) && AppState.IsMobileVersion)
 			{
-				System.IO.Directory.CreateDirectory(text);
+				System.IO.Directory.CreateDirectory(dbPath);
 			}
 		}
-		cESApplication.DbPath = text;
+		cESApplication.DbPath = dbPath;
 		// The icon is written to a file named after AppId before the application is created, so
 		// the create calls can read it from the path in Icon.
-		string text2 = System.Windows.Forms.Application.StartupPath + "\\AppIcon." + cESApplication.AppId;
-		this.picIcon.Image.Save(text2);
-		cESApplication.Icon = text2;
+		string iconPath = System.Windows.Forms.Application.StartupPath + "\\AppIcon." + cESApplication.AppId;
+		this.picIcon.Image.Save(iconPath);
+		cESApplication.Icon = iconPath;
 		// The button is disabled and DoEvents repaints the status label before the long database
 		// work. Every failure return below re-enables the button so the user can retry.
 		this.c_Create.Enabled = false;
 		this.lblState.Text = ResourceText.ComposeText(52621, "");
 		System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 		System.Windows.Forms.Application.DoEvents();
-		string text3 = "";
-		if (!this.m_ESAppRepo.CheckUnique(ref text3, cESApplication))
+		string duplicateMessage = "";
+		if (!this.m_ESAppRepo.CheckUnique(ref duplicateMessage, cESApplication))
 		{
 			ErrorReporter.ShowError(this, -2147168881, this.m_ESAppRepo.ErrDescription, this.Text);
 			this.c_Create.Enabled = true;
@@ -144,7 +144,7 @@ internal partial class AppCreateForm : BaseForm, System.Windows.Forms.IMessageFi
 		{
 			ESDeptRepo eSDeptRepo = new ESDeptRepo();
 			eSDeptRepo.Connect(AppState.CurrentSession, "", "");
-			string text4 = this.m_DeptList;
+			string deptList = this.m_DeptList;
 			char[] separator = new char[]
 			{
 				','
@@ -152,12 +152,12 @@ internal partial class AppCreateForm : BaseForm, System.Windows.Forms.IMessageFi
 			// m_DeptList holds comma-separated department ids such as "3,7,12". Convert.ToInt32
 			// throws on any part that is not a number, including an empty part from a trailing
 			// comma.
-			string[] array = text4.Split(separator);
-			string[] array2 = array;
-			for (int i = 0; i < array2.Length; i++)
+			string[] splitDeptIds = deptList.Split(separator);
+			string[] deptIds = splitDeptIds;
+			for (int i = 0; i < deptIds.Length; i++)
 			{
-				string value = array2[i];
-				eSDeptRepo.SaveDeptApp(System.Convert.ToInt32(value), cESApplication.AppId);
+				string deptId = deptIds[i];
+				eSDeptRepo.SaveDeptApp(System.Convert.ToInt32(deptId), cESApplication.AppId);
 			}
 			eSDeptRepo.SyncGlobalDeptAndUser(this.m_DeptList, cESApplication.Db);
 		}
@@ -167,10 +167,10 @@ internal partial class AppCreateForm : BaseForm, System.Windows.Forms.IMessageFi
 		string[] files = System.IO.Directory.GetFiles(System.Windows.Forms.Application.StartupPath + "\\");
 		for (int j = 0; j < files.Length; j++)
 		{
-			string text5 = files[j];
-			if (text5.Contains("AppIcon.") && System.IO.File.Exists(text5))
+			string filePath = files[j];
+			if (filePath.Contains("AppIcon.") && System.IO.File.Exists(filePath))
 			{
-				System.IO.File.Delete(text5);
+				System.IO.File.Delete(filePath);
 			}
 		}
 		if (this.ckcUseGlobal)
@@ -185,9 +185,9 @@ internal partial class AppCreateForm : BaseForm, System.Windows.Forms.IMessageFi
 		this.c_Create.Enabled = true;
 		System.Windows.Forms.MessageBox.Show(ResourceText.ComposeText(52612, ""), ResourceText.ComposeText(52613, ""), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 		this.check_SysSetting();
-		if (System.IO.File.Exists(text2))
+		if (System.IO.File.Exists(iconPath))
 		{
-			System.IO.File.Delete(text2);
+			System.IO.File.Delete(iconPath);
 		}
 		this.DialogResult = System.Windows.Forms.DialogResult.OK;
 		this.Close();
@@ -273,17 +273,17 @@ internal partial class AppCreateForm : BaseForm, System.Windows.Forms.IMessageFi
 	{
 		try
 		{
-			string text = "";
-			string text2 = "";
+			string deptFilter = "";
+			string pickResult = "";
 			DeptPickerDialog deptPicker = new DeptPickerDialog(true);
 			// The picker fills m_DeptList and ckcUseGlobal through ref, even before its result is
 			// checked.
-			System.Windows.Forms.DialogResult dialogResult = deptPicker.ShowPicker(ref this.m_DeptList, ref text2, ref this.ckcUseGlobal, true, text, false, false, false);
+			System.Windows.Forms.DialogResult dialogResult = deptPicker.ShowPicker(ref this.m_DeptList, ref pickResult, ref this.ckcUseGlobal, true, deptFilter, false, false, false);
 			if (dialogResult == System.Windows.Forms.DialogResult.OK)
 			{
-				if (!string.IsNullOrWhiteSpace(text2))
+				if (!string.IsNullOrWhiteSpace(pickResult))
 				{
-					string text3 = text2;
+					string resultText = pickResult;
 					char[] separator = new char[]
 					{
 						'|'
@@ -291,16 +291,16 @@ internal partial class AppCreateForm : BaseForm, System.Windows.Forms.IMessageFi
 					// The result is pipe-separated with ids in field 0 and display names in field
 					// 1. Reading field 3 needs at least four fields, otherwise the exception is
 					// shown by the handler below.
-					string[] array = text3.Split(separator);
-					string text4 = array[0];
-					string s = array[1];
-					string text5 = array[3];
+					string[] fields = resultText.Split(separator);
+					string deptIds = fields[0];
+					string deptNames = fields[1];
+					string text5 = fields[3];
 					// An empty id field keeps whatever list the picker already wrote into
 					// m_DeptList.
-					if (!string.IsNullOrWhiteSpace(text4))
+					if (!string.IsNullOrWhiteSpace(deptIds))
 					{
-						this.m_DeptList = text4;
-						this.lblDeptName.Text = s;
+						this.m_DeptList = deptIds;
+						this.lblDeptName.Text = deptNames;
 					}
 				}
 			}
@@ -372,38 +372,38 @@ internal partial class AppCreateForm : BaseForm, System.Windows.Forms.IMessageFi
 	{
 		try
 		{
-			string text = this.m_ESAppRepo.GetAllAppDb();
+			string appDbs = this.m_ESAppRepo.GetAllAppDb();
 			// GetAllAppDb and f_appItemToList turn the existing application databases into a list.
 			// GetDBList uses that list when building the server database entries.
-			Pubfunc.f_appItemToList("", ref text, "", false);
-			string text2 = "";
+			Pubfunc.f_appItemToList("", ref appDbs, "", false);
+			string dbList = "";
 			IDBM20 iDBM = IDBMFactory.CreateIDBM(AppState.CurrentSession.dbmsType, AppState.CurrentSession);
-			if (!iDBM.GetDBList(ref text2, text, true))
+			if (!iDBM.GetDBList(ref dbList, appDbs, true))
 			{
 				ErrorReporter.ShowError(this, iDBM.ErrNumber, iDBM.ErrDescription, this.Text);
 			}
 			else
 			{
-				if (!string.IsNullOrEmpty(text2))
+				if (!string.IsNullOrEmpty(dbList))
 				{
-					string text3 = text2;
+					string entriesText = dbList;
 					char[] separator = new char[]
 					{
 						','
 					};
 					// Entries arrive as "key|text" separated by commas. The key goes in as item
 					// data and the text as the shown item.
-					string[] array = text3.Split(separator);
-					string[] array2 = array;
-					for (int i = 0; i < array2.Length; i++)
+					string[] splitEntries = entriesText.Split(separator);
+					string[] entries = splitEntries;
+					for (int i = 0; i < entries.Length; i++)
 					{
-						string str = array2[i];
+						string entry = entries[i];
 						char[] separator2 = new char[]
 						{
 							'|'
 						};
-						string[] array3 = str.Split(separator2);
-						this.cboServer.AddItem(array3[1], array3[0], true);
+						string[] entryParts = entry.Split(separator2);
+						this.cboServer.AddItem(entryParts[1], entryParts[0], true);
 					}
 				}
 			}

@@ -94,41 +94,41 @@ internal class ApplicationUserDialog : BaseForm
             this.applications = this.applicationRepo.GetAll();
             // Clearing the rows stops a repeated load from appending a second set.
             this.applicationGrid.RowCount = 0;
-            string text;
-            string text2;
+            string userIds;
+            string userNames;
             foreach (cESApplication cESApplication in this.applications)
             {
-                text = "";
-                text2 = "";
+                userIds = "";
+                userNames = "";
                 // Applications with no stored entry get empty cells and cost no database call.
                 if (this.appUsers.ContainsKey(cESApplication.AppId))
                 {
-                    text = this.appUsers[cESApplication.AppId];
-                    text2 = this.GetUserNames(cESApplication.Db, text);
+                    userIds = this.appUsers[cESApplication.AppId];
+                    userNames = this.GetUserNames(cESApplication.Db, userIds);
                 }
                 this.applicationGrid.Rows.Add(new object[]
                 {
                     cESApplication.AppName,
-                    text2,
-                    text,
+                    userNames,
+                    userIds,
                     cESApplication.AppId,
                     cESApplication.Db
                 });
             }
             // The general entry uses key 0 and is inserted at index 0 after the loop, so it always
             // appears as the first row, above every application.
-            text = "";
-            text2 = "";
+            userIds = "";
+            userNames = "";
             if (this.appUsers.ContainsKey(0))
             {
-                text = this.appUsers[0];
-                text2 = this.GetUserNames(Module.fz<string>(3217110227u), text);
+                userIds = this.appUsers[0];
+                userNames = this.GetUserNames(Module.fz<string>(3217110227u), userIds);
             }
             this.applicationGrid.Rows.Insert(0, new object[]
             {
                 LocalizationHelper.TranslateKey(Module.fx<string>(2086213226u), Module.fw<string>(12354309u)),
-                text2,
-                text,
+                userNames,
+                userIds,
                 0,
                 Module.fx<string>(1690198230u)
             });
@@ -185,16 +185,16 @@ internal class ApplicationUserDialog : BaseForm
     private void BuildSettings()
     {
         XmlDocument xmlDocument = new XmlDocument();
-        XmlElement xmlElement = xmlDocument.CreateElement(Module.fy<string>(1618209214u));
-        xmlDocument.AppendChild(xmlElement);
+        XmlElement rootElement = xmlDocument.CreateElement(Module.fy<string>(1618209214u));
+        xmlDocument.AppendChild(rootElement);
         for (int i = 0; i < this.applicationGrid.RowCount; i++)
         {
             if (!string.IsNullOrEmpty(this.applicationGrid.get_Text(i, 3)))
             {
-                XmlElement xmlElement2 = xmlDocument.CreateElement(Module.fv<string>(2275558779u));
-                xmlElement2.SetAttribute(Module.fv<string>(793807173u), this.applicationGrid.get_Text(i, 4));
-                xmlElement2.SetAttribute(Module.fx<string>(405033191u), this.applicationGrid.get_Text(i, 3));
-                xmlElement.AppendChild(xmlElement2);
+                XmlElement appElement = xmlDocument.CreateElement(Module.fv<string>(2275558779u));
+                appElement.SetAttribute(Module.fv<string>(793807173u), this.applicationGrid.get_Text(i, 4));
+                appElement.SetAttribute(Module.fx<string>(405033191u), this.applicationGrid.get_Text(i, 3));
+                rootElement.AppendChild(appElement);
             }
         }
         this.settingsXml = xmlDocument.OuterXml;
@@ -210,12 +210,12 @@ internal class ApplicationUserDialog : BaseForm
         {
             return "";
         }
-        ESUsers eSUsers = null;
+        ESUsers users = null;
         this.userRepo.Connect(AppState.ConnectionState, database, "");
-        eSUsers = this.userRepo.GetList("", 0, -1, "", false, userIds, false, 0, false, true, false);
+        users = this.userRepo.GetList("", 0, -1, "", false, userIds, false, 0, false, true, false);
         // A null list or a nonzero error number both become an exception, which LoadApplications
         // reports.
-        if (eSUsers == null)
+        if (users == null)
         {
             throw new Exception(this.userRepo.ErrDescription);
         }
@@ -224,12 +224,12 @@ internal class ApplicationUserDialog : BaseForm
             throw new Exception(this.userRepo.ErrDescription);
         }
         string result = "";
-        using (List<ESUser>.Enumerator enumerator = eSUsers.GetEnumerator())
+        using (List<ESUser>.Enumerator enumerator = users.GetEnumerator())
         {
             while (enumerator.MoveNext())
             {
-                ESUser current = enumerator.Current;
-                Pubfunc.f_appItemToList(current.Name, ref result, Module.fv<string>(114045173u), false);
+                ESUser user = enumerator.Current;
+                Pubfunc.f_appItemToList(user.Name, ref result, Module.fv<string>(114045173u), false);
             }
         }
         return result;
@@ -254,13 +254,13 @@ internal class ApplicationUserDialog : BaseForm
     {
         // Both values are passed by reference to the picker and come back changed only when the
         // picker returns OK. Otherwise the row is left untouched.
-        string text = this.applicationGrid.get_Text(e.RowIndex, 2);
-        string text2 = this.applicationGrid.get_Text(e.RowIndex, 3);
+        string userNames = this.applicationGrid.get_Text(e.RowIndex, 2);
+        string userIds = this.applicationGrid.get_Text(e.RowIndex, 3);
         OrgPickerForm picker = new OrgPickerForm();
-        if (picker.ShowPicker(this, this.applicationGrid.get_Text(this.applicationGrid.CurrentRowIndex, 5), "", ref text2, ref text, true) == DialogResult.OK)
+        if (picker.ShowPicker(this, this.applicationGrid.get_Text(this.applicationGrid.CurrentRowIndex, 5), "", ref userIds, ref userNames, true) == DialogResult.OK)
         {
-            this.applicationGrid.set_Text(e.RowIndex, 2, text);
-            this.applicationGrid.set_Text(e.RowIndex, 3, text2);
+            this.applicationGrid.set_Text(e.RowIndex, 2, userNames);
+            this.applicationGrid.set_Text(e.RowIndex, 3, userIds);
         }
     }
 
@@ -285,11 +285,11 @@ internal class ApplicationUserDialog : BaseForm
 
     private void InitializeComponent()
     {
-        DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();
-        DataGridViewCellStyle dataGridViewCellStyle2 = new DataGridViewCellStyle();
-        DataGridViewCellStyle dataGridViewCellStyle3 = new DataGridViewCellStyle();
-        DataGridViewCellStyle dataGridViewCellStyle4 = new DataGridViewCellStyle();
-        DataGridViewCellStyle dataGridViewCellStyle5 = new DataGridViewCellStyle();
+        DataGridViewCellStyle alternatingRowStyle = new DataGridViewCellStyle();
+        DataGridViewCellStyle columnHeaderStyle = new DataGridViewCellStyle();
+        DataGridViewCellStyle defaultCellStyle = new DataGridViewCellStyle();
+        DataGridViewCellStyle rowHeaderStyle = new DataGridViewCellStyle();
+        DataGridViewCellStyle rowStyle = new DataGridViewCellStyle();
         this.searchBox = new SearchBoxControl();
         this.applicationGrid = new MyGrid();
         this.infoLabel = new MetroFramework.Controls.MetroLabel();
@@ -311,44 +311,44 @@ internal class ApplicationUserDialog : BaseForm
         this.applicationGrid.AllowDrop = true;
         this.applicationGrid.AllowUserToAddRows = false;
         this.applicationGrid.AllowUserToDeleteRows = false;
-        dataGridViewCellStyle.BackColor = Color.FromArgb(247, 247, 248);
-        this.applicationGrid.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle;
+        alternatingRowStyle.BackColor = Color.FromArgb(247, 247, 248);
+        this.applicationGrid.AlternatingRowsDefaultCellStyle = alternatingRowStyle;
         this.applicationGrid.AutoSort = true;
         this.applicationGrid.BackgroundColor = SystemColors.Window;
         this.applicationGrid.BorderStyle = BorderStyle.Fixed3D;
         this.applicationGrid.ChkMultiSelect = false;
         this.applicationGrid.ClipboardCopyMode = DataGridViewClipboardCopyMode.Disable;
-        dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleCenter;
-        dataGridViewCellStyle2.BackColor = Color.FromArgb(204, 232, 255);
-        dataGridViewCellStyle2.Font = new Font(Module.fz<string>(56305998u), 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134);
-        dataGridViewCellStyle2.ForeColor = SystemColors.WindowText;
-        dataGridViewCellStyle2.SelectionBackColor = SystemColors.Highlight;
-        dataGridViewCellStyle2.SelectionForeColor = SystemColors.HighlightText;
-        this.applicationGrid.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+        columnHeaderStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+        columnHeaderStyle.BackColor = Color.FromArgb(204, 232, 255);
+        columnHeaderStyle.Font = new Font(Module.fz<string>(56305998u), 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134);
+        columnHeaderStyle.ForeColor = SystemColors.WindowText;
+        columnHeaderStyle.SelectionBackColor = SystemColors.Highlight;
+        columnHeaderStyle.SelectionForeColor = SystemColors.HighlightText;
+        this.applicationGrid.ColumnHeadersDefaultCellStyle = columnHeaderStyle;
         this.applicationGrid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-        dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleLeft;
-        dataGridViewCellStyle3.BackColor = SystemColors.Window;
-        dataGridViewCellStyle3.Font = new Font(Module.fz<string>(56305998u), 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134);
-        dataGridViewCellStyle3.ForeColor = SystemColors.ControlText;
-        dataGridViewCellStyle3.SelectionBackColor = Color.FromArgb(204, 232, 255);
-        dataGridViewCellStyle3.SelectionForeColor = SystemColors.WindowText;
-        dataGridViewCellStyle3.WrapMode = DataGridViewTriState.False;
-        this.applicationGrid.DefaultCellStyle = dataGridViewCellStyle3;
+        defaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+        defaultCellStyle.BackColor = SystemColors.Window;
+        defaultCellStyle.Font = new Font(Module.fz<string>(56305998u), 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134);
+        defaultCellStyle.ForeColor = SystemColors.ControlText;
+        defaultCellStyle.SelectionBackColor = Color.FromArgb(204, 232, 255);
+        defaultCellStyle.SelectionForeColor = SystemColors.WindowText;
+        defaultCellStyle.WrapMode = DataGridViewTriState.False;
+        this.applicationGrid.DefaultCellStyle = defaultCellStyle;
         this.applicationGrid.EditMode = DataGridViewEditMode.EditOnEnter;
         this.applicationGrid.GridColor = SystemColors.Control;
         this.applicationGrid.ImageValue = null;
         this.applicationGrid.Location = new Point(7, 68);
         this.applicationGrid.MultiSelectChecked = false;
         this.applicationGrid.Name = Module.fx<string>(148137474u);
-        dataGridViewCellStyle4.BackColor = Color.FromArgb(204, 232, 255);
-        dataGridViewCellStyle4.Font = new Font(Module.fz<string>(56305998u), 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134);
-        dataGridViewCellStyle4.ForeColor = SystemColors.WindowText;
-        dataGridViewCellStyle4.SelectionBackColor = SystemColors.Highlight;
-        dataGridViewCellStyle4.SelectionForeColor = SystemColors.HighlightText;
-        this.applicationGrid.RowHeadersDefaultCellStyle = dataGridViewCellStyle4;
+        rowHeaderStyle.BackColor = Color.FromArgb(204, 232, 255);
+        rowHeaderStyle.Font = new Font(Module.fz<string>(56305998u), 12f, FontStyle.Regular, GraphicsUnit.Pixel, 134);
+        rowHeaderStyle.ForeColor = SystemColors.WindowText;
+        rowHeaderStyle.SelectionBackColor = SystemColors.Highlight;
+        rowHeaderStyle.SelectionForeColor = SystemColors.HighlightText;
+        this.applicationGrid.RowHeadersDefaultCellStyle = rowHeaderStyle;
         this.applicationGrid.RowHeadersWidth = 30;
-        dataGridViewCellStyle5.BackColor = SystemColors.Window;
-        this.applicationGrid.RowsDefaultCellStyle = dataGridViewCellStyle5;
+        rowStyle.BackColor = SystemColors.Window;
+        this.applicationGrid.RowsDefaultCellStyle = rowStyle;
         this.applicationGrid.RowTemplate.Height = 23;
         this.applicationGrid.RowTemplate.Resizable = DataGridViewTriState.False;
         this.applicationGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
