@@ -146,11 +146,11 @@ internal partial class MainForm : BaseForm
         RefreshSelection("");
     }
 
-    private void WriteLog(string text1, string text2)
+    private void WriteLog(string source, string detail)
     {
         ESSysLogRepo esSysLogRepo = CreateSysLogRepo();
         ConnectSysLogRepo(esSysLogRepo, AppState.ConnectionState, "", "");
-        AddSysLog(esSysLogRepo, CreateLogItem(text1, text2, CESEnum_AppNo.anSysAdmin, CESEnum_LogType.ltOperate, ""));
+        AddSysLog(esSysLogRepo, CreateLogItem(source, detail, CESEnum_AppNo.anSysAdmin, CESEnum_LogType.ltOperate, ""));
     }
 
     private bool CheckTmpSafeAccess()
@@ -172,18 +172,18 @@ internal partial class MainForm : BaseForm
         }
         // When no delete password is stored, the prompt asks for the system password instead, and
         // the check below follows the same branch.
-        string text = IsNullOrEmptyText(GetTmpSafeDelPwd(tmpSafe))
+        string promptText = IsNullOrEmptyText(GetTmpSafeDelPwd(tmpSafe))
             ? LocalizationHelper.TranslateKey(Module.fz<string>(30604281u), Module.fz<string>(4004979174u))
             : LocalizationHelper.TranslateKey(Module.fz<string>(1864587007u), Module.fx<string>(3082162521u));
-        string text2 = "";
+        string enteredPassword = "";
         PromptDialog promptDialog = new PromptDialog();
-        if (promptDialog.ShowPrompt(this, text, LocalizationHelper.TranslateKey(Module.fv<string>(3347656951u), Module.fv<string>(3358391774u)), ref text2, true, false) == DialogResult.OK)
+        if (promptDialog.ShowPrompt(this, promptText, LocalizationHelper.TranslateKey(Module.fv<string>(3347656951u), Module.fv<string>(3358391774u)), ref enteredPassword, true, false) == DialogResult.OK)
         {
             if (IsNullOrEmptyText(GetTmpSafeDelPwd(tmpSafe)))
             {
                 ESSysSettingRepo eSSysSettingRepo = CreateSysSettingRepo();
                 ConnectSysSettings(eSSysSettingRepo, AppState.ConnectionState, "", "");
-                if (!CheckPassword(eSSysSettingRepo, text2, false))
+                if (!CheckPassword(eSSysSettingRepo, enteredPassword, false))
                 {
                     ShowMessageWithButtons(LocalizationHelper.TranslateKey(Module.fz<string>(1723137988u), Module.fw<string>(2149764710u)), "", MessageBoxButtons.OK);
                     return false;
@@ -192,7 +192,7 @@ internal partial class MainForm : BaseForm
             }
             // The stored delete password is held as an SM3 hash, so the typed text is hashed
             // before comparing; plain text is never compared.
-            if (IsStringDifferent(ComputeSm3Hash(text2), GetTmpSafeDelPwd(tmpSafe)))
+            if (IsStringDifferent(ComputeSm3Hash(enteredPassword), GetTmpSafeDelPwd(tmpSafe)))
             {
                 ShowMessageWithButtons(LocalizationHelper.TranslateKey(Module.fz<string>(1723137988u), Module.fy<string>(1958093043u)), "", MessageBoxButtons.OK);
                 return false;

@@ -258,7 +258,7 @@ internal partial class MainForm : BaseForm
     /// Arguments are passed to GetList in the same positions. Several are bools and ints of the
     /// same type, so swapping two of them still compiles but changes the query.
     /// </summary>
-    internal static ESUsers QueryUserList(ESUserRepo repo, string text1, int number1, int number2, string text2, bool flag1, string text3, bool flag2, int number3, bool flag3, bool flag4, bool flag5) { return repo.GetList(text1, number1, number2, text2, flag1, text3, flag2, number3, flag3, flag4, flag5); }
+    internal static ESUsers QueryUserList(ESUserRepo repo, string whereClause, int deptId, int linkId, string deptIds, bool withSubDepts, string userIds, bool flag2, int number3, bool flag3, bool flag4, bool flag5) { return repo.GetList(whereClause, deptId, linkId, deptIds, withSubDepts, userIds, flag2, number3, flag3, flag4, flag5); }
     internal static string GetUserName(ESUser user) { return user.Name; }
     internal static string GetUserDispName(ESUser user) { return user.DispName; }
     internal static string GetUserLogin(ESUser user) { return user.Login; }
@@ -280,7 +280,7 @@ internal partial class MainForm : BaseForm
     internal static string GetUserFsUserId(ESUser user) { return user.FsUserId; }
     internal static bool GetUserEmailVerify(ESUser user) { return user.EmailVerify; }
 
-    internal static ESDept GetDeptOne(ESDeptRepo repo, int id, bool flag) { return repo.GetOne(id, flag); }
+    internal static ESDept GetDeptOne(ESDeptRepo repo, int id, bool reload) { return repo.GetOne(id, reload); }
     /// <summary>
     /// The accessor goes to the repository with the department number; the result reports whether
     /// the delete succeeded.
@@ -294,7 +294,7 @@ internal partial class MainForm : BaseForm
     /// </summary>
     internal static bool SetAutoTaskEnable(ESAutoTaskRepo repo, int id, bool enabled) { return repo.SetEnable(id, enabled); }
 
-    internal static ESLogItem CreateLogItem(string text1, string text2, CESEnum_AppNo appNo, CESEnum_LogType logType, string text3) { return new ESLogItem(text1, text2, appNo, logType, text3); }
+    internal static ESLogItem CreateLogItem(string source, string detail, CESEnum_AppNo appNo, CESEnum_LogType logType, string extra) { return new ESLogItem(source, detail, appNo, logType, extra); }
     /// <summary>
     /// A false result means the log entry was not stored; the item itself is left unchanged.
     /// </summary>
@@ -316,8 +316,8 @@ internal partial class MainForm : BaseForm
     /// The repository should be connected before GetAiModelParamList, Delete or Save is called on
     /// it.
     /// </summary>
-    internal static void ConnectAiModelParamRepo(ESAiModelParamRepo repo, CESTypeConnState state, string text1, string text2) { repo.Connect(state, text1, text2); }
-    internal static ESAiModelParams GetAiModelParamList(ESAiModelParamRepo repo, bool flag) { return repo.GetList(flag); }
+    internal static void ConnectAiModelParamRepo(ESAiModelParamRepo repo, CESTypeConnState state, string db, string extra) { repo.Connect(state, db, extra); }
+    internal static ESAiModelParams GetAiModelParamList(ESAiModelParamRepo repo, bool includeBuiltin) { return repo.GetList(includeBuiltin); }
     internal static string GetAiModelParamId(ESAiModelParam param) { return param.id; }
     internal static string GetAiModelParamName(ESAiModelParam param) { return param.name; }
     internal static string GetAiModelParamModelName(ESAiModelParam param) { return param.model_name; }
@@ -328,7 +328,7 @@ internal partial class MainForm : BaseForm
     /// The Coze repository is connected separately from the model repository and needs its own
     /// Connect call.
     /// </summary>
-    internal static void ConnectAiCozeParamRepo(ESAiCozeParamRepo repo, CESTypeConnState state, string text1, string text2) { repo.Connect(state, text1, text2); }
+    internal static void ConnectAiCozeParamRepo(ESAiCozeParamRepo repo, CESTypeConnState state, string db, string extra) { repo.Connect(state, db, extra); }
     internal static ESAiCozeParams GetAiCozeParamList(ESAiCozeParamRepo repo) { return repo.GetList(); }
     internal static string GetAiCozeParamBotId(ESAiCozeParam param) { return param.bot_id; }
     internal static string GetAiCozeParamName(ESAiCozeParam param) { return param.name; }

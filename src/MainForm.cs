@@ -465,14 +465,14 @@ internal partial class MainForm : BaseForm
         {
             PasswordDialog passwordDialog = new PasswordDialog();
             bool isFirstSetup = true;
-            bool flag = false;
-            passwordDialog.ShowPasswordDialog(this, ref isFirstSetup, ref flag);
-            return flag;
+            bool passwordChanged = false;
+            passwordDialog.ShowPasswordDialog(this, ref isFirstSetup, ref passwordChanged);
+            return passwordChanged;
         }
         LoginForm loginForm = new LoginForm();
-        bool flag2 = false;
-        loginForm.ShowLoginDialog(this, ref flag2);
-        return flag2;
+        bool loginSucceeded = false;
+        loginForm.ShowLoginDialog(this, ref loginSucceeded);
+        return loginSucceeded;
     }
 
     /// <summary>

@@ -116,11 +116,11 @@ internal class UserEditDialog : BaseForm
     /// </summary>
     private bool IsValidIpPart(string part, bool isLast = false)
     {
-        string text = TrimText(part);
+        string trimmedPart = TrimText(part);
         bool valid = false;
         // The length limit of 3 runs before ParseInt, so long digit strings are rejected without
         // calling Convert.ToInt32 on them.
-        if (AppState.IsInteger(text) && GetTextLength(text) <= 3 && ParseInt(text) >= 0 && ParseInt(text) <= 255)
+        if (AppState.IsInteger(trimmedPart) && GetTextLength(trimmedPart) <= 3 && ParseInt(trimmedPart) >= 0 && ParseInt(trimmedPart) <= 255)
         {
             valid = true;
         }
@@ -128,7 +128,7 @@ internal class UserEditDialog : BaseForm
         {
             return valid;
         }
-        if (IsTextEqual(text, Module.fy<string>(3566782032)))
+        if (IsTextEqual(trimmedPart, Module.fy<string>(3566782032)))
         {
             valid = true;
         }
@@ -136,7 +136,7 @@ internal class UserEditDialog : BaseForm
         {
             // A range needs exactly one '-' and a strictly rising pair. For example, "10-20"
             // passes, while "20-10", "10-10" and "1-2-3" fail.
-            string[] range = SplitText(text, new char[] { '-' });
+            string[] range = SplitText(trimmedPart, new char[] { '-' });
             if (range.Length == 2)
             {
                 string fromText = range[0];
@@ -1924,9 +1924,9 @@ internal class UserEditDialog : BaseForm
         return obj.ErrDescription;
     }
 
-    internal static ESUser GetUserByLogin(ESUserRepo repo, string key, CESEnum_KeyName keyName, IDBAccessor accessor, bool flag1, bool flag2, bool flag3, bool flag4, string extra)
+    internal static ESUser GetUserByLogin(ESUserRepo repo, string key, CESEnum_KeyName keyName, IDBAccessor accessor, bool setPri, bool setAuth, bool setDept, bool app, string extra)
     {
-        return repo.GetOne(key, keyName, accessor, flag1, flag2, flag3, flag4, extra);
+        return repo.GetOne(key, keyName, accessor, setPri, setAuth, setDept, app, extra);
     }
 
     internal static void SyncGlobalUser(ESUserRepo repo, ESUser user, int oldDeptId, bool isNew)
@@ -2005,9 +2005,9 @@ internal class UserEditDialog : BaseForm
         return new ESHomeRepo();
     }
 
-    internal static ESHome GetHome(ESHomeRepo repo, bool flag1, bool flag2)
+    internal static ESHome GetHome(ESHomeRepo repo, bool global, bool reload)
     {
-        return repo.GetOne(flag1, flag2);
+        return repo.GetOne(global, reload);
     }
 
     internal static bool GetUseSms(ESHome home)
@@ -2040,9 +2040,9 @@ internal class UserEditDialog : BaseForm
         return new ESDeptRepo();
     }
 
-    internal static ESDept GetDept(ESDeptRepo repo, int id, bool flag)
+    internal static ESDept GetDept(ESDeptRepo repo, int id, bool reload)
     {
-        return repo.GetOne(id, flag);
+        return repo.GetOne(id, reload);
     }
 
     internal static int GetDeptId(ESDept dept)
@@ -2060,9 +2060,9 @@ internal class UserEditDialog : BaseForm
         combo.SelectedIndex = index;
     }
 
-    internal static ESUser GetUserById(ESUserRepo repo, int id, IDBAccessor accessor, bool flag1, bool flag2, bool flag3, bool flag4, ESAddPropSettings settings)
+    internal static ESUser GetUserById(ESUserRepo repo, int id, IDBAccessor accessor, bool setPri, bool setAuth, bool setDept, bool app, ESAddPropSettings settings)
     {
-        return repo.GetOne(id, accessor, flag1, flag2, flag3, flag4, settings);
+        return repo.GetOne(id, accessor, setPri, setAuth, setDept, app, settings);
     }
 
     internal static string GetFirstName(ESUser user)
