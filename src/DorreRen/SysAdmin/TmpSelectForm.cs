@@ -129,7 +129,7 @@ namespace DorreRen.SysAdmin
                 values[2] = GetRtName(tmp);
                 values[3] = GetRtId(tmp);
                 SetRow(SelectedGrid, i, values);
-                SetGridImageValueAt(SelectedGrid, i, 1, GetImage(GetImages(imageList), 0));
+                SetGridImageValueAt(SelectedGrid, i, (int) TmpGridColumn.Del, GetImage(GetImages(imageList), 0));
             }
         }
 
@@ -249,8 +249,8 @@ namespace DorreRen.SysAdmin
                 selectedNames = "";
                 for (int i = 0; i < GetRowCount(SelectedGrid); i++)
                 {
-                    AppendItemToList(GetCellText(SelectedGrid, i, 4), ref selectedIds, ",", false);
-                    AppendItemToList(GetCellText(SelectedGrid, i, 3), ref selectedNames, ",", false);
+                    AppendItemToList(GetCellText(SelectedGrid, i, (int) TmpGridColumn.RtId), ref selectedIds, ",", false);
+                    AppendItemToList(GetCellText(SelectedGrid, i, (int) TmpGridColumn.RtName), ref selectedNames, ",", false);
                 }
 
                 // With nothing picked, the dialog stays open and no result is set.
@@ -342,7 +342,7 @@ namespace DorreRen.SysAdmin
                     values[2] = GetRtName(tmp);
                     values[3] = GetRtId(tmp);
                     AddRow(GetRows(grid), values);
-                    if (FindRow(SelectedGrid, 4, GetRtId(tmp), 0) != -1)
+                    if (FindRow(SelectedGrid, (int) TmpGridColumn.RtId, GetRtId(tmp), 0) != -1)
                     {
                         SetChecked(grid, count - 1, true);
                     }
@@ -381,7 +381,7 @@ namespace DorreRen.SysAdmin
                 return;
             }
 
-            string id = GetCellText(SelectedGrid, GetRowIndex(e), 4);
+            string id = GetCellText(SelectedGrid, GetRowIndex(e), (int) TmpGridColumn.RtId);
             // The school may not be in the upper grid under the current tree node, so -1 is
             // allowed.
             int row = FindRow(grid, 3, id, 0);
@@ -415,12 +415,12 @@ namespace DorreRen.SysAdmin
                 values[2] = GetCellText(grid, GetRowIndex(e), 2);
                 values[3] = GetCellText(grid, GetRowIndex(e), 3);
                 SetRow(SelectedGrid, GetRowCount(SelectedGrid) - 1, values);
-                SetGridImageValueAt(SelectedGrid, GetRowCount(SelectedGrid) - 1, 1, GetImage(GetImages(imageList), 0));
+                SetGridImageValueAt(SelectedGrid, GetRowCount(SelectedGrid) - 1, (int) TmpGridColumn.Del, GetImage(GetImages(imageList), 0));
                 return;
             }
 
             // Unchecking removes the matching pick by id, if there is one.
-            row = FindRow(SelectedGrid, 4, GetCellText(grid, GetRowIndex(e), 3), 0);
+            row = FindRow(SelectedGrid, (int) TmpGridColumn.RtId, GetCellText(grid, GetRowIndex(e), 3), 0);
             if (row != -1)
             {
                 RemoveRowAt(GetRows(SelectedGrid), row);
@@ -437,7 +437,7 @@ namespace DorreRen.SysAdmin
             {
                 if ((bool) GetEditedValue(grid, 0, 0))
                 {
-                    int row = FindRow(SelectedGrid, 4, GetCellText(grid, i, 3), 0);
+                    int row = FindRow(SelectedGrid, (int) TmpGridColumn.RtId, GetCellText(grid, i, 3), 0);
                     if (row == -1)
                     {
                         SetRowCount(SelectedGrid, GetRowCount(SelectedGrid) + 1);
@@ -447,12 +447,12 @@ namespace DorreRen.SysAdmin
                         values[2] = GetCellText(grid, i, 2);
                         values[3] = GetCellText(grid, i, 3);
                         SetRow(SelectedGrid, GetRowCount(SelectedGrid) - 1, values);
-                        SetGridImageValueAt(SelectedGrid, GetRowCount(SelectedGrid) - 1, 1, GetImage(GetImages(imageList), 0));
+                        SetGridImageValueAt(SelectedGrid, GetRowCount(SelectedGrid) - 1, (int) TmpGridColumn.Del, GetImage(GetImages(imageList), 0));
                     }
                 }
                 else
                 {
-                    int row = FindRow(SelectedGrid, 4, GetCellText(grid, i, 3), 0);
+                    int row = FindRow(SelectedGrid, (int) TmpGridColumn.RtId, GetCellText(grid, i, 3), 0);
                     if (row != -1)
                     {
                         RemoveRowAt(GetRows(SelectedGrid), row);
