@@ -377,8 +377,8 @@ internal class UserEditForm : BaseForm
 			{
 				return;
 			}
-			// The picker returns a '|'-separated record. Fields 0 (number), 1 (name) and 3 (full
-			// name) are read, so at least four fields are expected.
+			// The picker returns a '|'-separated record: ids, names, full names and numbers, so at
+			// least four fields are expected. Field 0 is the department's id.
 			string[] arr = l_Selected.Split('|');
 			string depNo = arr[0];
 			string depName = arr[1];
