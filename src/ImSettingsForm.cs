@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 using MetroFramework;
 using MetroFramework.Controls;
@@ -249,21 +248,8 @@ internal class ImSettingsForm : BaseForm
 	/// </summary>
 	private void OnServiceActionCompleted(IAsyncResult result)
 	{
-		try
+		if (!MessageHelper.EndServiceAction(this, this.btnOk, result))
 		{
-			((Action<string>)((AsyncResult)result).AsyncDelegate).EndInvoke(result);
-		}
-		catch (Exception ex)
-		{
-			Action showError = () => MessageHelper.OpenErrorDialog(this, -1, ex.Message, Text);
-			if (this.btnOk.InvokeRequired)
-			{
-				this.btnOk.BeginInvoke(showError);
-			}
-			else
-			{
-				showError();
-			}
 			return;
 		}
 		if (ImSettingsForm.IsCompleted(result))

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 
 /// <summary>Message boxes and the error report that the forms show.</summary>
@@ -25,6 +26,32 @@ internal static class MessageHelper
     internal static DialogResult ShowWarning(string message, bool okOnly, string title)
     {
         return Show(message, title, okOnly ? MessageBoxButtons.OK : MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
+    }
+
+    /// <summary>
+    /// Ends the service action behind result, a BeginInvoke of an Action&lt;string&gt;. If the action
+    /// threw, its message is reported on owner's UI thread (through invoker) and false is returned.
+    /// </summary>
+    internal static bool EndServiceAction(Form owner, Control invoker, IAsyncResult result)
+    {
+        try
+        {
+            ((Action<string>)((AsyncResult)result).AsyncDelegate).EndInvoke(result);
+            return true;
+        }
+        catch (Exception ex)
+        {
+            Action showError = () => OpenErrorDialog(owner, -1, ex.Message, owner.Text);
+            if (invoker.InvokeRequired)
+            {
+                invoker.BeginInvoke(showError);
+            }
+            else
+            {
+                showError();
+            }
+            return false;
+        }
     }
 
     internal static string FormatString(string format, object[] args)

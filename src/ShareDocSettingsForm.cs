@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
-using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 
 internal class ShareDocSettingsForm : BaseForm
@@ -224,21 +223,8 @@ internal class ShareDocSettingsForm : BaseForm
 
 	private void OnServiceActionCompleted(IAsyncResult asyncResult)
 	{
-		try
+		if (!MessageHelper.EndServiceAction(this, btnOK, asyncResult))
 		{
-			((Action<string>)((AsyncResult)asyncResult).AsyncDelegate).EndInvoke(asyncResult);
-		}
-		catch (Exception ex)
-		{
-			Action showError = () => MessageHelper.OpenErrorDialog(this, -1, ex.Message, Text);
-			if (btnOK.InvokeRequired)
-			{
-				btnOK.BeginInvoke(showError);
-			}
-			else
-			{
-				showError();
-			}
 			return;
 		}
 		if (asyncResult.IsCompleted)
