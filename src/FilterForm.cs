@@ -115,6 +115,11 @@ internal class FilterForm : BaseForm
     }
     private void btnOK_Click(object sender, EventArgs e)
     {
+        // If validation fails the dialog stays open and the caller's filter is left as it was.
+        if (!this.chkFilterDate.Checked && !this.CheckControls())
+        {
+            return;
+        }
         // Resets the fields to their "no filter" values first. If criteria are ignored, the caller
         // gets unset dates, the All scope and an empty keyword. State is not touched here.
         this.filter.StartDate = DateTime.MinValue;
@@ -124,13 +129,6 @@ internal class FilterForm : BaseForm
 
         if (!this.chkFilterDate.Checked)
         {
-            // If validation fails the dialog stays open and the filter keeps the values just reset
-            // above.
-            if (!this.CheckControls())
-            {
-                return;
-            }
-
             if (!string.IsNullOrEmpty(this.dStart.Text))
             {
                 this.filter.StartDate = Convert.ToDateTime(this.dStart.Text, dateTimeFormatInfo);

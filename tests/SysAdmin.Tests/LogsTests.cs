@@ -239,6 +239,28 @@ public class LogsTests
         Assert.Equal("meeting at noon", queue.GetAll(filter, ref total, 0, 10, 1, "", 0, 0).get_fieldsText("content", ""));
         Assert.Equal(1, total);
 
+        // A start later than the end is refused, and Cancel then leaves the filter as it was.
+        Func<Form, int, string, string, DialogResult> report = MessageHelper.Report;
+        int refused = 0;
+        MessageHelper.Report = (owner, number, text, title) => { refused++; return DialogResult.OK; };
+        try
+        {
+            using (FilterForm dialog = new FilterForm())
+            {
+                FormDriver.WhenShown(dialog, f =>
+                {
+                    FormDriver.Field<DateTimePicker>(f, "dStart").Value = Today.AddDays(1);
+                    FormDriver.Click(f, "btnOK_Click");
+                    FormDriver.Click(f, "btnCancel_Click");
+                });
+                Assert.Equal(DialogResult.Cancel, dialog.ShowFilterDialog(null, filter));
+            }
+        }
+        finally { MessageHelper.Report = report; }
+        Assert.Equal(1, refused);
+        Assert.Equal("meeting", filter.Content);
+        Assert.Equal(Today, filter.EndDate);
+
         using (FilterForm dialog = new FilterForm())
         {
             FormDriver.WhenShown(dialog, f =>
