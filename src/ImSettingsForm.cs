@@ -132,9 +132,10 @@ internal class ImSettingsForm : BaseForm
 			}
 			AppState.ImSetting.UseIm = ImSettingsForm.IsChecked(this.chkUseIm);
 			AppState.ImSetting.ImConnIpPort = ImSettingsForm.TrimText(ImSettingsForm.GetText(this.txtConnIpPort));
-			// ValidateInput checks the port only when messaging is on. The KeyPress filter keeps
-			// the box to digits.
-			AppState.ImSetting.ImListenPort = int.Parse(ImSettingsForm.TrimText(ImSettingsForm.GetText(this.txtListenPort)));
+			// ValidateInput checks the port only when messaging is on. With messaging off, an empty
+			// box or one that is not a number leaves the port at 0, which the next load shows as
+			// the default text.
+			int.TryParse(ImSettingsForm.TrimText(ImSettingsForm.GetText(this.txtListenPort)), out AppState.ImSetting.ImListenPort);
 			AppState.ImSetting.EnableETalk = ImSettingsForm.IsChecked(this.chkEnableETalk);
 			AppState.ImSetting.ImFileSend = ImSettingsForm.IsChecked(this.chkFileSend);
 			AppState.ImSetting.ImScreenShot = ImSettingsForm.IsChecked(this.chkScreenShot);
@@ -233,7 +234,8 @@ internal class ImSettingsForm : BaseForm
 	/// </summary>
 	private bool ValidateInput()
 	{
-		if (ImSettingsForm.IsChecked(this.chkUseIm) && ImSettingsForm.IsEmpty(ImSettingsForm.GetText(this.txtListenPort)))
+		int listenPort;
+		if (ImSettingsForm.IsChecked(this.chkUseIm) && !int.TryParse(ImSettingsForm.TrimText(ImSettingsForm.GetText(this.txtListenPort)), out listenPort))
 		{
 			MessageHelper.OpenErrorDialog(this, -1, LocalizationHelper.TranslateKey(Module.fz<string>(1200652000U), Module.fx<string>(1479835576U)), ImSettingsForm.GetText(this));
 			return false;

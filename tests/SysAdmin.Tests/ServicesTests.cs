@@ -143,6 +143,21 @@ public class ServicesTests
         Assert.True(saved.UseIm);
         Assert.Equal("im.example.com:5222", saved.ImConnIpPort);
         Assert.Equal(5222, saved.ImListenPort);
+
+        // With messaging off, an empty port box does not stop the save.
+        AppState.ServerIniSettings.FileName = Path.GetTempFileName();
+        try
+        {
+            ImSettingsForm form = Open<ImSettingsForm>("ImSettingsForm_Load");
+            Check(form, "chkUseIm", false);
+            Text(form, "txtListenPort", "");
+            Assert.Empty(Reports(() => FormDriver.Click(form, "btnOk_Click")));
+        }
+        finally
+        {
+            AppState.ServerIniSettings.FileName = ini;
+        }
+        Assert.False(Settings().GetIm().UseIm);
     }
 
     [Fact]
