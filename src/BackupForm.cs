@@ -456,7 +456,8 @@ internal class BackupForm : BaseForm
         restore.Connect(AppState.ConnectionState, "", "");
         string message = "";
         // A non-empty message lists differences between the restored database and the folder's
-        // XML. Either that or an error description keeps the user on this page.
+        // XML. Either that or an error description, also when the comparison fails, keeps the
+        // user on this page.
         if (restore.CompareDBwithXML(_appId, txtFolderPath.Text.Trim(), ref message))
         {
             if (!string.IsNullOrEmpty(message))
@@ -464,11 +465,11 @@ internal class BackupForm : BaseForm
                 ErrorReporter.ShowMessage(ResourceText.Format(44480, new string[] { message }), false, "");
                 return false;
             }
-            if (!string.IsNullOrEmpty(restore.ErrDescription))
-            {
-                ErrorReporter.ShowError(this, restore.ErrNumber, restore.ErrDescription, this.Text);
-                return false;
-            }
+        }
+        if (!string.IsNullOrEmpty(restore.ErrDescription))
+        {
+            ErrorReporter.ShowError(this, restore.ErrNumber, restore.ErrDescription, this.Text);
+            return false;
         }
         return true;
     }

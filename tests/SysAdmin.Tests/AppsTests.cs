@@ -239,6 +239,23 @@ public class AppsTests : IDisposable
         Assert.Equal("a\\b\nc", read.Address);
         Assert.Equal(4, read.AcctDay);
         Assert.Single(messages);
+
+        // A folder whose saved list of file-server folders cannot be read is refused, not taken as matching.
+        string nfs = Directory.CreateDirectory(Path.Combine(folder, "NFS_x1")).FullName;
+        using (BackupForm form = new BackupForm())
+        {
+            FormDriver.WhenShown(form, f =>
+            {
+                FormDriver.Field<MetroTextBox>(f, "txtBackupFile").Text = Path.Combine(folder, "DB_x1.bak");
+                FormDriver.Field<MetroCheckBox>(f, "chkRestoreFiles").Checked = true;
+                FormDriver.Field<MetroTextBox>(f, "txtFolderPath").Text = nfs;
+                FormDriver.Call(f, "FoldersNext");
+                Assert.NotSame(FormDriver.Field<TabControl>(f, "tabControl"), FormDriver.Field<TabPage>(f, "pageFolderList").Parent);
+                f.Close();
+            });
+            form.ShowForTarget(null, app.AppId, app.AppName);
+        }
+        Assert.Equal(2, messages.Count);
         Directory.Delete(folder, true);
     }
 }
