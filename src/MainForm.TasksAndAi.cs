@@ -589,15 +589,24 @@ internal partial class MainForm : BaseForm
         // Service types not listed above leave the path empty, and the click then does nothing.
         if (IsNullOrEmptyText(path)) return;
 
-        // The progress indicator is closed only after StartProcess returns; an exception thrown in
-        // between leaves it open.
+        // The progress indicator is closed after StartProcess returns, or before a failure to
+        // create or open the file is shown.
         WorkerThreadHost.ShowProgress("", true);
-        // As with the logs, a missing configuration file is created empty before it is opened.
-        if (!FileExists(path))
+        try
         {
-            CloseStream(CreateFile(path));
+            // As with the logs, a missing configuration file is created empty before it is opened.
+            if (!FileExists(path))
+            {
+                CloseStream(CreateFile(path));
+            }
+            StartProcess(path);
         }
-        StartProcess(path);
+        catch (Exception ex)
+        {
+            WorkerThreadHost.CloseProgress();
+            MessageHelper.OpenErrorDialog(this, -1, GetExceptionMessage(ex), GetControlText(this));
+            return;
+        }
         WorkerThreadHost.CloseProgress();
     }
 

@@ -225,6 +225,25 @@ public class MainFormTests : IDisposable
     }
 
     [Fact]
+    public void OpeningAConfigurationFileThatCannotBeMadeIsReported()
+    {
+        // The AI service's file lies in folders below the program's own, which are not there.
+        string file = System.IO.Path.GetTempFileName();
+        System.IO.File.WriteAllText(file, "#2865200384\tRunning\n#2235914934\tRunning\n#3095472435\tRunning\n#360409644\tRunning\n");
+        Environment.SetEnvironmentVariable("SYSADMIN_SERVICES", file);
+        TestDb.Exec("REPLACE INTO UDicValue (DicID, DicValue) VALUES ('RadarId', '3')");
+        using (MainForm form = LogIn(new MainForm()))
+        {
+            MyGrid grid = Select(form, "1,5");
+            grid.SelectedRow(grid.FindRow(1, "AiService", 0));
+            Act(form, "Open configuration file");
+        }
+        // The login's wrong password, then the file.
+        Assert.Equal(new[] { -1, -1 }, errors.ToArray());
+        System.IO.File.Delete(file);
+    }
+
+    [Fact]
     public void ApplicationsAreRestoredFromABackupFolderAndShowTheirTaskHistory()
     {
         string db = "mf_" + Guid.NewGuid().ToString("N").Substring(0, 10);
