@@ -807,6 +807,11 @@ internal class SyncSettingForm : BaseForm
         {
             if (this.grdSub.get_Checked(i))
             {
+                // The removed sub server and its scopes also leave the in-memory setting, so Save
+                // does not write them back.
+                int subServerId = int.Parse(this.grdSub.get_Text(i, (int)SubServerGridColumn.SubServerId));
+                m_SyncSetting.SubServers.Remove(m_SyncSetting.SubServers.ItemById(subServerId));
+                m_SyncSetting.Scopes[subServerId] = null;
                 this.grdSub.Rows.RemoveAt(i);
             }
         }

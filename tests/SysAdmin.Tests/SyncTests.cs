@@ -211,6 +211,16 @@ public class SyncTests : IDisposable
         ESSubscribeScope scope = Assert.Single(s.Scopes[s.SubServers[0].SubServerId]);
         Assert.Equal(new[] { "t1", "学生", "[score] > 60" }, new[] { scope.RtId, scope.RtName, scope.FilterDesc });
         Assert.Equal(CESEnum_SyncDirection.MainToSub, scope.Direction);
+
+        // Removing the sub server, then saving, writes none of its scopes back.
+        Settings(TestDb.Name, f =>
+        {
+            Set<MyGrid>(f, "grdSub").set_Checked(0, true);
+            FormDriver.OnModal(m => m.GetType().Name == "MessageBoxForm", m => m.DialogResult = DialogResult.Yes);
+            FormDriver.Click(f, "btnRemove_Click");
+            FormDriver.Click(f, "btnSave_Click");
+        });
+        Assert.Empty(Repo().GetOne(TestDb.Name).Scopes);
         Assert.Empty(errors);
     }
 
