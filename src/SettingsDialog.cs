@@ -63,11 +63,11 @@ internal partial class SettingsDialog : BaseForm
 
     private void NoUse_CheckedChanged(object sender, EventArgs e)
     {
-        IpList.Enabled = NoUse.Checked;
-        if (!NoUse.Checked)
+        IpList.Enabled = !NoUse.Checked;
+        if (NoUse.Checked)
         {
-            // Clearing the text means saving with the box unchecked stores an empty filter, which
-            // is how the off state is persisted.
+            // Clearing the text means saving with the "not set" box checked stores an empty
+            // filter, which is how the off state is persisted.
             IpList.Text = "";
         }
     }
@@ -81,10 +81,10 @@ internal partial class SettingsDialog : BaseForm
             ErrorReporter.ShowError(this, repo.ErrNumber, repo.ErrDescription, "");
             return;
         }
-        // The checkbox counts as checked whenever a filter value is stored, so an empty string
+        // The "not set" checkbox is checked when no filter value is stored, so an empty string
         // means the filter is off. Setting Checked here fires NoUse_CheckedChanged, which also
-        // sets Enabled and clears the text when unchecked.
-        NoUse.Checked = setting.IpList != "";
+        // sets Enabled and clears the text when checked.
+        NoUse.Checked = setting.IpList == "";
         IpList.Enabled = setting.IpList != "";
         IpList.Text = setting.IpList;
         this.Text = String.Concat("택시 단말 정보 - ", this.Text);
