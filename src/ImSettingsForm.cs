@@ -185,9 +185,10 @@ internal class ImSettingsForm : BaseForm
 					AppState.ServerIniSettings.imTargetEnable = num;
 					ImSettingsForm.WriteIni(AppState.ServerIniSettings, Module.fy<string>(1510477237U), Module.fx<string>(3018820452U), num.ToString());
 				}
-				// RemainingAction counts as 1 only if it is both checked and enabled. A checked
-				// box that UpdateRemainingActionEnabled has disabled is saved as 0.
-				if (ImSettingsForm.IsChecked(this.chkRemainingAction) && ImSettingsForm.IsControlEnabled(this.chkRemainingAction))
+				// RemainingAction counts as 1 only if it is checked and Employee is the sole target
+				// (num 1), the rule UpdateRemainingActionEnabled enables it by. The rule is read here
+				// rather than the box's Enabled, which is also false while messaging is off.
+				if (ImSettingsForm.IsChecked(this.chkRemainingAction) && num == 1)
 				{
 					AppState.ServerIniSettings.imRemainingAction = 1;
 					ImSettingsForm.WriteIni(AppState.ServerIniSettings, Module.fy<string>(1510477237U), Module.fw<string>(3843064741U), Module.fx<string>(298525530U));

@@ -144,8 +144,9 @@ public class ServicesTests
         Assert.Equal("im.example.com:5222", saved.ImConnIpPort);
         Assert.Equal(5222, saved.ImListenPort);
 
-        // With messaging off, an empty port box does not stop the save.
+        // With messaging off, an empty port box does not stop the save, and the remaining action is kept.
         AppState.ServerIniSettings.FileName = Path.GetTempFileName();
+        AppState.ServerIniSettings.imTargetEnable = AppState.ServerIniSettings.imRemainingAction = 1;
         try
         {
             ImSettingsForm form = Open<ImSettingsForm>("ImSettingsForm_Load");
@@ -158,6 +159,7 @@ public class ServicesTests
             AppState.ServerIniSettings.FileName = ini;
         }
         Assert.False(Settings().GetIm().UseIm);
+        Assert.Equal(1, AppState.ServerIniSettings.imRemainingAction);
     }
 
     [Fact]
