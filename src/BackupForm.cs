@@ -434,14 +434,21 @@ internal class BackupForm : BaseForm
     {
         // Two files belong to the same backup when their names match from the first '_' onward.
         // For example, "DB_x1.bak" gives "_x1" once the extension is dropped, and folder "NFS_x1"
-        // gives "_x1". Both names must contain '_', because IndexOf returns -1 otherwise and
-        // Substring then throws.
+        // gives "_x1". A name without '_' does not match.
         FileInfo file;
         string path = txtBackupFile.Text.Trim();
         file = new FileInfo(path);
+        if (file.Name.IndexOf("_") < 0)
+        {
+            return false;
+        }
         string backupName = file.Name.Replace(file.Extension, "").Substring(file.Name.IndexOf("_"));
         path = txtFolderPath.Text.Trim();
         file = new FileInfo(path);
+        if (file.Name.IndexOf("_") < 0)
+        {
+            return false;
+        }
         string folderName = file.Name.Substring(file.Name.IndexOf("_"));
         if (backupName != folderName)
         {
@@ -503,11 +510,10 @@ internal class BackupForm : BaseForm
         NFSFolderRepo nfsFolderRepo = new NFSFolderRepo();
         ESApplicationRepo appRepo = new ESApplicationRepo();
         appRepo.Connect(AppState.ConnectionState, "", "");
-        // Switches the connection to the database of _appId before reading folders, so the list
-        // reflects the restored data.
+        // Reads the folders from the database of _appId, so the list reflects the restored data.
+        // The database is given to Connect: the shared connection state itself is left alone.
         CESTypeConnState connState = AppState.ConnectionState;
-        connState.db = appRepo.GetDBNameByAppId(_appId);
-        nfsFolderRepo.Connect(connState, "", "");
+        nfsFolderRepo.Connect(connState, appRepo.GetDBNameByAppId(_appId), "");
         CESType_FolderFilter filter = new CESType_FolderFilter();
         cNFSFolders folders = nfsFolderRepo.GetAll(filter);
         for (int i = 0; i < ((List<cNFSFolder>)folders).Count; i++)

@@ -240,22 +240,29 @@ public class AppsTests : IDisposable
         Assert.Equal(4, read.AcctDay);
         Assert.Single(messages);
 
-        // A folder whose saved list of file-server folders cannot be read is refused, not taken as matching.
-        string nfs = Directory.CreateDirectory(Path.Combine(folder, "NFS_x1")).FullName;
+        // A folder without '_' in its name does not match, and one whose saved list of file-server folders cannot be read
+        // is refused; a readable list shows the folders, read from the application's database without moving the console to it.
+        string nfs = Directory.CreateDirectory(Path.Combine(folder, "NFS_x1")).FullName, db = AppState.ConnectionState.db;
         using (BackupForm form = new BackupForm())
         {
             FormDriver.WhenShown(form, f =>
             {
                 FormDriver.Field<MetroTextBox>(f, "txtBackupFile").Text = Path.Combine(folder, "DB_x1.bak");
                 FormDriver.Field<MetroCheckBox>(f, "chkRestoreFiles").Checked = true;
+                FormDriver.Field<MetroTextBox>(f, "txtFolderPath").Text = Path.Combine(folder, "restore");
+                FormDriver.Call(f, "FoldersNext");
                 FormDriver.Field<MetroTextBox>(f, "txtFolderPath").Text = nfs;
                 FormDriver.Call(f, "FoldersNext");
                 Assert.NotSame(FormDriver.Field<TabControl>(f, "tabControl"), FormDriver.Field<TabPage>(f, "pageFolderList").Parent);
+                File.WriteAllText(Path.Combine(nfs, "NFSFolders.xml"), "<Folders/>");
+                FormDriver.Call(f, "FoldersNext");
+                Assert.Same(FormDriver.Field<TabControl>(f, "tabControl"), FormDriver.Field<TabPage>(f, "pageFolderList").Parent);
                 f.Close();
             });
             form.ShowForTarget(null, app.AppId, app.AppName);
         }
-        Assert.Equal(2, messages.Count);
+        Assert.Equal(3, messages.Count);
+        Assert.Equal(db, AppState.ConnectionState.db);
         Directory.Delete(folder, true);
     }
 }
