@@ -242,12 +242,14 @@ internal class SyncSettingForm : BaseForm
     }
     /// <summary>
     /// Fills the screen from the stored setting, or starts a new one when nothing is stored. The
-    /// role items are added on every call, and the dist-server names are added again when Refresh
-    /// calls this.
+    /// role items and the dist-server names are cleared first, so Refresh, which calls this
+    /// again, does not list them twice.
     /// </summary>
     private void InitSyncSetting()
     {
         this.txtDbName.Text = m_sDbName;
+        this.cboSyncRole.Clear();
+        this.cboServer.Items.Clear();
         this.cboSyncRole.AddItem(0, LocalizationHelper.TranslateKey("SyncRole_Main", "主服务器"), true);
         this.cboSyncRole.AddItem(1, LocalizationHelper.TranslateKey("SyncRole_Sub", "从服务器"), true);
 
@@ -583,12 +585,18 @@ internal class SyncSettingForm : BaseForm
                                 {
                                     MessageHelper.OpenErrorDialog(this, -1, this.m_sDtSubServerName, this.Text);
                                 }
+                                // A refused rename keeps the old name, so the next Save asks the
+                                // main server again.
                                 if (this.m_eDbStatusId != SyncState.succ)
+                                {
+                                    m_SyncSetting.SubServerName = oldSubServerName;
                                     return;
+                                }
                             }
                         }
                         catch (Exception ex)
                         {
+                            m_SyncSetting.SubServerName = oldSubServerName;
                             MessageHelper.OpenErrorDialog(this, -34, ex.Message, this.Text);
                             return;
                         }

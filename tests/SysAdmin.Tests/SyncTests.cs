@@ -102,6 +102,7 @@ public class SyncTests : IDisposable
             {
                 FormDriver.Call(f, "lnkRefresh_LinkClicked", null, null);
                 Assert.Equal("0001", Text(f, "txtSubServerNo"));
+                Assert.Equal(2, Set<ComboBox>(f, "cboSyncRole").Items.Count);
                 Fill(f, "txtSubServerName", "west");
                 FormDriver.Click(f, "btnSave_Click");
             });
@@ -151,9 +152,11 @@ public class SyncTests : IDisposable
             {
                 Fill(f, "txtSubServerName", "west");
                 FormDriver.Click(f, "btnSave_Click");
+                // Save again asks the main server again.
+                FormDriver.Click(f, "btnSave_Click");
             });
             Assert.Equal("east", Repo().GetOne("app1").SubServerName);
-            Assert.Equal(new[] { -1, -1 }, errors.ToArray());
+            Assert.Equal(new[] { -1, -1, -1 }, errors.ToArray());
         }
     }
 
