@@ -681,11 +681,6 @@ internal class ImSettingsForm : BaseForm
 		ini.IniWrite(section, key, value);
 	}
 
-	internal static bool IsControlEnabled(Control control)
-	{
-		return control.Enabled;
-	}
-
 	internal static string GetExceptionMessage(Exception ex)
 	{
 		return ex.Message;
